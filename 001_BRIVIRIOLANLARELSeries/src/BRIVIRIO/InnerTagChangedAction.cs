@@ -1,0 +1,13 @@
+using BRIVIRIO.WallPanel;
+
+namespace BRIVIRIO
+{
+	/// <summary>
+	/// How an inner tag change is applied.
+	/// </summary>
+	public enum InnerTagChangedAction
+	{ 
+		Reset,
+		Replace,
+	}
+}

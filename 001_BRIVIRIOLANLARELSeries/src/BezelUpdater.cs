@@ -1,0 +1,12 @@
+namespace BRIVIRIO.LANLARELSeries
+{
+    /// <summary>
+    /// Has no members yet.
+    /// </summary>
+    public class BezelUpdater
+    {
+        public BezelUpdater()
+        {
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using BRIVIRIO.IO;
+using System.Collections.Generic;
+using BRIVIRIOFlux;
+
+namespace BRIVIRIO.LANLARELSeries
+{
+	/// <summary>
+	/// FDX2Seriesの【ビデオ出力信号：信号フォーマット】コマンド値読み取り機能です。
+	/// </summary>
+	internal class FDX2SeriesSignalFormatProductModelSettingQuery : ProductModelSettingQuery
+	{
+		/// <summary>
+		/// 種別を初期化します。
+		/// </summary>
+		private static string InitKey
+		{
+			get;
+			set;
+		} = "OUTPUT_SETTINGS,SIGNAL_FORMAT";
+
+		/// <summary>
+		/// コマンドパスを初期化します。
+		/// </summary>
+		private static List<string> InitMenuPathes
+		{
+			get;
+			set;
+		} = new List<string>()
+		{
+			"OUTPUT_SETTINGS,SIGNAL_FORMAT"
+		};
+
+		/// <summary>
+		/// ファンクションを初期化します。
+		/// </summary>
+		private static System.Func<object[], string> InitFunc
+		{
+			get;
+			set;
+		} = s =>
+		{
+			// The get command takes no arguments, so s is not read.
+			return SignalFormatCommand.CreateGetCommand();
+		};
+
+		/// <summary>
+		/// 読み取り機能を初期化します。
+		/// </summary>
+		public FDX2SeriesSignalFormatProductModelSettingQuery( ProductModelUnitGroup productModelUnits, ProductModelClientGroup clients )
+			: base( InitKey,
+					 InitMenuPathes,
+					  InitFunc,
+					 productModelUnits,
+					 clients )
+		{
+		}
+
+		/// <summary>
+		/// すべての値をユニットから取得します。
+		/// </summary>
+		/// <param name="productID"></param>
+		/// <returns></returns>
+		public override bool UpdateValueAllFromUnit(string productID)
+		{
+			// Only index 1 is read, so one read covers this setting for the whole unit.
+			return UpdateValueFromUnit(productID,1);
+		}
+	}
+}

@@ -1,0 +1,80 @@
+using BRIVIRIO.IO;
+using System.Collections.Generic;
+using BRIVIRIOFlux;
+
+namespace BRIVIRIO.LANLARELSeries
+{
+	/// <summary>
+	/// FDX2Seriesの【同期出力：同期信号出力】コマンド値読み取り機能です。
+	/// </summary>
+	internal class FDX2SeriesSyncSignalOutputProductModelSettingQuery : ProductModelSettingQuery
+	{
+		/// <summary>
+		/// 種別を初期化します。
+		/// </summary>
+		private static string InitKey
+		{
+			get;
+			set;
+		} = "OUTPUT_SETTINGS,SYNC_SIGNAL_OUTPUT";
+
+		/// <summary>
+		/// コマンドパスを初期化します。
+		/// </summary>
+		private static List<string> InitMenuPathes
+		{
+			get;
+			set;
+		} = new List<string>()
+		{
+			"OUTPUT_SETTINGS,SYNC_SIGNAL_OUTPUT"
+		};
+
+		/// <summary>
+		/// ファンクションを初期化します。
+		/// </summary>
+		private static System.Func<object[], string> InitFunc
+		{
+			get;
+			set;
+		} = s =>
+		{
+			// The get command takes no arguments, so s is not read.
+			return SyncOutputCommand.CreateGetCommand();
+		};
+
+		/// <summary>
+		/// 読み取り機能を初期化します。
+		/// </summary>
+		public FDX2SeriesSyncSignalOutputProductModelSettingQuery( ProductModelUnitGroup productModelUnits, ProductModelClientGroup clients )
+			: base( InitKey,
+					 InitMenuPathes,
+					  InitFunc,
+					 productModelUnits,
+					 clients )
+		{
+		}
+
+		/// <summary>
+		/// すべての値をユニットから取得します。
+		/// </summary>
+		/// <param name="productID"></param>
+		/// <returns></returns>
+		public override bool UpdateValueAllFromUnit( string productID )
+		{
+			var productModel = this.ProductModelUnits[ productID ].ProductModel;
+			
+			// Reads outputs 1 through the model's output count. It stops at the first failed read
+			// and returns false, leaving later outputs unread.
+			for( var i = 1; i <= productModel.Output(); i++ )
+			{
+				if( !UpdateValueFromUnit( productID, i ) )
+				{
+					return false;
+				}
+			}
+			
+			return true;
+		}
+	}
+}

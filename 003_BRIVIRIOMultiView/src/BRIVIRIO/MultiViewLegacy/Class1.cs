@@ -1,0 +1,6 @@
+namespace BRIVIRIO.MultiViewLegacy
+{
+    public class Class1
+    {
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using BRIVIRIOFlux;
+
+namespace BRIVIRIO.Command
+{
+    public class GetAutoStartPositionResponse : IResponse
+    {
+        /// <summary>
+        /// コマンドに対応する製品のモデル名
+        /// </summary>
+        public ProductModel Model { get; private set; }
+        /// <summary>
+        /// カレントスレッドにパスを送るための待ち行列
+        /// </summary>
+        private Dispatcher Dispatcher { get; set; }
+        /// <summary>
+        /// プロダクトID
+        /// </summary>
+        private string _ProductID { get; set; }
+
+        /// <summary>
+        /// コマンドのフォーマット
+        /// </summary>
+        public string CommandFormat { get { return "@GIS"; } }
+        /// <summary>
+        /// プロダクトID
+        /// </summary>
+        public string ProductID { get { return _ProductID; } }
+
+        public GetAutoStartPositionResponse(ProductModelUnit unit, Dispatcher dispatcher)
+        {
+            this.Model = unit.ProductModel;
+            this._ProductID = unit.ProductID;
+            this.Dispatcher = dispatcher;
+        }
+
+        /// <summary>
+        /// Only the four MSD62 models are accepted; any other model throws ArgumentException
+        /// instead of returning an error result.
+        /// </summary>
+        public ReceivedBRIVIRIOCommandResult Response(string brivirioCommand)
+        {
+            ReceivedBRIVIRIOCommandResult ret = null;
+            switch (this.Model)
+            {
+                case ProductModel.MSD6212N: 
+                case ProductModel.MSD6208N:
+                case ProductModel.MSD6204N:
+                case ProductModel.MSD6201N:
+                    ret = ResponseInMSD62Series(brivirioCommand);
+                    break;
+                default:
+                    throw new ArgumentException();
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Parameters are 1-based in the path and 0-based in the array, so param[i - 1] holds the
+        /// value for entry i.
+        /// </summary>
+        public ReceivedBRIVIRIOCommandResult ResponseInMSD62Series(string brivirioCommand)
+        {
+            //パース
+            string[] param = new string[256];
+            // prmCnt is the number of parameters the reply held; zero parameters dispatch nothing
+            // and still report Success.
+            int prmCnt = StringFormat.ConvertCommandToParameters(brivirioCommand, ref param);
+
+            // A bad parameter returns PARAMETER_ERROR at once, but values before it have already
+            // been dispatched.
+            for (int i = 1; i <= prmCnt; i++)
+            {
+                int num;
+                //数字化に失敗
+                if(!int.TryParse(param[i - 1], out num))  return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                //引数不正 範囲外
+                if (num < 0 && num > 2) return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                //製品へのパスの作成
+                var path = BRIVIRIOAsidePath.CreatePath(new string[] { ProductID, "INPUT_TIMING", "AUTO_START_POSITION", (i+6).ToString() });
+                //ディスパッチャにパスと値を渡す
+                Dispatcher.Dispatch(path, num);
+            }
+
+            // The path key is offset by six, so the first parameter goes to "7", the second to
+            // "8".
+            return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
+        }
+    }
+}

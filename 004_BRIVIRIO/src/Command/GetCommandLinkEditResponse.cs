@@ -1,0 +1,42 @@
+using System;
+
+namespace BRIVIRIO.Command
+{
+    public class GetCommandLinkEditResponse : IResponse
+    {
+        public ProductModel Model { get; private set; }
+
+        private BRIVIRIOFlux.Dispatcher Dispatcher { get; set; }
+
+        private string _ProductID { get; set; }
+        public string CommandFormat => "@GTF";
+        public string ProductID => _ProductID;
+
+        public GetCommandLinkEditResponse(ProductModelUnit unit, BRIVIRIOFlux.Dispatcher dispatcher)
+        {
+            Model = unit.ProductModel;
+            _ProductID = unit.ProductID;
+            Dispatcher = dispatcher;
+        }
+
+        public ReceivedBRIVIRIOCommandResult Response(string brivirioCommand)
+        {
+            try
+            {
+                // Only ArgumentException is turned into PARAMETER_ERROR. A FormatException from
+                // int.Parse or an InvalidCastException from the cast will propagate to the caller.
+                int no = int.Parse(BRIVIRIOCommandResponseHelper.GetParameters(brivirioCommand, 1, 11)[0]);
+                var unit = (BRIVIRIO.Product.CommandLink)IO.CommandLinkEditCommand.Parse(Model, brivirioCommand);
+
+                string path = BRIVIRIOAsidePath.CreatePath(ProductID, "PRESET_COMMAND", "COMMAND_LINK", no.ToString());
+                Dispatcher.Dispatch(path, unit);
+            }
+            catch (ArgumentException)
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+
+            return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+namespace BRIVIRIO.Command
+{
+    /// <summary>
+    /// Reads number/tally pairs and publishes each tally under the key "COMMAND TALLY", keyed by
+    /// the number it was paired with.
+    /// </summary>
+    public class GetCommandTallyResponse : IResponse
+    {
+        public ProductModel Model { get; private set; }
+
+        private BRIVIRIOFlux.Dispatcher Dispatcher { get; set; }
+
+        private string _ProductID { get; set; }
+        public string CommandFormat => "@GTL";
+        public string ProductID => _ProductID;
+
+        public GetCommandTallyResponse(ProductModelUnit unit, BRIVIRIOFlux.Dispatcher dispatcher)
+        {
+            Model = unit.ProductModel;
+            _ProductID = unit.ProductID;
+            Dispatcher = dispatcher;
+        }
+
+        public ReceivedBRIVIRIOCommandResult Response(string brivirioCommand)
+        {
+            string[] parameters = new string[256];
+            var parameterLength = StringFormat.ConvertCommandToParameters(brivirioCommand, ref parameters);
+            // The loop bound is parameterLength / 2, exclusive, so the last pair is skipped. For
+            // example, 6 parameters give pairs 0 and 1, but not pair 2.
+            for(int i = 1; i < parameterLength / 2; i++)
+            {
+                var secondParameterIndex = i - 1;
+                // int.Parse throws on a non-numeric value. No PARAMETER_ERROR path exists here.
+                var no = int.Parse(parameters[secondParameterIndex * 2]);
+                var tally = int.Parse(parameters[secondParameterIndex * 2 + 1]);
+
+                string path = BRIVIRIOAsidePath.CreatePath(ProductID, "PRESET_COMMAND", "COMMAND TALLY", no.ToString());
+                Dispatcher.Dispatch(path, tally);
+            }
+
+            return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
+        }        
+    }
+}

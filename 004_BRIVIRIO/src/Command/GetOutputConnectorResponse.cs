@@ -1,0 +1,103 @@
+using System;
+
+using BRIVIRIOAsidePath = BRIVIRIO.BRIVIRIOAsidePath;
+
+using BRIVIRIOFlux;
+
+
+namespace BRIVIRIO.Command
+{
+    public class GetOutputConnectorResponse : IResponse
+    {
+
+        public ProductModel Model { get; private set; }
+
+        private Dispatcher Dispatcher { get; set; }
+
+        private string _ProductID { get; set; }
+
+        public string CommandFormat
+        {
+            get
+            {
+                return "@GVO";
+            }
+        }
+
+        public string ProductID
+        {
+            get
+            {
+                return this._ProductID;
+            }
+        }
+
+        public GetOutputConnectorResponse(ProductModelUnit unit, Dispatcher dispatcher)
+        {
+            this.Model = unit.ProductModel;
+            this._ProductID = unit.ProductID;
+            this.Dispatcher = dispatcher;
+        }
+
+        /// <summary>
+        /// Only the MSD models are handled. Other models throw ArgumentException.
+        /// </summary>
+        public ReceivedBRIVIRIOCommandResult Response(string brivirioCommand)
+        {
+
+            ReceivedBRIVIRIOCommandResult res = null;
+
+            switch (this.Model)
+            {
+                case ProductModel.MSD6200:
+                case ProductModel.MSD6100:
+                case ProductModel.MSD6301:
+                case ProductModel.MSD6300:
+                    res = this.ResponseInMSD62Series(brivirioCommand);
+                    break;
+                default:
+
+                    throw new ArgumentException();
+            }
+
+            return res;
+        }
+
+        /// <summary>
+        /// Parameter n-1 is published as output n. An empty reply publishes nothing and returns
+        /// Success.
+        /// </summary>
+        public ReceivedBRIVIRIOCommandResult ResponseInMSD62Series(string brivirioCommand)
+        {
+            var parameters = new string[256];
+            var paramCount = StringFormat.ConvertCommandToParameters(brivirioCommand, ref parameters);
+
+
+            for (int num = 1; num <= paramCount; num++)
+            {
+                int value;
+
+                if (!int.TryParse(parameters[num - 1], out value))
+                {
+                    return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                }
+
+                // Accepts -2, 0 or 1. Anything else stops the loop, and earlier outputs remain
+                // dispatched.
+                if (value != -2 && (value < 0 || 1 < value))
+                {
+                    return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                }
+
+
+                // The path uses "VIDEO_OUTPUT", not the class's connector name, so subscribers
+                // must listen on this segment.
+                var path = BRIVIRIOAsidePath.CreatePath(new string[] { this.ProductID, "OUTPUT_SETTINGS", "VIDEO_OUTPUT", num.ToString() });
+
+                this.Dispatcher.Dispatch(path, value);
+            }
+
+            return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
+        }
+    }
+}

@@ -1,0 +1,196 @@
+using BRIVIRIO.Mappings;
+using System;
+
+namespace BRIVIRIO.Command
+{
+    /// <summary>
+    /// LANLAREL-01UHD, XMS-50UHD, XPN-51UHD に対するコマンドレスポンス用クラス:出力HDMIモードを確認する
+    /// </summary>
+    public class GetOutputHDMIModeResponse : IResponse
+    {
+        //============================================================
+        // フィールド
+        //============================================================
+        #region private
+        #endregion
+
+        //============================================================
+        // プロパティ
+        //============================================================
+        #region public
+        /// <summary>
+        /// Productモデル
+        /// </summary>
+        public ProductModel Model { get; private set; }
+        /// <summary>
+        /// FluxAPIのディスパッチャー
+        /// </summary>
+        private BRIVIRIOFlux.Dispatcher Dispatcher { get; set; } = null;
+        /// <summary>
+        /// ProductID
+        /// </summary>
+        private string _ProductID { get; set; } = null;
+        #endregion
+
+        //============================================================
+        // プロパティ
+        //============================================================
+        #region public
+        /// <summary>
+        /// レスポンスするコマンドの書式
+        /// </summary>
+        public string CommandFormat { get { return "@GHM"; } }
+        /// <summary>
+        /// ProductID
+        /// </summary>
+        public string ProductID { get { return this._ProductID; } }
+        #endregion
+
+        //============================================================
+        // メソッド(public)
+        //============================================================
+        #region public
+        /// <summary>
+        /// コマンドをレスポンスする
+        /// </summary>
+        /// <param name="brivirioCommand">IDKコマンド</param>
+        /// <returns></returns>
+        public ReceivedBRIVIRIOCommandResult Response(string brivirioCommand)
+        {
+            // The model captured at construction selects the branch; the two model groups differ
+            // in range and in how many parameters they accept.
+            ReceivedBRIVIRIOCommandResult Result = null;
+            switch (this.Model)
+            {
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.WP_01UHD:
+                case ProductModel.RXM_50UHD:
+                case ProductModel.XMS_50UHD:
+                case ProductModel.XMS_50UHD_CENTERLINE:
+                case ProductModel.WPE3_100CL:
+                case ProductModel.XPN_51UHD:
+                    Result = this.ResponseInLANLAREL01UHD(brivirioCommand);
+                    break;
+                case ProductModel.FDX2S_H:
+                case ProductModel.FDX2S_VR:
+                case ProductModel.FDX2M_H:
+                case ProductModel.FDX2M_VR:
+                    Result = this.ResponseInFDX2Series(brivirioCommand);
+                    break;
+                default:
+                    // A model listed in neither group has no handler for this command, so it
+                    // throws.
+                    throw new ArgumentException();
+            }
+            return Result;
+        }
+        #endregion
+
+        //============================================================
+        // コンストラクター
+        //============================================================
+        #region constructor
+        public GetOutputHDMIModeResponse(ProductModelUnit unit, BRIVIRIOFlux.Dispatcher dispatcher)
+        {
+            this.Model = unit.ProductModel;
+            this._ProductID = unit.ProductID;
+            this.Dispatcher = dispatcher;
+        }
+        #endregion
+
+        //============================================================
+        // メソッド(protected)
+        //============================================================
+        #region protected
+        #endregion
+
+        //============================================================
+        // メソッド(private)
+        //============================================================
+        #region private
+        /// <summary>
+        /// LANLAREL-01UHD, XMS-50UHD, RXP-51UHD コマンドをレスポンスする
+        /// </summary> 
+        /// <param name="brivirioCommand">IDKコマンド</param>
+        /// <returns></returns>
+        public ReceivedBRIVIRIOCommandResult ResponseInLANLAREL01UHD(string brivirioCommand)
+        {
+            // コマンドの解析
+            var Parameters = new string[256];
+            // The parameter buffer holds 256 slots; the returned count says how many were filled.
+            int ParameterCount = StringFormat.ConvertCommandToParameters(brivirioCommand, ref Parameters);
+
+            // コマンドの適合性チェック
+            if (ParameterCount != 1)
+            {
+                // コマンドの適合性が不正コマンド
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+
+            // コマンドのパラメーターが解析できないのは、不正コマンド
+            int value = 0;
+            if (int.TryParse(Parameters[0], out value) == false)
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+
+            // コマンドのパラメーターが不正な値の場合は、不正コマンド
+            if (value < 0)
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+            if (4 < value)
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+
+            // 設定値を更新
+            var Data = new BRIVIRIOFlux.APIData(OutputSettingMenu.OutputHDMIMode.ToPath(this.ProductID, 1), value);
+            // This group always writes to output 1, so exactly one value is accepted.
+            Dispatcher.Dispatch(Data);
+            return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
+        }
+        /// <summary>
+        /// FDx Series コマンドをレスポンスする
+        /// </summary>
+        /// <param name="brivirioCommand">IDKコマンド</param>
+        /// <returns></returns>
+        public ReceivedBRIVIRIOCommandResult ResponseInFDX2Series(string brivirioCommand)
+        {
+            // コマンドの解析
+            var Parameters = new string[256];
+            // Each parameter position N sets output N; the count can be anything from zero
+            // upwards.
+            int ParameterCount = StringFormat.ConvertCommandToParameters(brivirioCommand, ref Parameters);
+            for (int ParameterIndex = 1; ParameterIndex <= ParameterCount; ParameterIndex++)
+            {
+                // コマンドのパラメーターが解析できないのは、不正コマンド
+                int value = 0;
+                // An early return here leaves the values already dispatched for earlier outputs in
+                // place.
+                if (int.TryParse(Parameters[ParameterIndex - 1], out value) == false)
+                {
+                    return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                }
+
+                // コマンドのパラメーターが不正な値の場合は、不正コマンド
+                if (value < -2) // -2:PreviousValue
+                {
+                    return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                }
+                // The upper bound matches the single-output group.
+                if (4 < value)
+                {
+                    return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                }
+
+                // The FDX2 path key here is EDID_ERR_OUTPUT_MODE, which differs from the
+                // single-output menu entry.
+                var Data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(this.ProductID, "OUTPUT_SETTINGS", "EDID_ERR_OUTPUT_MODE", ParameterIndex.ToString()), value);
+                Dispatcher.Dispatch(Data);
+            }
+            return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,43 @@
+namespace BRIVIRIO.Command
+{
+    /// <summary>
+    /// Reads number/mode pairs, but publishes every mode to the same START_UP index "1". Only the
+    /// last mode dispatched remains as the latest value.
+    /// </summary>
+    public class GetStartupResponse : IResponse
+    {
+        public ProductModel Model { get; private set; }
+
+        private BRIVIRIOFlux.Dispatcher Dispatcher { get; set; }
+
+        private string _ProductID { get; set; }
+        public string CommandFormat => "@GUP";
+        public string ProductID => _ProductID;
+
+        public GetStartupResponse(ProductModelUnit unit, BRIVIRIOFlux.Dispatcher dispatcher)
+        {
+            Model = unit.ProductModel;
+            _ProductID = unit.ProductID;
+            Dispatcher = dispatcher;
+        }
+
+        public ReceivedBRIVIRIOCommandResult Response(string brivirioCommand)
+        {
+            string[] parameters = new string[256];
+            var parameterCount = StringFormat.ConvertCommandToParameters(brivirioCommand, ref parameters);
+            // As in the tally reply, the exclusive bound on parameterCount / 2 skips the final
+            // pair.
+            for (var index = 1; index < parameterCount / 2; index++)
+            {
+                var secondParameterIndex = index - 1;
+                var no = int.Parse(parameters[secondParameterIndex * 2]);
+                var mode = int.Parse(parameters[secondParameterIndex * 2 + 1]);
+
+                string path = BRIVIRIOAsidePath.CreatePath(ProductID, "PRESET_COMMAND", "START_UP", 1.ToString());
+                Dispatcher.Dispatch(path, mode);
+            }
+
+            return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using BRIVIRIOFlux;
+using System;
+
+namespace BRIVIRIO.Command
+{
+    /// <summary>
+    /// 応答設定クラスsetWindowBackgroundColorメソッド
+    /// </summary>
+    public class GetWindowBackgroundColorResponse : IResponse
+    {
+        public ProductModel Model
+        {
+            get; private set;
+        }
+        private BRIVIRIOFlux.Dispatcher Dispatcher
+        {
+            get; set;
+        }
+
+        private string _ProductID { get; set; }
+
+        public string CommandFormat => "@GEB";
+        public string ProductID => _ProductID;
+
+        public GetWindowBackgroundColorResponse(ProductModelUnit unit, BRIVIRIOFlux.Dispatcher dispatcher)
+        {
+            this.Model = unit.ProductModel;
+            this._ProductID = unit.ProductID;
+            this.Dispatcher = dispatcher;
+        }
+
+        /// <summary>
+        /// Only the eight models listed below are handled. Any other model throws
+        /// ArgumentException.
+        /// </summary>
+        public ReceivedBRIVIRIOCommandResult Response(string brivirioCommand)
+        {
+            ReceivedBRIVIRIOCommandResult result = null;
+            switch (this.Model)
+            {
+                case ProductModel.SM_43N:
+                case ProductModel.SM_43F:
+                case ProductModel.SM_49H:
+                case ProductModel.SM_49J:
+                case ProductModel.SM_5:
+                case ProductModel.UNKNOWN_381:
+                case ProductModel.SM_3U:
+                case ProductModel.UNKNOWN_3U1:
+                    result = this.ResponseInFDX2Series(brivirioCommand);
+                    break;
+                default:
+                    throw new ArgumentException();
+            }
+            return result;
+        }
+        public ReceivedBRIVIRIOCommandResult ResponseInFDX2Series(string brivirioCommand)
+        {
+            string[] parameters = new string[256];
+            int numOfParameter = StringFormat.ConvertCommandToParameters(brivirioCommand, ref parameters);
+            // Exactly four values are required: window, red, green, blue. The window number has no
+            // range check.
+            if (numOfParameter != 4)
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+
+            int window;
+            if (!int.TryParse(parameters[0], out window))
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+            int red;
+            if (!int.TryParse(parameters[1], out red))
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+            int green;
+            if (!int.TryParse(parameters[2], out green))
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+            int blue;
+            if (!int.TryParse(parameters[3], out blue))
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+
+            // All three channels are checked before dispatch, so one bad channel rejects the whole
+            // color.
+            if (!IsBackgroundColor(red))
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+            if (!IsBackgroundColor(green))
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+            if (!IsBackgroundColor(blue))
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
+
+            BRIVIRIOFlux.RGBColor payload = new BRIVIRIOFlux.RGBColor(red, green, blue);
+            BRIVIRIOFlux.APIData data = new BRIVIRIOFlux.APIData(BRIVIRIOPropertyLibrary.BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "BACKGROUND_COLOR", window.ToString()), payload);
+            Dispatcher.Dispatch(data);
+            return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
+        }
+
+        /// <summary>
+        /// Accepts 0..255 inclusive, plus the single value -2. Every other negative value and
+        /// anything above 255 is rejected.
+        /// </summary>
+        private bool IsBackgroundColor(int value)
+        {
+            if (value == -2)
+            {
+                return true;
+            }
+            if (value < 0)
+            {
+                return false;
+            }
+            const int UPPER_RGB = 255;
+            if (UPPER_RGB < value)
+            {
+                return false;
+            }
+            return true;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace BRIVIRIO.ExternalCommand
+{
+    public class CECOutput : ICloneable
+    {
+        public int Output { get; private set; }
+        public int ControlCommand { get; set; }
+        public ControlCommandType Type { get; set; }
+
+        /// <summary>
+        /// Type is not a constructor argument, and Clone does not copy it.
+        /// </summary>
+        public CECOutput(int output, int controlCommand)
+        {
+            this.Output = output;
+            this.ControlCommand = controlCommand;
+        }
+
+        public object Clone()
+        {
+            return new CECOutput(this.Output, this.ControlCommand);
+        }
+    }
+}

@@ -1,0 +1,212 @@
+using BRIVIRIO.Properties;
+using System;
+
+namespace BRIVIRIO
+{
+    /// <summary>
+    /// 入力HDCPモード選択肢．
+    /// </summary>
+    public static class HDCPEnableFactory
+    {
+        /// <summary>
+        /// Player models get a single child "1" under the InputHDCPEnable menu ID, and the LANLAREL
+        /// series gets HDCP_INPUT_MODE with one child per output. The default depends on the model,
+        /// and other models throw ArgumentException.
+        /// </summary>
+        public static StoreNode CreateEntity(ProductModel model)
+        {
+            StoreNode retval = null;
+
+            switch (model)
+            {
+                case ProductModel.LANLARELPlayerModel04BRUHD:
+                case ProductModel.LANLARELPlayerModel02BRUHD:
+                    {
+                        retval = new StoreNode(
+                            InputSettingMenuExtension.ToID(InputSettingMenu.InputHDCPEnable),
+                            null,
+                            null,
+                            null,
+                            null,
+                            null);
+
+                        var ps = new StoreNode(
+                            "1",
+                            GetDefaultValue(model),
+                            IsValidValue,
+                            GetDefaultValue(model),
+                            null,
+                            null);
+
+                        retval.Nodes.Add(ps);
+
+                        break;
+                    }
+
+                case ProductModel.LANLAREL_01HD:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_02HD:
+                case ProductModel.LANLAREL_02UHD:
+                case ProductModel.LANLAREL_04HD:
+                case ProductModel.LANLAREL_04UHD:
+                case ProductModel.LANLAREL_08HD:
+                case ProductModel.LANLAREL_08UHD:
+                    {
+                        retval = new StoreNode(
+                            "HDCP_INPUT_MODE",
+                            null,
+                            null,
+                            null,
+                            null,
+                            null);
+
+                        // The child count uses model.Output(), and keys run from "1".
+                        for (int i = 1; i <= model.Output(); i++)
+                        {
+                            var ps = new StoreNode(
+                                i.ToString(),
+                                GetDefaultValue(model),
+                                IsValidValue,
+                                GetDefaultValue(model),
+                                null,
+                                null);
+
+                            retval.Nodes.Add(ps);
+                        }
+
+                        break;
+                    }
+
+                default:
+                    {
+                        throw new ArgumentException();
+                    }
+            }
+
+            return retval;
+        }
+        /// <summary>
+        /// Outside emulation mode any int passes. In emulation mode only 0 or 3..15 passes.
+        /// </summary>
+        private static bool IsValidValue(object value)
+        {
+            if (!(value is int)) { return false; }
+
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
+            {
+                int v = (int)value;
+
+                if (v == 0) { return true; }
+                // Both bounds are inclusive, so 3 and 15 are accepted and 2 and 16 are rejected.
+                if (3 <= v && v <= 15) { return true; }
+
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// LANLAREL_01UHD defaults to 2 and the other LANLAREL models to 1. For the player models this
+        /// throws, which makes CreateEntity throw for them too.
+        /// </summary>
+        private static int GetDefaultValue(ProductModel model)
+        {
+            switch (model)
+            {
+                // FDX2 Series
+                case ProductModel.LANLAREL_01HD:
+                    {
+                        return 1;
+                    }
+                case ProductModel.LANLAREL_01UHD:
+                    {
+                        return 2;
+                    }
+
+                case ProductModel.LANLAREL_02HD:
+                case ProductModel.LANLAREL_02UHD:
+                case ProductModel.LANLAREL_04HD:
+                case ProductModel.LANLAREL_04UHD:
+                case ProductModel.LANLAREL_08HD:
+                case ProductModel.LANLAREL_08UHD:
+                    {
+                        return 1;
+                    }
+
+                default:
+                    {
+                        throw new ArgumentException();
+                    }
+            }
+        }
+        /// <summary>
+        /// Maps 0 to Disable, 1 to HDCP 1.4 and 2 to HDCP 2.2, and -1 to "--". Every other value
+        /// throws ArgumentException.
+        /// </summary>
+        public static string ConvertToString(ProductModel model, int value)
+        {
+            switch (value)
+            {
+ 
+                case 0: { return Resources.Disable ; }
+                case 1: { return Resources.HDCP14 ; }
+                case 2: { return Resources.HDCP22 ; }
+                case -1: { return "--"; }
+                default: { throw new ArgumentException(); }
+            }
+        }
+
+        /// <summary>
+        /// Inverse of ConvertToString for 0 through 2, by exact comparison. Unmatched text is
+        /// written to the console before ArgumentException is thrown, and "--" is not accepted.
+        /// </summary>
+        public static int Parse(string text)
+        {
+            if(text == Resources.Disable) { return 0; }
+            if(text == Resources.HDCP14) { return 1; }
+            if(text == Resources.HDCP22 ) { return 2; }
+            System.Console.WriteLine(text);
+            throw new ArgumentException();
+        }
+
+        /// <summary>
+        /// Returns a deferred default that reads the input board state when invoked, not when
+        /// created. As a result, it reflects the board state at that later time.
+        /// </summary>
+        public static Func<object> CreateDefaultFunc(ProductModelUnit unit, int number)
+        {
+            // The path segment is the board number derived from the input number, not the input
+            // number itself.
+            int inputBoardNumber = BoadMath.GetBoardNumber(number);
+
+            string path = BRIVIRIOAsidePath.CreatePath( new string[] {   unit.ProductID, 
+                                                                    "BOARD,INPUT_BOARD", 
+                                                                    inputBoardNumber.ToString() });
+
+            Func<object> func = () =>
+             {
+                 var inputBoardState
+                     = unit.GetValue(path);
+
+                 // The stored state must be a boxed int, or the unboxing cast throws. States 1 and
+                 // 2 give 1, states 101 and 102 give 2, and any other state also gives 1.
+                 switch ((int)inputBoardState)
+                 {
+                     case 1:
+                         return 1;
+                     case 2:
+                         return 1;
+                     case 101:
+                         return 2;
+                     case 102:
+                         return 2;
+                     default:
+                         return 1;
+                 }
+             };
+
+            return func;
+        }
+    }
+}

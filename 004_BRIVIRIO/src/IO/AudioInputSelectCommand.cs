@@ -1,0 +1,22 @@
+namespace BRIVIRIO.IO
+{
+    public static class AudioInputSelectCommand
+    {
+        public static string Create(string path, int number, ProductModelUnit unit)
+        {
+            var value = (int)unit.GetValue(path);
+
+            return CreateSetCommand(number, value);
+        }
+
+        public static string CreateSetCommand(int number, int outputConnector)
+        {
+            return $"@SAS,{number},{outputConnector}";
+        }
+
+        public static string CreateGetCommand(ProductModel model)
+        {
+            return "@GAS";
+        }
+    }
+}

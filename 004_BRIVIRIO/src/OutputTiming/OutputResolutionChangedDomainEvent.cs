@@ -1,0 +1,14 @@
+using BRIVIRIOFlux;
+
+namespace BRIVIRIO.OutputTiming
+{
+    public class OutputResolutionChangedDomainEvent
+    {
+        private Dispatcher Dispatcher { get; set; }
+
+        private void Callback()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,124 @@
+using BRIVIRIO.PresetMemory;
+using System;
+
+namespace BRIVIRIO.PresetMemory
+{
+    /// <summary>
+    /// Builds the preset memory section; only the LANLAREL, audio-only and audio-SDI models are
+    /// supported, and any other model throws.
+    /// </summary>
+    public static class PresetMemorySettingFactory
+    {
+        public static StoreNode CreateDefault(ProductModel model)
+        {
+            StoreNode settings = null;
+
+            switch (model)
+            {
+                case ProductModel.LANLAREL62N1:
+                case ProductModel.LANLAREL82N1:
+                    settings = CreateDefaultInLANLAREL01Series(model);
+                    break;
+
+                case ProductModel.Audio_Only__1:
+                case ProductModel.Audio_Only__2:
+                case ProductModel.Audio_Only__3:
+                case ProductModel.Audio_Only__4:
+                case ProductModel.Audio_SDI__1:
+                case ProductModel.Audio_SDI__2:
+                case ProductModel.Audio_SDI__3:
+                case ProductModel.Audio_SDI__4:
+                    settings = CreateDefaultInFDX2Series(model);
+                    break;
+
+                default:
+                    throw new ArgumentException();
+            }
+
+            return settings;
+        }
+
+        private static StoreNode CreateDefaultInLANLAREL01Series(ProductModel model)
+        {
+            return new StoreNode(ProductModelMenuExtension.ToID(ProductModelMenu.PresetMemory))
+            {
+                Nodes =
+                {
+                    PresetMemoryFactory.CreateEntity(model)
+                }
+            };
+        }
+
+        private static StoreNode CreateDefaultInFDX2Series(ProductModel model)
+        {
+            // This family also carries a cross-point memory entry next to the named presets.
+            return new StoreNode("PRESET_MEMORY")
+            {
+                Nodes =
+                {
+                    PresetMemoryFactory.CreateEntity(model),
+                    CrossPointMemory.CreateEntity(model),
+                }
+            };
+        }
+    }
+
+    public static class PresetMemoryFactory
+    {
+        public static StoreNode CreateEntity(ProductModel model)
+        {
+            StoreNode node = null;
+
+            switch (model)
+            {
+                case ProductModel.LANLAREL62N1:
+                case ProductModel.LANLAREL82N1:
+                case ProductModel.Audio_Only__1:
+                case ProductModel.Audio_Only__2:
+                case ProductModel.Audio_Only__3:
+                case ProductModel.Audio_Only__4:
+                case ProductModel.Audio_SDI__1:
+                case ProductModel.Audio_SDI__2:
+                case ProductModel.Audio_SDI__3:
+                case ProductModel.Audio_SDI__4:
+                    node = new StoreNode(PresetMemoryMenuExtension.ToID(PresetMemoryMenu.PresetMemory));
+                    // One preset per slot, with keys starting at 1; the key is passed as an int
+                    // here, unlike the string keys used for per-output nodes.
+                    for (int i = 1; i <= model.PresetMemory(); i++)
+                    {
+                        node.Nodes.Add(new StoreNode(i, GetDefaultValue(), IsValidValue));
+                    }
+                    break;
+
+                default:
+                    throw new ArgumentException();
+            }
+
+            return node;
+        }
+
+        private static bool IsValidValue(object value)
+        {
+            // Preset names are strings.
+            if (!(value is string name)) return false;
+
+            // In emulation a name must be 1 to 10 characters, so the empty default would itself
+            // fail the check; outside emulation any string passes.
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
+            {
+                // 10文字まで
+                if (1 <= name.Length && name.Length <= 10)
+                    return true;
+                else
+                    return false;
+            }
+
+            return true;
+        }
+
+        private static string GetDefaultValue()
+        {
+            return string.Empty;
+        }
+    }
+}

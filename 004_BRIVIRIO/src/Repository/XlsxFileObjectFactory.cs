@@ -1,0 +1,83 @@
+using BRIVIRIO.Xlsx;
+using System;
+
+namespace BRIVIRIO.Repository
+{
+    /// <summary>
+    /// Picks the workbook layout for each product model family.
+    /// </summary>
+    public static class XlsxFileObjectFactory
+    {
+        #region Create
+        public static XlsxFileObject Create(ProductModelUnit unit)
+        {
+            XlsxFileObject fileObject = null;
+            var model = unit.ProductModel;
+            // The Fan and Fanless variants of each series share one layout. An unknown model
+            // throws ArithmeticException rather than returning null.
+            switch (model)
+            {
+                case ProductModel.LANLAREL01UHDSeriesFanless:
+                case ProductModel.LANLAREL01UHDSeriesFan:
+                    fileObject = LANLAREL01UHDSeriesXlsxFileObjectFactory.Create(unit);
+                    break;
+                case ProductModel.FDX2x1x1UHDSeriesFan:
+                case ProductModel.FDX2x1x1UHDSeriesFanless:
+                case ProductModel.FDX2x1x1UHDSeries:
+
+                case ProductModel.FDX2x2x2UHDSeriesFan:
+                case ProductModel.FDX2x2x2UHDSeriesFanless:
+                case ProductModel.FDX2x2x2UHDSeries:
+
+                    fileObject = FDX2SeriesXlsxFileObjectFactory.Create(unit);
+                    break;
+                default:
+                    throw new ArithmeticException();
+            }
+            return fileObject;
+        }
+        #endregion
+        #region Convert
+        /// <summary>
+        /// Every sheet branch is empty and the method always returns null, so no unit is rebuilt
+        /// from a file yet.
+        /// </summary>
+        public static ProductModelUnit ConvertToProductModelUnit(XlsxFileObject fileObject)
+        {
+            foreach (XlsxSheet sheet in fileObject)
+            {
+                if (sheet.Name == ProductModelMenu.OutputTiming.ToID())
+                {
+
+                }
+                if (sheet.Name == ProductModelMenu.OutputSetting.ToID())
+                {
+
+                }
+                if (sheet.Name == ProductModelMenu.InputTiming.ToID())
+                {
+
+                }
+                if (sheet.Name == ProductModelMenu.InputSetting.ToID())
+                {
+
+                }
+                if (sheet.Name == ProductModelMenu.VideoWall.ToID())
+                {
+
+                }
+                if (sheet.Name == ProductModelMenu.Audio.ToID())
+                {
+
+                }
+                if (sheet.Name == ProductModelMenu.EDID.ToID())
+                {
+
+                }
+
+            }
+            return null;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+
+using Resources = BRIVIRIO.Properties.Resources;
+
+namespace BRIVIRIO
+{
+    /// <summary>
+    /// Builds the per-output SDI output mode entries and maps them to and from display text.
+    /// </summary>
+    internal class SDIOutputMode
+    {
+        public static StoreNode CreateEntity(ProductModel model)
+        {
+            StoreNode entity = null;
+
+            switch (model)
+            {
+                case ProductModel.DFSxK4x3:
+                case ProductModel.DFSxK4x3e2:
+                case ProductModel.DFSxK4x2:
+                case ProductModel.DFSxK4x2e2:
+                case ProductModel.DFSxK4x1:
+                case ProductModel.DFSxK4x1e2:
+                case ProductModel.DFSxK3x2e3:
+                case ProductModel.DFSxK3x2e2:
+                    entity = new StoreNode("SDI_OUTPUT_MODE");
+                    for (int o = 1; o <= model.Output(); o++)
+                    {
+                        // Each output starts at 1, which displays as the single mode.
+                        var node = new StoreNode(o.ToString(), 1, IsValidValue, 1);
+                        entity.Nodes.Add(node);
+                    }
+                    break;
+                default:
+                    throw new ArgumentException();
+            }
+
+            return entity;
+        }
+
+        private static bool IsValidValue(object value)
+        {
+            if (!(value is int)) return false;
+
+            // In emulate mode only -2 or 0 to 3 pass; 4 fails here even though it has display
+            // text.
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
+            {
+                int val = (int)value;
+                if (val == -2) return true;
+                if (val < 0) return false;
+                if (val > 3) return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Not used by CreateEntity, which passes 1 as the default directly.
+        /// </summary>
+        private static int GetDefaultValue()
+        {
+            return 0;
+        }
+
+        public static string ConvertToString(ProductModel model, int value)
+        {
+            switch (model)
+            {
+                case ProductModel.DFSxK4x3:
+                case ProductModel.DFSxK4x3e2:
+                case ProductModel.DFSxK4x2:
+                case ProductModel.DFSxK4x2e2:
+                case ProductModel.DFSxK4x1:
+                case ProductModel.DFSxK4x1e2:
+                case ProductModel.DFSxK3x2e3:
+                case ProductModel.DFSxK3x2e2:
+                    return ConvertToStringInFDX2Series(value);
+                default:
+                    throw new ArgumentException();
+            }
+        }
+
+        /// <summary>
+        /// Maps 1 to 4 onto mode names and -2 onto "--"; 0 and any other value throw.
+        /// </summary>
+        public static string ConvertToStringInFDX2Series(int value)
+        {
+            switch (value)
+            {
+                case 1: return Resources.Single;
+                case 2: return Resources.Dual3G;
+                case 3: return Resources.Dual6G;
+                case 4: return Resources.Quad3G;
+                case -2: return "--";
+                default: throw new ArgumentException();
+            }
+        }
+
+        /// <summary>
+        /// Parse has no "--" case, so text made from -2 throws when parsed back.
+        /// </summary>
+        public static int Parse(string text)
+        {
+            if (text == Resources.Single) return 1;
+            if (text == Resources.Dual3G) return 2;
+            if (text == Resources.Dual6G) return 3;
+            if (text == Resources.Quad3G) return 4;
+
+            throw new ArgumentException();
+        }
+    }
+}

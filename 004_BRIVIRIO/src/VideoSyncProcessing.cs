@@ -1,0 +1,85 @@
+using System;
+
+namespace BRIVIRIO
+{
+    /// <summary>
+    /// Builds the per-output video sync processing on/off entries.
+    /// </summary>
+    public class VideoSyncProcessing
+    {
+        public static StoreNode CreateEntity(ProductModel model)
+        {
+            StoreNode entity = null;
+
+            switch (model)
+            {
+                case ProductModel.DFSxK4x3:
+                case ProductModel.DFSxK4x3e2:
+                case ProductModel.DFSxK4x2:
+                case ProductModel.DFSxK4x2e2:
+                case ProductModel.DFSxK4x1:
+                case ProductModel.DFSxK4x1e2:
+                case ProductModel.DFSxK3x2e3:
+                case ProductModel.DFSxK3x2e2:
+                    entity = new StoreNode("VIDEO_SYNC_PROCESSING");
+                    for (int o = 1; o <= model.Output(); o++)
+                    {
+                        var node = new StoreNode(o.ToString(), GetDefaultValue(), IsValidValue, GetDefaultValue());
+                        entity.Nodes.Add(node);
+                    }
+                    break;
+                default:
+                    throw new ArgumentException();
+            }
+
+            return entity;
+        }
+
+        private static bool IsValidValue(object value)
+        {
+            if (!(value is int)) return false;
+
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
+            {
+                int val = (int)value;
+                // In emulate mode, -2, 0 or 1 pass.
+                if (val == -2) return true;
+                if (val < 0) return false;
+                if (val > 1) return false;
+            }
+
+            return true;
+        }
+
+        private static int GetDefaultValue()
+        {
+            return 0;
+        }
+
+        public static string ConvertToString(ProductModel model, int value)
+        {
+            switch (value)
+            {
+                case 0:
+                    return Properties.Resources.Off;
+                case 1:
+                    return Properties.Resources.On;
+                case -2:
+                    return "--";
+                default:
+                    throw new ArgumentException();
+            }
+        }
+
+        /// <summary>
+        /// Parse has no "--" case, so text made from -2 throws when parsed back.
+        /// </summary>
+        public static int Parse(string text)
+        {
+            if (text == Properties.Resources.Off) return 0;
+            if (text == Properties.Resources.On) return 1;
+
+            throw new ArgumentException();
+        }
+    }
+}
