@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using BRIVIRIO.CustomObepserver;
 
 namespace BRIVIRIO.MultiView.Controls
 {

@@ -1,6 +1,5 @@
 namespace BRIVIRIO.MultiView.Controls
 {
-    using Common.DataObject;
     using BRIVIRIO.MultiView;
     using System;
     using System.Windows.Forms;

@@ -10,6 +10,10 @@ namespace BRIVIRIO.MultiView.Controls
         /// </summary>
         Wait = 0,
         Move = 1,
-        Resize = 2
+        Resize = 2,
+        /// <summary>
+        /// No press, drag or resize in progress.
+        /// </summary>
+        Normal = 3
     }
 }

@@ -1,6 +1,5 @@
 namespace BRIVIRIO.MultiView.Controls
 {
-    using Common.DataObject;
     using System;
 
     public class WindowPictureBoxResizer
@@ -249,6 +248,7 @@ namespace BRIVIRIO.MultiView.Controls
                     this.WindowPictureBox.Left = this.WindowPictureBox.Left - (this.WindowPictureBox.MinimumSize.Width - this.WindowPictureBox.Width);
                     this.WindowPictureBox.Width = this.WindowPictureBox.MinimumSize.Width;
                     Console.Write("Label8:WindowNumber:" + this.WindowPictureBox.WindowNumber + ":Width:" + this.WindowPictureBox.Width);
+                    return;
                 }
                 this.WindowPictureBox.Left = this.WindowPictureBox.Left - movedValue.X;
 
