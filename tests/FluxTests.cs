@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using BRIVIRIOFlux;
 using Xunit;
 
+// The program keeps its mode and pools in static state, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BRIVIRIO.Tests
 {
     /// <summary>

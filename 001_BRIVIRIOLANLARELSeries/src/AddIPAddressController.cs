@@ -58,14 +58,14 @@ namespace BRIVIRIO.LANLARELSeries
             // only a host that answers the probe.
             switch (ApplicationMode.CurrentMode)
             {
-                case ApplicationModeType.OffLine:
+                case ApplicationModeType.Edit:
                     productInfo = new ProductInformation(
                          hostName,
                          portNumber,
                          new VersionInformation(model, firmwareVersion: "1.00"));
                     break;
 
-                case ApplicationModeType.OnLine:
+                case ApplicationModeType.Synchronize:
                     Searcher.ChangePortNumber(portNumber);
                     productInfo = Searcher.SendCommandByIsExistSerchTarget(hostName);
                     break;
@@ -94,13 +94,13 @@ namespace BRIVIRIO.LANLARELSeries
             bool result;
             switch (ApplicationMode.CurrentMode)
             {
-                case ApplicationModeType.OffLine:
+                case ApplicationModeType.Edit:
                     // The offline build runs on a worker thread so a wide range does not block the
                     // UI thread.
                     result = await Task.Run(() => AddRangeIPAddressOffLine(model, startHostName, lastHostName, portNumber));
                     break;
 
-                case ApplicationModeType.OnLine:
+                case ApplicationModeType.Synchronize:
                     result = await AddRangeIPAddressAsync(model, startHostName, lastHostName, portNumber);
                     break;
 

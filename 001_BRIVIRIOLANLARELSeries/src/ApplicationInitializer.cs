@@ -123,11 +123,11 @@ namespace BRIVIRIO.LANLARELSeries
             // Modes other than edit and synchronize leave the pattern uninitialised.
             switch (ApplicationMode.CurrentMode)
             {
-                case ApplicationModeType.EditVideoWallSetting:
+                case ApplicationModeType.Edit:
                     InitPatternInEditMode();
                     break;
 
-                case ApplicationModeType.SynchronizeVideoWallSetting:
+                case ApplicationModeType.Synchronize:
                     InitPatternInSynchronizeMode();
                     break;
 

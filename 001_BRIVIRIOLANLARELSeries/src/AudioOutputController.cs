@@ -33,7 +33,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             // Outside Actual mode only the store changes. The send result is ignored, so the store
             // can differ from the units if sending fails.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.OutputLipSyncCommand.CreateSendCommand(outputLipSync);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -48,7 +48,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.MultiAudioCommand.CreateSendCommand(multiAudio);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -66,7 +66,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.TestToneCommand.CreateSendCommand(data);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -93,7 +93,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetOutputLipSync()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             // The get command is always built for the LANLAREL040L7HQ model for every unit in the
@@ -104,7 +104,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetMultiAudioChannel()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.MultiAudioCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
@@ -113,7 +113,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetTestTone()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.TestToneCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);

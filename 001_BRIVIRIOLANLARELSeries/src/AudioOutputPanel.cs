@@ -39,7 +39,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // In PC control mode the reload is skipped when the controller reports no status, and
             // the controls keep their last values.
-            if ((ApplicationMode.CurrentMode == ApplicationModeType.PCControl) && !this.GetStatus())
+            if ((ApplicationMode.CurrentMode == ApplicationModeType.Synchronize) && !this.GetStatus())
             {
                 return;
             }

@@ -38,7 +38,7 @@ namespace BRIVIRIO.LANLARELSeries
                 Dispatcher.Dispatch(apiData);
             }
             //コネクトモード時の処理
-            if (ApplicationMode.CurrentMode == ApplicationModeType.OnlineMode)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var cmd = EDIDDataCommand.CreateSendCommand(edidData);
                 // A single command goes to all selected units together, not one send per unit.
@@ -54,7 +54,7 @@ namespace BRIVIRIO.LANLARELSeries
                 Dispatcher.Dispatch(apiData);
             }
             //コネクトモード時の処理
-            if (ApplicationMode.CurrentMode == ApplicationModeType.OnlineMode)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var cmd = DeepColorInputCommand.CreateSendCommand(deepColor);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd);
@@ -69,7 +69,7 @@ namespace BRIVIRIO.LANLARELSeries
                 Dispatcher.Dispatch(apiData);
             }
             //コネクトモード時の処理
-            if (ApplicationMode.CurrentMode == ApplicationModeType.OnlineMode)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var cmd = SpeakerCommand.CreateSendCommand(speaker);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd);
@@ -95,7 +95,7 @@ namespace BRIVIRIO.LANLARELSeries
                 Dispatcher.Dispatch(apiData);
             }
             //コネクトモード時の処理
-            if (ApplicationMode.CurrentMode == ApplicationModeType.OnlineMode)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var cmd = AudioFormatCommand.CreateSendCommand(audioFormat);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd);
@@ -108,7 +108,7 @@ namespace BRIVIRIO.LANLARELSeries
         public AggregateMessageResult ExecutionEDIDCopy()
         {
             AggregateMessageResult result = null;
-            if (ApplicationMode.CurrentMode == ApplicationModeType.OnlineMode)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // This raw command string is sent as it stands, with no command builder.
                 var cmd = "@RME";
@@ -134,7 +134,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Offline counts as failure, not as "nothing to do", which is why GetStatus reports
             // false when not connected.
-            if (ApplicationMode.CurrentMode != ApplicationModeType.OnlineMode) return false;
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize) return false;
             var cmd = EDIDDataCommand.CreateGetCommand(ProductModel.MultiView);
             // Success is taken from the aggregate result over all addressed units.
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd).IsSuccess;
@@ -142,21 +142,21 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetDeepColor()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.OnlineMode) return false;
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize) return false;
             var cmd = DeepColorInputCommand.CreateGetCommand(ProductModel.MultiView);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd).IsSuccess;
         }
 
         public bool GetSpeaker()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.OnlineMode) return false;
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize) return false;
             var cmd = SpeakerCommand.CreateGetCommand(ProductModel.MultiView);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd).IsSuccess;
         }
 
         public bool GetAudioFormat()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.OnlineMode) return false;
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize) return false;
             var cmd = AudioFormatCommand.CreateGetCommand(ProductModel.MultiView);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd).IsSuccess;
         }

@@ -77,7 +77,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			// In Control mode the controls are reloaded only after a successful status read.
 			// Otherwise they keep the values they last showed.
-			if (ApplicationMode.CurrentMode == ApplicationModeType.Control)
+			if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
 			{
 				if (!this.GetStatus())
 				{//状態監視に失敗
@@ -232,7 +232,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			// Only Control mode asks for confirmation. In Simulation mode the audio format is
 			// written without asking.
-			if (ApplicationMode.CurrentMode == ApplicationModeType.Control)
+			if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
 			{
 				DialogResult result = MessageBox.Show(Properties.Resources.ConfirmWantToRegister, Properties.Resources.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				if (result != System.Windows.Forms.DialogResult.Yes)
@@ -327,10 +327,10 @@ namespace BRIVIRIO.LANLARELSeries
 			// Any mode other than these two leaves the copy group's visibility unchanged.
 			switch (ApplicationMode.CurrentMode)
 			{
-				case ApplicationModeType.Simulation:
+				case ApplicationModeType.Edit:
 					this.grpEDIDCopy.Visible = false;
 					break;
-				case ApplicationModeType.Control:
+				case ApplicationModeType.Synchronize:
 					this.grpEDIDCopy.Visible = true;
 					break;
 			}

@@ -32,7 +32,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // In device-edit mode the unit must accept the command first; if it fails, nothing is
             // dispatched, so the application state does not get ahead of the device.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.DeviceEdit)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var temp = ConvertToCommandValues(number, values);
                 var command = CreateSendCommand(temp.ToArray());

@@ -43,7 +43,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetVideoWallZoomAndPositionFromUnit()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Use)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }

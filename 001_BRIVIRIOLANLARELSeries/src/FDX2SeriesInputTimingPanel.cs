@@ -63,7 +63,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // In Viewing mode the values are read from the units first. If that read fails, the
             // controls keep their previous values and enable state.
-            if(ApplicationMode.CurrentMode == ApplicationModeType.Viewing)
+            if(ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 bool success = GetStatus();
                 if (success == false) return;
@@ -178,7 +178,7 @@ namespace BRIVIRIO.LANLARELSeries
             bool result = false;
             // Only Viewing mode asks the controller about the signal. Other modes skip that check,
             // but every mode still needs IsValid.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Viewing)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 result = Controller.HasInputSignal(Number);
             }

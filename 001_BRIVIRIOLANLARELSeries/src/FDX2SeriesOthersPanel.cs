@@ -41,7 +41,7 @@ namespace BRIVIRIO.LANLARELSeries
         public void UpdateDisplay()
         {
             //オペレーションモードならアクセスエラー時は更新しない
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Operation || this.GetStatus())
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize || this.GetStatus())
             {
                 this.LoadControls();
             }
@@ -115,7 +115,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadVersionInformation()
         {
             //オペレーションモードなら
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Operation)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 VersionInformation versionInformation = null;
 
@@ -155,7 +155,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void ChangeVisibleControl()
         {
             // This only shows the group. Nothing here hides it again.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Operation)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 this.grpVersion.Visible = true;
             }

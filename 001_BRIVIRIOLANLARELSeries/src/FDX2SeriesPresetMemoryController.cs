@@ -26,7 +26,7 @@ namespace BRIVIRIO.LANLARELSeries
         public void LoadPresetMemory(int number)
         {
             // In any other mode this call does nothing and reports nothing to the caller.
-            if(ApplicationMode.CurrentMode == ApplicationModeType.MultiDisplayControl)
+            if(ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 foreach(var id in UnitIDs)
                 {
@@ -40,7 +40,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void SavePresetMemory(int number, string name = "")
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.MultiDisplayControl)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 foreach (var id in UnitIDs)
                 {
@@ -52,7 +52,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void GetPresetMemoryName(int number)
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.MultiDisplayControl)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // The name query is built once for the FDX2 receive card model and sent to all
                 // units, whatever model each one reports.

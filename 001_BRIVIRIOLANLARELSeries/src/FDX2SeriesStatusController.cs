@@ -57,7 +57,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetInputSignal(IEnumerable<MultiDisplayUnitID> unitIDs)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return true;
             }
@@ -71,7 +71,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetOutputStatus(IEnumerable<MultiDisplayUnitID> unitIDs)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return true;
             }
@@ -85,7 +85,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Queries the input, output and audio boards in that order and returns false at the
             // first failure, so boards after it are not queried.
-            if (ApplicationMode.CurrentMode != ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return true;
             }
@@ -109,7 +109,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetFanStatus(IEnumerable<MultiDisplayUnitID> unitIDs)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return true;
             }
@@ -123,7 +123,7 @@ namespace BRIVIRIO.LANLARELSeries
         public bool GetVoltageStatus(IEnumerable<MultiDisplayUnitID> unitIDs)
         {
             // Reads supply voltages through GetPowerStatus.
-            if (ApplicationMode.CurrentMode != ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return true;
             }

@@ -74,7 +74,7 @@ namespace BRIVIRIO.LANLARELSeries
         public void SendToUnit(MultiDisplayUnitID id, VideoSize size, VideoPosition position)
         {
             // Outside Use mode nothing is sent, yet Update still dispatches the new state.
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Use)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }

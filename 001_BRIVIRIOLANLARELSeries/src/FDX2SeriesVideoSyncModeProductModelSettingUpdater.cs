@@ -73,7 +73,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			// The unit is sent a command only in online mode. In any other mode the values are
 			// dispatched locally without sending.
-			if( ApplicationMode.CurrentMode == ApplicationModeType.OnlineMode )
+			if( ApplicationMode.CurrentMode == ApplicationModeType.Synchronize )
 			{
 				var commandValues = this.ConvertToCommandValues( number, values );
 				var commandParameters = commandValues.ToArray();

@@ -418,7 +418,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void ChangeVisibleByMode()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Operator)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Edit)
             {
                 btnStatus.Visible = false;
                 return;

@@ -289,7 +289,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void GetRemoteControlStartStatus(string productID)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.ONLINE)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }

@@ -41,7 +41,7 @@ namespace BRIVIRIO.LANLARELSeries
                 parent.AddOwnedForm(form);
                 ((FrontForm)form).Subscribe(selectIDs, videoWallConfiguratorObject, groupName, manager);
 
-                if (ApplicationMode.CurrentMode == ApplicationModeType.Discuss)
+                if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
                 {
                     DisplayStatusCallbackRegister.NotifyStatus(LANLAREL_Series_Multi.Properties.Resources.PleaseWait, Color.Black);
 
@@ -99,7 +99,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool UpdateDispay()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Discuss && !CanGetStatusFromUnit())
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize && !CanGetStatusFromUnit())
             {
                 return false;
             }

@@ -42,7 +42,7 @@ namespace BRIVIRIO.LANLARELSeries
             // Outside Actual mode the change is kept only in the store and no command is sent. The
             // result of SendToUnits is not checked, so a failed send leaves the store holding the
             // new value.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.PositionInputCommand.CreateSetCommand(data);
                 // One command string is built once and sent to every unit in the group, so all
@@ -60,7 +60,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.SizeInputCommand.CreateSetCommand(data);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -75,7 +75,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.AspectCommand.CreateSetCommand(aspect);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -91,7 +91,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.InputContrastCommand.CreateSetCommand(data);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -106,7 +106,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.InputBrightnessCommand.CreateSetCommand(bringhtness);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -126,7 +126,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.InputGammaCommand.CreateSetCommand(intGamma);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -141,7 +141,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.InputSharpnessCommand.CreateSetCommand(sharpness);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -156,7 +156,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.InputHueCommand.CreateSetCommand(hue);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -171,7 +171,7 @@ namespace BRIVIRIO.LANLARELSeries
                 this.Dispatcher.Dispatch(apiData);
             }
 
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.InputSaturationCommand.CreateSetCommand(saturation);
                 this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command);
@@ -233,7 +233,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetInputSignal()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             // The get command is always built for the LANLAREL040L7HQ model, whatever the models of the
@@ -244,7 +244,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputPosition()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.PositionInputCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
@@ -253,7 +253,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputSize()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.SizeInputCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
@@ -262,7 +262,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputAspect()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.AspectCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
@@ -271,7 +271,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputContrast()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.InputContrastCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
@@ -280,7 +280,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputBrightness()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.InputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
@@ -289,7 +289,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputGamma()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.InputGammaCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
@@ -298,7 +298,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputSharpness()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.InputSharpnessCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
@@ -307,7 +307,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputHue()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.InputHueCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
@@ -316,7 +316,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputSaturation()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Actual)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
             string command = IO.InputSaturationCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);

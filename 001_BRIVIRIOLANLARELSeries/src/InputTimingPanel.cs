@@ -52,7 +52,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void UpdateDisplay()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Online)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // When the read from the units fails, the controls keep what they already show
                 // instead of being reloaded. Offline nothing is read, and the stored values are
@@ -337,7 +337,7 @@ namespace BRIVIRIO.LANLARELSeries
             // first unit in UnitIDs decides for all of them, and First() throws if UnitIDs is
             // empty.
             var hasInputSiginal =
-                ApplicationMode.CurrentMode == ApplicationModeType.Online ?
+                ApplicationMode.CurrentMode == ApplicationModeType.Synchronize ?
                 Controller.HasInputSignal(UnitIDs.First().ID)
                 : true;
 

@@ -37,7 +37,7 @@ namespace BRIVIRIO.LANLARELSeries
                 var data = new APIData(model_serise_OutputSettingMenu, outputModeValue);
                 Dispatcher.Dispatch(data);
             }
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var sendCommand = OutputModeCommand.CreateSendCommand(outputModeValue);
                 // The return value of SendToUnits is not checked, so a failed send does not undo
@@ -56,7 +56,7 @@ namespace BRIVIRIO.LANLARELSeries
                 var data = new APIData(model_serise_OutputSettingMenu, hdmiMode);
                 Dispatcher.Dispatch(data);
             }
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var sendCommand = HDMIModeCommand.CreateSendCommand(hdmiMode);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), sendCommand);
@@ -71,7 +71,7 @@ namespace BRIVIRIO.LANLARELSeries
                 var data = new APIData(model_serise_OutputSettingMenu, hdcpOutput);
                 Dispatcher.Dispatch(data);
             }
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var sendCommand = HDCPOutputCommand.CreateSendCommand(hdcpOutput);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), sendCommand);
@@ -88,7 +88,7 @@ namespace BRIVIRIO.LANLARELSeries
                 var data = new APIData(model_serise_OutputSettingMenu, hotPlugOffMask);
                 Dispatcher.Dispatch(data);
             }
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var sendCommand = HotPlugOffMaskCommand.CreateSendCommand(hotPlugOffMask);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), sendCommand);
@@ -103,7 +103,7 @@ namespace BRIVIRIO.LANLARELSeries
                 var data = new APIData(model_serise_OutputSettingMenu, deepColor);
                 Dispatcher.Dispatch(data);
             }
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var sendCommand = DeepColorCommand.CreateSendCommand(deepColor);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), sendCommand);
@@ -133,7 +133,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Outside Control mode this returns false without contacting any unit, which is the
             // same result as a failed send.
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
             // The get command is built for the product model currently selected on
             // LANLARELSeriesMultiObject, not one stored per unit, so every unit is queried as that
@@ -145,28 +145,28 @@ namespace BRIVIRIO.LANLARELSeries
         }
         public bool GetHDMIMode()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
             var getCommand = HDMIModeCommand.CreateGetCommand(LANLARELSeriesMultiObject.CurrentProductModel);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), getCommand).IsSuccess;
         }
         public bool GetHDCPMode()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
             var getCommand = HDCPOutputCommand.CreateGetCommand(LANLARELSeriesMultiObject.CurrentProductModel);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), getCommand).IsSuccess;
         }
         public bool GetHotPlugOffMask()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
             var getCommand = HotPlugOffMaskCommand.CreateGetCommand(LANLARELSeriesMultiObject.CurrentProductModel);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), getCommand).IsSuccess;
         }
         public bool GetDeepColor()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
             var getCommand = DeepColorCommand.CreateGetCommand(LANLARELSeriesMultiObject.CurrentProductModel);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), getCommand).IsSuccess;

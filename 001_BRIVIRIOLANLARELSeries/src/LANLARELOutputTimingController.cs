@@ -79,7 +79,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // このアプリケーションがCONTROLモードで動作中ならデバイスから値を再取得する。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // The first argument is true only when the resolution value is 0, so that value is
                 // sent with a separate flag as well as the number. For example, 0 gives (true, 0)
@@ -107,7 +107,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // このアプリケーションがCONTROLモードで動作中ならデバイスから値を再取得する。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.OutputAspectCommand.CreateSendCommand(outputAspect);
 
@@ -130,7 +130,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // このアプリケーションがCONTROLモードで動作中ならデバイスから値を再取得する。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.TestPatternCommand.CreateSendCommand(testpattern);
 
@@ -204,7 +204,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // このアプリケーションがCONTROLモードで動作中ならデバイスから値を再取得する。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // A single command carries both colours, so units receive one message rather than
                 // one per colour.
@@ -231,7 +231,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // このアプリケーションがCONTROLモードで動作中ならデバイスから値を再取得する。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.OutputContrastCommand.CreateSendCommand(outputContrast);
 
@@ -254,7 +254,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // このアプリケーションがCONTROLモードで動作中ならデバイスから値を再取得する。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.OutputBrightnessCommand.CreateSendCommand(outputBrightness);
 
@@ -299,7 +299,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // このアプリケーションがCONTROLモードで動作中ならデバイスから値を再取得する。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.OutputRotateCommand.CreateSendCommand(outputRotate);
 
@@ -324,7 +324,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // このアプリケーションがCONTROLモードで動作中ならデバイスから値を再取得する。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = IO.OutputMirrorCommand.CreateSendCommand(outputMirror);
 
@@ -411,7 +411,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Reads need live units, so outside CONTROL mode this returns false without sending
             // anything.
-            if (ApplicationMode.CurrentMode != ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }
@@ -429,7 +429,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetOutputAspect()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }
@@ -445,7 +445,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetTestPattern()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }
@@ -461,7 +461,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetBlankColorAndBackgroundColor()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }
@@ -477,7 +477,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetOutputContrast()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }
@@ -493,7 +493,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetOutputBrightness()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }
@@ -509,7 +509,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetOutputRotate()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }
@@ -525,7 +525,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetOutputMirror()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.CONTROL)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }

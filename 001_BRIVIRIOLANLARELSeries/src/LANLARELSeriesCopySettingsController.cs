@@ -21,7 +21,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // In debug mode the source unit first gets all its settings loaded, then the copy
             // runs; in other modes only the copy runs.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Debug)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Edit)
             {
                 // The client is looked up by source.ID; a source with no matching client fails
                 // here before any copy.

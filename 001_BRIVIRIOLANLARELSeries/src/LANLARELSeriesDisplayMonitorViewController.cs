@@ -45,7 +45,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // Input AspectをUnitに送る
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Operating)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // One command is built once and sent to every selected unit, so all receive the
                 // same aspect value.
@@ -68,7 +68,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // Output Aspectを送る
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Operating)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OutputAspectCommand.CreateSendCommand(outputAspect);
                 LANLARELSeriesObject.Clients.SendToUnits(unitIDs.Select(s => s.ID), command);

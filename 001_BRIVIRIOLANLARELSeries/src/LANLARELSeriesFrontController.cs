@@ -62,7 +62,7 @@ namespace BRIVIRIO.LANLARELSeries
         }
         private void SendOutputLevelCommand(int volume)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Use)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }
@@ -73,7 +73,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void SendOutputMuteCommand(int muteValue)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Use)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }
@@ -105,7 +105,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetVideoWallZoomAndPositionFromUnit()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Use)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }
@@ -118,7 +118,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetOutputLevelFromUnit()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Use)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }
@@ -129,7 +129,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetOutputMuteFromUnit()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Use)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return false;
             }

@@ -191,7 +191,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetExternalSyncFromUnit()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = ExternalSyncCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -206,7 +206,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputDetectFromUnit()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = DetectTimeCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -218,7 +218,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetHDCPEnabledFromUnit()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = HDCPEnableCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -230,7 +230,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputSignal()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = InputStatusCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -242,7 +242,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputPosition()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = PositionInputCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -254,7 +254,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputSize()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = SizeInputCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -266,7 +266,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputAspect()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = AspectCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -278,7 +278,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputContrast()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = InputContrastCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -290,7 +290,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputBrightness()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = InputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -302,7 +302,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputGamma()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = InputGammaCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -314,7 +314,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputSharpness()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = InputSharpnessCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -326,7 +326,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputHue()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = InputHueCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -338,7 +338,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetInputSaturation()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = InputSaturationCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -368,7 +368,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetOutputMode()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OutputModeCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -380,7 +380,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetHDMIMode()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = HDMIModeCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -392,7 +392,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetHDCPMode()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = HDCPOutputCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -404,7 +404,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetHotPlugOffMask()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = HotPlugOffMaskCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -416,7 +416,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetDeepColor()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = DeepColorCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -428,7 +428,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetOutputResolution()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OutputResolutionCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -440,7 +440,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetOutputAspect()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OutputAspectCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -452,7 +452,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetTestPattern()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = TestPatternCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -464,7 +464,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetBlankColorAndBackgroundColor()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = BlankColorAndBackgroundColorCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -476,7 +476,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetOutputContrast()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OutputContrastCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -488,7 +488,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetOutputBrightness()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OutputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -500,7 +500,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetOutputRotate()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OutputRotateCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -512,7 +512,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetOutputMirror()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OutputMirrorCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -528,7 +528,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetOutputLipSync()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OutputLipSyncCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -540,7 +540,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetMultiAudioChannel()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = MultiAudioCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -552,7 +552,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetTestTone()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = TestToneCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -568,7 +568,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetOperationLock()
         {            
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = OperationLockCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -584,7 +584,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetEDIDData()
         {            
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = EDIDDataCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -596,7 +596,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetDeepColorInput()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = DeepColorInputCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -608,7 +608,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetSpeaker()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = SpeakerCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
@@ -620,7 +620,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void GetAudioFormat()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string command = AudioFormatCommand.CreateGetCommand(ProductModel.LANLAREL);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);

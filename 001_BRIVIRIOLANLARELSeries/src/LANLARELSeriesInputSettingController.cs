@@ -37,7 +37,7 @@ namespace BRIVIRIO.LANLARELSeries
                 var data = new APIData(model_serise_InputSettingMenu, inputDetect);
                 Dispatcher.Dispatch(data);
             }
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var sendCommand = DetectTimeCommand.CreateSendCommand(inputDetect);
                 // One command goes to all units together, and its result is ignored, so a failed
@@ -54,7 +54,7 @@ namespace BRIVIRIO.LANLARELSeries
                 var data = new APIData(model_serise_InputSettingMenu, hdcpEnable);
                 Dispatcher.Dispatch(data);
             }
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var sendCommand = HDCPEnableCommand.CreateSendCommand(hdcpEnable);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), sendCommand);
@@ -76,14 +76,14 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // False here means "not in Control mode" as well as "send failed", so callers cannot
             // tell the two apart.
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
             var getCommand = DetectTimeCommand.CreateGetCommand(LANLARELSeriesMultiObject.CurrentProductModel);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), getCommand).IsSuccess;
         }
         public bool GetHDCPEnabledFromUnit()
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Control)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
             var getCommand = HDCPEnableCommand.CreateGetCommand(LANLARELSeriesMultiObject.CurrentProductModel);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), getCommand).IsSuccess;

@@ -45,7 +45,7 @@ public class LANLARELSeriesInputSettingPanel : UserControl
     {
         // In Run mode the display is reloaded only when reading from the units succeeds. Otherwise
         // the current values stay on screen.
-        if (ApplicationMode.CurrentMode == ApplicationModeType.Run && !this.GetStatus())
+        if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize && !this.GetStatus())
         {
             return;
         }
@@ -200,12 +200,12 @@ public class LANLARELSeriesInputSettingPanel : UserControl
         // model. An empty UnitIDs makes First throw.
         switch (this.ProductModelUnits[this.UnitIDs.First().ID].ProductModel)
         {
-            case ProductModel.LANLAREL468:
+            case ProductModel.LANLAREL_01UHD:
                 this.cmbHDCP1.Items.Add(LANLAREL_Series_Multi.Properties.Resources.Disable);
                 this.cmbHDCP1.Items.Add(LANLAREL_Series_Multi.Properties.Resources.HDCP14);
                 this.cmbHDCP1.Items.Add(LANLAREL_Series_Multi.Properties.Resources.HDCP22);
                 break;
-            case ProductModel.LANLAREL468LLD:
+            case ProductModel.LANLAREL_01HD:
                 this.cmbHDCP1.Items.Add(LANLAREL_Series_Multi.Properties.Resources.Disable);
                 this.cmbHDCP1.Items.Add(LANLAREL_Series_Multi.Properties.Resources.HDCP14);
                 break;

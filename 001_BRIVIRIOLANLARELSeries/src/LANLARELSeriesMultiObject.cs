@@ -264,7 +264,7 @@ namespace BRIVIRIO.LANLARELSeries
             ProductModelUnits.Copy(source.ID, destinations.Select(s => s.ID), paths);
 
             // ビデオウォール構成パターンを送信する
-            if (ApplicationMode.CurrentMode == ApplicationModeType.USER)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 Clients.ApplyCopySettingToUnit(destinations.Select(s => s.ID));
             }

@@ -492,7 +492,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // In IM mode the refresh is skipped while the controller reports a false status, so
             // the controls keep what they last showed.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.IM && !GetStatus()) return;
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize && !GetStatus()) return;
             LoadControls();
         }
 

@@ -33,7 +33,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void GetInputSignal(IEnumerable<MultiDisplayUnitID> unitIDs)
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // The command is always built for ProductModel.D550F_PD, whatever the model of the
                 // units passed in.
@@ -50,7 +50,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void GetOutputStatus(IEnumerable<MultiDisplayUnitID> unitIDs)
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var command = OutputStatusCommand.CreateGetCommand(ProductModel.D550F_PD);
 
@@ -66,7 +66,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public void GetBoadStatus(IEnumerable<MultiDisplayUnitID> unitIDs)
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var command = TemperatureCommand.CreateGetCommand(ProductModel.D550F_PD);
                 if (!Clients.SendToUnits(unitIDs.Select(s => s.ID), command).IsSuccess)
@@ -78,7 +78,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void GetFanStatus(IEnumerable<MultiDisplayUnitID> unitIDs)
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var command = FanStatusCommand.CreateGetCommand(ProductModel.D550F_PD);
                 if (!Clients.SendToUnits(unitIDs.Select(s => s.ID), command).IsSuccess)
@@ -90,7 +90,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void GetVoltageStatus(IEnumerable<MultiDisplayUnitID> unitIDs)
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.SingleExtended)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var command = PowerVoltageCommand.CreateGetCommand(ProductModel.D550F_PD);
                 if (!Clients.SendToUnits(unitIDs.Select(s => s.ID), command).IsSuccess)

@@ -76,7 +76,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Outside operation mode nothing is sent and no exception is thrown; the call returns
             // without effect.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Operation
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize
                 && !Clients.SendToUnit(id.ID, IO.VideoWallZoomAndPositionCommand.CreateSetCommand(size, position)).IsSuccess)
             {
                 throw new System.IO.IOException();
@@ -85,7 +85,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void SendToUnit(string productID, VideoSize size, VideoPosition position)
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Operation
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize
                 && !Clients.SendToUnit(productID, IO.VideoWallZoomAndPositionCommand.CreateSetCommand(size, position)).IsSuccess)
             {
                 throw new System.IO.IOException();

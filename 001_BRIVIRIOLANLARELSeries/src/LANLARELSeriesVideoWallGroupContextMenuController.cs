@@ -60,7 +60,7 @@ namespace BRIVIRIO.LANLARELSeries
                 APIData data = new APIData(path, inputAspect);
                 this.LANLARELSeriesObject.Dispatcher.Dispatch(data);
             }
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Local)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string message = AspectCommand.CreateSetCommand(inputAspect);
                 LANLARELSeriesClients clients = this.LANLARELSeriesObject.Clients;
@@ -86,7 +86,7 @@ namespace BRIVIRIO.LANLARELSeries
                 APIData data = new APIData(path, outputAspect);
                 this.Dispatcher.Dispatch(data);
             }
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Local)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string message = OutputAspectCommand.CreateSendCommand(outputAspect);
                 LANLARELSeriesClients clients = this.LANLARELSeriesObject.Clients;

@@ -605,7 +605,7 @@ namespace BRIVIRIO.LANLARELSeries
             // hidden.
             switch (ApplicationMode.CurrentMode)
             {
-                case ApplicationModeType.Offline:
+                case ApplicationModeType.Edit:
                     this.chkApplySizeAndPosition.Visible = false;
                     this.btnStatus.Visible = false;
                     break;

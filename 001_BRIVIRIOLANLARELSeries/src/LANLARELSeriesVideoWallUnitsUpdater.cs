@@ -142,7 +142,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void SendVideoWallTypeAndPositionCommand(string productID, VideoWallType type, VideoWallPosition position)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.ONLINE)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }
@@ -172,7 +172,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void SendMonitorMounting(MultiDisplayGroup group, Rotate mounthingDegree)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.ONLINE)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }
@@ -188,7 +188,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void SendExternalSync(MultiDisplayGroup group, int externalSync)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.ONLINE)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }
@@ -203,7 +203,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void SendTestPattern(MultiDisplayGroup group, int testPattern)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.ONLINE)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }
@@ -217,7 +217,7 @@ namespace BRIVIRIO.LANLARELSeries
         }
         private void SendMonitorMounting(string productID, Rotate mounthingDegree)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.ONLINE)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }
@@ -233,7 +233,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void SendExternalSync(string productID, int externalSync)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.ONLINE)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }
@@ -248,7 +248,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void SendTestPattern(string productID, int testPattern)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.ONLINE)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }
@@ -263,7 +263,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void GetRemoteControlStartStatus(string productID)
         {
-            if (ApplicationMode.CurrentMode != ApplicationModeType.ONLINE)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return ;
             }

@@ -279,7 +279,7 @@ namespace BRIVIRIO.LANLARELSeries
 		private bool ValidateIPAddress(MultiDisplayGroup group)
 		{
 			// Outside online mode no network check is made and every address passes.
-			if (ApplicationMode.CurrentMode != ApplicationModeType.Online)
+			if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
 			{
 				return true;
 			}
@@ -305,7 +305,7 @@ namespace BRIVIRIO.LANLARELSeries
 		/// <returns></returns>
 		private bool ValidateIPAddress(MultiDisplayUnitID id)
 		{
-			if (ApplicationMode.CurrentMode != ApplicationModeType.Online)
+			if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
 			{
 				return true;
 			}

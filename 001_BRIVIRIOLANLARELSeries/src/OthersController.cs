@@ -55,7 +55,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // リモート操作モードならコマンドを送る。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Remote)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string sendCommand = BRIVIRIO.IO.OperationLockCommand.CreateSendCommand(lockValue);
                 // In remote mode one command carrying 1 for locked or 0 for unlocked goes to all
@@ -91,7 +91,7 @@ namespace BRIVIRIO.LANLARELSeries
         public bool GetOperationLock()
         {
             // リモート操作モード以外なら受信しない。
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Remote)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 // False here means the mode is not remote and nothing was sent, not that the units
                 // failed.

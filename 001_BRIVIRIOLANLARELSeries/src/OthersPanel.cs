@@ -71,7 +71,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // In multi-control mode the controls are reloaded only when GetOperationLock returns
             // true. Otherwise the display is left as it is.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.MultiControlMode)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 if (!this.GetStatus())
                 {
@@ -138,7 +138,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Version labels are filled only in multi-control mode. In other modes they keep their
             // designer text.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.MultiControlMode)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 VersionInformation information = null;
 
@@ -178,7 +178,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void ChangeVisibleControl()
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.MultiControlMode)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // This only ever shows the group. Nothing in this class hides it again.
                 this.grpVersion.Visible = true;

@@ -250,7 +250,7 @@ namespace BRIVIRIO.LANLARELSeries
             // any loaded index other than -1 would then be out of range.
             switch (ProductModelUnits[UnitIDs.First().ID].ProductModel)
             {
-                case ProductModel.LANLAREL_7WT:
+                case ProductModel.LANLAREL_01UHD:
                     // The item order must match the unit's value coding, because the stored value
                     // is both the index shown and the index sent.
                     this.cmbOutputMode.Items.Add(LANLAREL_Series_Multi.Properties.Resources.HDMIRGB);
@@ -259,7 +259,7 @@ namespace BRIVIRIO.LANLARELSeries
                     this.cmbOutputMode.Items.Add(LANLAREL_Series_Multi.Properties.Resources.HDMI444);
                     this.cmbOutputMode.Items.Add(LANLAREL_Series_Multi.Properties.Resources.HDMI420);
                     break;
-                case ProductModel.LANLAREL_5K_0T_V2:
+                case ProductModel.LANLAREL_01HD:
                     this.cmbOutputMode.Items.Add(LANLAREL_Series_Multi.Properties.Resources.HDMIRGB);
                     this.cmbOutputMode.Items.Add(LANLAREL_Series_Multi.Properties.Resources.DVI);
                     this.cmbOutputMode.Items.Add(LANLAREL_Series_Multi.Properties.Resources.HDMI422);
@@ -275,7 +275,7 @@ namespace BRIVIRIO.LANLARELSeries
             this.cmbHDMI.Items.Clear();
             switch (ProductModelUnits[UnitIDs.First().ID].ProductModel)
             {
-                case ProductModel.LANLAREL_7WT:
+                case ProductModel.LANLAREL_01UHD:
                     // This list replaces the three items set in the designer. Here LANLAREL_7WT offers
                     // five choices and LANLAREL_5K_0T_V2 offers three.
                     this.cmbHDMI.Items.Add(LANLAREL_Series_Multi.Properties.Resources.Off);
@@ -284,7 +284,7 @@ namespace BRIVIRIO.LANLARELSeries
                     this.cmbHDMI.Items.Add(LANLAREL_Series_Multi.Properties.Resources.Error2);
                     this.cmbHDMI.Items.Add(LANLAREL_Series_Multi.Properties.Resources.Always2);
                     break;
-                case ProductModel.LANLAREL_5K_0T_V2:
+                case ProductModel.LANLAREL_01HD:
                     this.cmbHDMI.Items.Add(LANLAREL_Series_Multi.Properties.Resources.Off);
                     this.cmbHDMI.Items.Add(LANLAREL_Series_Multi.Properties.Resources.Error1);
                     this.cmbHDMI.Items.Add(LANLAREL_Series_Multi.Properties.Resources.Always1);

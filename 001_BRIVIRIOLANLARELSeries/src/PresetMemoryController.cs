@@ -37,7 +37,7 @@ namespace BRIVIRIO.LANLARELSeries
         // Load PresetMemoryの実行
         public void LoadPresetMemory(int number)
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Remote)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 foreach (MultiDisplayUnitID target in UnitIDs)
                 {
@@ -54,7 +54,7 @@ namespace BRIVIRIO.LANLARELSeries
         // Save PresetMemoryの実行
         public void SavePresetMemory(int number, string name = "")
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Remote)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 foreach (MultiDisplayUnitID target in UnitIDs)
                 {
@@ -67,7 +67,7 @@ namespace BRIVIRIO.LANLARELSeries
         // Preset Memory Nameの受信
         public void GetPresetMemoryName(int number)
         {
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Remote)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // The name query uses UnitAll and one command sent to all selected units.
                 string sendCommand = PresetMemoryNameCommand.CreateGetCommand(ProductModel.UnitAll, number);

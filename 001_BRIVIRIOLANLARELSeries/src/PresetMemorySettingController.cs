@@ -32,7 +32,7 @@ namespace BRIVIRIO.LANLARELSeries
         public PresetMemoryData GetPresetMemoryContents(int number)
         {
             // リモート操作モード以外なら取得しない。
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Remote)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 // Null is returned outside remote mode, so callers must tell it apart from parsed
                 // data.

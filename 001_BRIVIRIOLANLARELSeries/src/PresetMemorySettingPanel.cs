@@ -56,7 +56,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void cmbPresetMemory_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // Outside setting mode the name and contents keep their last values.
-            if (ApplicationMode.CurrentMode != ApplicationModeType.SET)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 return;
             }

@@ -29,7 +29,7 @@ namespace BRIVIRIO.LANLARELSeries
 		/// </summary>
 		public MessageResult Excecute(string productID, int number, params object[] values)
 		{
-			if(ApplicationMode.CurrentMode != ApplicationModeType.Multi)
+			if(ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
 			{
 				throw new System.InvalidOperationException();
 			}

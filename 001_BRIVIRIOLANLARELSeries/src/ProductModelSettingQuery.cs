@@ -98,7 +98,7 @@ namespace BRIVIRIO.LANLARELSeries
 		/// </summary>
 		public bool UpdateValueFromUnit(string productID, int number = 1)
 		{
-			if(ApplicationMode.CurrentMode != ApplicationModeType.Multi)
+			if(ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
 			{
 				return false;
 			}

@@ -33,7 +33,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Outside normal mode nothing is sent to the unit, yet values are still published
             // below.
-            if(ApplicationMode.CurrentMode == ApplicationModeType.Normal)
+            if(ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 var commandValues = ConvertToCommandValues(number, values);
                 var sendCommand = CreateSendCommand(commandValues.ToArray());

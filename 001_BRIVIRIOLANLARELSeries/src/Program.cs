@@ -46,7 +46,7 @@ namespace BRIVIRIO.LANLARELSeries
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            ApplicationMode.SetCurrentMode(ApplicationModeType.Debug);
+            ApplicationMode.SetCurrentMode(ApplicationModeType.Edit);
 
             Application.ApplicationExit += Application_ApplicationExit;
 

@@ -103,19 +103,19 @@ namespace BRIVIRIO.LANLARELSeries
 
             switch (productModel)
             {
-                case ProductModel.DFSx2_MA_Series:
-                case ProductModel.DFSx2_RS_Series:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     this.SaveFilesInLANLARELSeries();
                     break;
 
-                case ProductModel.FDF_X2_ORIGINAL:
-                case ProductModel.FDF_X2:
-                case ProductModel.FDF_WT:
-                case ProductModel.FDF_WTF:
-                case ProductModel.FDFW_X2:
-                case ProductModel.FDFW_WT:
-                case ProductModel.FDFW_WTF:
-                case ProductModel.FDF_X2_RC:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     this.SaveFilesInFDX2Series();
                     break;
             }
@@ -444,8 +444,8 @@ namespace BRIVIRIO.LANLARELSeries
 
             switch (productModel)
             {
-                case ProductModel.DFSx2_MA_Series:
-                case ProductModel.DFSx2_RS_Series:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         var unitFileIDGroup = LANLARELSeriesUnitFileIDGroup.Create(groupFolderPath, group, units);
                         // Must equal the path that WriteVideoWallPatternFile lists in the pattern

@@ -47,18 +47,18 @@ namespace BRIVIRIO.LANLARELSeries {
 			var productModel = units.First().ProductModel;
 
 			switch (productModel) {
-			case ProductModel.LANLAREL460:
-			case ProductModel.LANLAREL1000:
+			case ProductModel.LANLAREL_01UHD:
+			case ProductModel.LANLAREL_01HD:
 				return CreateInLANLARELSeries(folderName, units, group);
 
-			case ProductModel.FDX2XIP1:
-			case ProductModel.FDX2XIP1F:
-			case ProductModel.FDX2XIP2:
-			case ProductModel.FDX2XIP2F:
-			case ProductModel.FSD2:
-			case ProductModel.DFD1:
-			case ProductModel.DFD1F:
-			case ProductModel.FDX2XIP1F10:
+			case ProductModel.FDX_S16U:
+			case ProductModel.FDX_S16:
+			case ProductModel.FDX_S32U:
+			case ProductModel.FDX_S32:
+			case ProductModel.FDX_S08U:
+			case ProductModel.FDX_S08:
+			case ProductModel.FDX_S64U:
+			case ProductModel.FDX_S64:
 				return CreateInFDX2Series(folderName, units, group);
 
 			default:

@@ -59,7 +59,7 @@ namespace BRIVIRIO.LANLARELSeries
             Nodes.Add(edidMenuItem);
             // PRESET MEMORY only appears in remote mode, and the mode is read once here, so a
             // later mode change does not add or remove it.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Remote)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 Nodes.Add(presetMemoryMenuItem);
             }

@@ -148,19 +148,19 @@ namespace BRIVIRIO.LANLARELSeries
         {
             switch (id.Model)
             {
-                case ProductModel.FDU_1493:
-                case ProductModel.FDUHG134:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     // These models store their own LAN address and port in the target, taken from
                     // the unit ID.
                     return new SavePresetMemoryTarget(number, id.Model, new ConnectionSettings(ConnectionType.LAN, new LANConnectionSettings(id.IPAddress, id.PortNumber), null),"");
-                case ProductModel.FarFront:
-                case ProductModel.TRF_1193:
-                case ProductModel.ABV_1814_120:
-                case ProductModel.ABV_1815:
-                case ProductModel.ABV_1415:
-                case ProductModel.ABV_1414_120:
-                case ProductModel.ABV_1214_120:
-                case ProductModel.ABV_1214:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     // The other models use the connection shared by the whole configuration, so
                     // the object must be an FDX2SeriesObject or the cast throws
                     // InvalidCastException.

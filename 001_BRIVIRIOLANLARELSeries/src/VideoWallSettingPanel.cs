@@ -49,7 +49,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // In multi-control mode the display is reloaded only when the controller status is
             // true.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.MultiControlMode)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 if (!this.GetStatus())
                 {

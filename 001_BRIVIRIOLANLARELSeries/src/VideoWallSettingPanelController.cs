@@ -59,7 +59,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void SendExternalSync(string productID, int externalSync)
         {
             // リモート操作モードならコマンドを送る。
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Remote)
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string sendCommand = ExternalSyncCommand.CreateSendCommand(ProductModel.UnitAll, externalSync);
                 // This send goes through the client for this one unit and passes null as the
@@ -90,7 +90,7 @@ namespace BRIVIRIO.LANLARELSeries
         public bool GetExternalSync()
         {
             // リモート操作モード以外なら取得しない。
-            if (ApplicationMode.CurrentMode != ApplicationModeType.Remote)
+            if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
             {
                 // False here means the mode is not remote and no query was sent.
                 return false;

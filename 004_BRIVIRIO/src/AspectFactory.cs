@@ -19,8 +19,8 @@ namespace BRIVIRIO
 
             switch (model)
             {
-                case ProductModel.LANLARELPlayerModel04BRUHD:
-                case ProductModel.LANLARELPlayerModel02BRUHD:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         retval = new StoreNode(
                             InputTimingMenuExtension.ToID(InputTimingMenu.InputAspect),
@@ -45,14 +45,14 @@ namespace BRIVIRIO
                         break;
                     }
 
-                case ProductModel.LANLAREL_01HD:
-                case ProductModel.LANLAREL_01UHD:
-                case ProductModel.LANLAREL_02HD:
-                case ProductModel.LANLAREL_02UHD:
-                case ProductModel.LANLAREL_04HD:
-                case ProductModel.LANLAREL_04UHD:
-                case ProductModel.LANLAREL_08HD:
-                case ProductModel.LANLAREL_08UHD:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
                     {
                         retval = new StoreNode(
                             "INPUT_ASPECT",

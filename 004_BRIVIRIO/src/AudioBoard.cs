@@ -17,12 +17,12 @@ namespace BRIVIRIO
             StoreNode group;
             switch (model)
             {
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                     // The smaller FDX models get a single audio slot.
                     group = new StoreNode("AUDIO_BOARD");
                     group.Nodes.Add(new StoreNode("1", GetDefaultValue(), IsValidValue, GetDefaultValue()));
@@ -31,7 +31,7 @@ namespace BRIVIRIO
 
                 // These two models get two audio slots, keyed "1" and "2".
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     group = new StoreNode("AUDIO_BOARD");
                     for (var i = 1; i <= 2; i++)
                     {
@@ -79,14 +79,14 @@ namespace BRIVIRIO
         {
             switch (model)
             {
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     return ConvertToStringInFDX2Series(value);
 
                 default:
@@ -123,14 +123,14 @@ namespace BRIVIRIO
         {
             switch (model)
             {
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     return ParseInFDX2Series(text);
 
                 default:

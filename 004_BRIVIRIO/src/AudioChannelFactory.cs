@@ -29,8 +29,8 @@ namespace BRIVIRIO
 
                 // These models keep only a single node "1", and pass null where the per-input
                 // nodes pass a default.
-                case ProductModel.MSD_6203:
-                case ProductModel.MSD_2802:
+                case ProductModel.LANLAREL_01HD:
+                case ProductModel.LANLAREL_01UHD:
                     tree = new StoreNode(AudioMenu.MultiAudio.ToID(), null);
                     var defaultNode = new StoreNode("1", GetDefaultValue(), IsValidValue, null);
                     tree.Nodes.Add(defaultNode);

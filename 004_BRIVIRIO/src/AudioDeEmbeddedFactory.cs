@@ -13,12 +13,12 @@ namespace BRIVIRIO
 
             switch (model)
             {
-                case ProductModel.MSC_2303:
-                case ProductModel.MSC_2603:
-                case ProductModel.FDX_2303:
-                case ProductModel.FDX_2603:
-                case ProductModel.FDX_2803:
-                case ProductModel.FDA_2603:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
                     tree = new StoreNode("AUDIO_DE-EMBEDDED", null);
                     // The node count is fixed at 32 here and not taken from the model's input
                     // count. Each node starts at -2, with 1 passed as the last argument.
@@ -29,8 +29,8 @@ namespace BRIVIRIO
                     }
                     break;
 
-                case ProductModel.FDA_2803:
-                case ProductModel.FDA_2903:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     tree = new StoreNode("AUDIO_DE-EMBEDDED", null);
                     // These models get a fixed 64 nodes.
                     for (int input = 1; input <= 64; input++)

@@ -18,8 +18,8 @@ namespace BRIVIRIO
 
             switch (model)
             {
-                case ProductModel.FX:
-                case ProductModel.FDX:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(EDIDMenu.AudioFormat.ToID(),
                         predicate: null,
                         defaultValue: null,
@@ -35,14 +35,14 @@ namespace BRIVIRIO
                     node.Nodes.Add(childNodeDefault);
                     break;
 
-                case ProductModel.FDX2_110:
-                case ProductModel.FDX2_203:
-                case ProductModel.FDX2_302:
-                case ProductModel.FDX2_411:
-                case ProductModel.FDX2_502:
-                case ProductModel.FDX2_611:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
                 case ProductModel.FDX_S16:
-                case ProductModel.EDIUM:
+                case ProductModel.FDX_S64:
                     node = new StoreNode("AUDIO_FORMAT", predicate: null, defaultValue: null, virtualValue: null, toValueFunction: null);
 
                     // The child count follows model.Input(); if that is zero or less, the parent
@@ -130,18 +130,18 @@ namespace BRIVIRIO
         {
             switch (model)
             {
-                case ProductModel.FX:
-                case ProductModel.FDX:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     return ConvertToStringInLANLARELSeries(value);
 
-                case ProductModel.FDX2_110:
-                case ProductModel.FDX2_203:
-                case ProductModel.FDX2_302:
-                case ProductModel.FDX2_411:
-                case ProductModel.FDX2_502:
-                case ProductModel.FDX2_611:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
                 case ProductModel.FDX_S16:
-                case ProductModel.EDIUM:
+                case ProductModel.FDX_S64:
                     return ConvertToStringInFDX2Series(value);
                 default:
                     throw new System.ArithmeticException();

@@ -14,21 +14,21 @@ namespace BRIVIRIO
             switch (model)
             {
                 // These models get a single node "1" starting at 0.
-                case ProductModel.MSD_6203:
-                case ProductModel.MSD_2802:
+                case ProductModel.LANLAREL_01HD:
+                case ProductModel.LANLAREL_01UHD:
                     tree = new StoreNode(AudioMenu.OutputMute.ToID(), null);
                     var defaultNode = new StoreNode("1", GetDefaultValue(), IsValidValue, null);
                     tree.Nodes.Add(defaultNode);
                     break;
 
-                case ProductModel.MSC_2303:
-                case ProductModel.MSC_2603:
-                case ProductModel.FDX_2303:
-                case ProductModel.FDX_2603:
-                case ProductModel.FDX_2803:
-                case ProductModel.FDA_2603:
-                case ProductModel.FDA_2803:
-                case ProductModel.FDA_2903:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     tree = new StoreNode("OUTPUT_MUTE", null);
                     for (int output = 1; output <= ProductModelExtension.Output(model); output++)
                     {
@@ -89,18 +89,18 @@ namespace BRIVIRIO
         {
             switch (model)
             {
-                case ProductModel.MSD_6203:
-                case ProductModel.MSD_2802:
+                case ProductModel.LANLAREL_01HD:
+                case ProductModel.LANLAREL_01UHD:
                     return ConvertToStringLANLARELSeries(value);
 
-                case ProductModel.MSC_2303:
-                case ProductModel.MSC_2603:
-                case ProductModel.FDX_2303:
-                case ProductModel.FDX_2603:
-                case ProductModel.FDX_2803:
-                case ProductModel.FDA_2603:
-                case ProductModel.FDA_2803:
-                case ProductModel.FDA_2903:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     return ConvertToStringFDX2Series(value);
 
                 default: throw new ArgumentException();

@@ -13,14 +13,14 @@ namespace BRIVIRIO
             switch (model)
             {
                 case ProductModel.MSD_6203:
-                case ProductModel.MSC_2303:
-                case ProductModel.MSC_2603:
-                case ProductModel.FDX_2303:
-                case ProductModel.FDX_2603:
-                case ProductModel.FDX_2803:
-                case ProductModel.FDA_2603:
-                case ProductModel.FDA_2803:
-                case ProductModel.FDA_2903:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     tree = new StoreNode(@"AUDIO_STABLE_WAIT", null);
                     // One child per input, each starting at 2, which is shown as Mid.
                     for (int output = 1; output <= ProductModelExtension.Input(model); output++)

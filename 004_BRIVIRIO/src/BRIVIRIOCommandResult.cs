@@ -6,5 +6,10 @@ namespace BRIVIRIO
     public class BRIVIRIOCommandResult : MessageResult
     {
         public BRIVIRIOCommandErrorCode ErrorCode { get; private set; }
+
+        public BRIVIRIOCommandResult(string message, MessageType type, bool isSuccess = false)
+            : base(message, type, isSuccess)
+        {
+        }
     }
 }

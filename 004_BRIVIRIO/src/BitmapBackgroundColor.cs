@@ -45,10 +45,14 @@ namespace BRIVIRIO
 
             switch (model)
             {
-                case ProductModel.LANLAREL01UHD:
-                case ProductModel.LANLAREL51UHD:
-                case ProductModel.LANLAREL04UHD:
-                case ProductModel.LANLAREL08UHD:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
 
                     entity = new StoreNode("BACKGROUND_COLOR");
 

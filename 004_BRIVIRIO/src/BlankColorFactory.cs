@@ -11,8 +11,8 @@ namespace BRIVIRIO
             // Other models return null instead of throwing.
             switch (model)
             {
-                case ProductModel.DFSxK3x2:
-                case ProductModel.DFSxK3x1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     entity = new StoreNode(OutputTimingMenu.BlankColor.ToID());
                     for (int o = 1; o <= model.Output(); o++)
                     {

@@ -41,10 +41,14 @@ namespace BRIVIRIO
 
 			switch (model)
 			{
-				case ProductModel.LANLAREL01UHD:
-				case ProductModel.LANLAREL51UHD:
-				case ProductModel.LANLAREL04UHD:
-				case ProductModel.LANLAREL08UHD:
+				case ProductModel.FDX_S16U:
+				case ProductModel.FDX_S16:
+				case ProductModel.FDX_S32U:
+				case ProductModel.FDX_S32:
+				case ProductModel.FDX_S08U:
+				case ProductModel.FDX_S08:
+				case ProductModel.FDX_S64U:
+				case ProductModel.FDX_S64:
 					entity = new StoreNode("EDIT_CROSS_POINT");
 
 					// One memory slot per model.CrossPointMemory(), each holding one entry per

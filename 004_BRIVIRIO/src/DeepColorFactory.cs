@@ -13,9 +13,9 @@ namespace BRIVIRIO
         public static StoreNode CreateEntity(ProductModel model)
         {
             var resultNode = default(StoreNode);
-            var caseLANLAREL = (model == ProductModel.LANLAREL_44_18G) || (model == ProductModel.LANLAREL_C4_18G);
-            var caseFDX2 = (model == ProductModel.FDX_44_18G_X2) || (model == ProductModel.FDX_C4_18G_X2) || (model == ProductModel.FDZ_44_18G_X2) || (model == ProductModel.FDZ_C4_18G_X2)
-                || (model == ProductModel.FDX_88_18G_X2) || (model == ProductModel.FDX_C8_18G_X2) || (model == ProductModel.FDZ_88_18G_X2) || (model == ProductModel.FDZ_C8_18G_X2);
+            var caseLANLAREL = (model == ProductModel.LANLAREL_01UHD) || (model == ProductModel.LANLAREL_01HD);
+            var caseFDX2 = (model == ProductModel.FDX_S16U) || (model == ProductModel.FDX_S16) || (model == ProductModel.FDX_S32U) || (model == ProductModel.FDX_S32)
+                || (model == ProductModel.FDX_S08U) || (model == ProductModel.FDX_S08) || (model == ProductModel.FDX_S64U) || (model == ProductModel.FDX_S64);
             // LANLAREL models get a single child "1", while X2 models get one child per output.
             if (caseLANLAREL)
             {

@@ -14,21 +14,21 @@ namespace BRIVIRIO
             StoreNode group;
             switch (model)
             {
-                case ProductModel.DFX_1604_HDCP22:
-                case ProductModel.DFX_0808_HDR:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     group = new StoreNode(EDIDMenu.DeepColorInput.ToID());
                     var node = new StoreNode("1", GetDefaultValue(), IsValidValue, GetDefaultValue());
                     group.Nodes.Add(node);
                     break;
 
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     group = new StoreNode("DEEP_COLOR");
                     for (var i = 1; i <= model.Output(); i++)
                     {

@@ -15,22 +15,22 @@ namespace BRIVIRIO
             StoreNode group;
             switch (model)
             {
-                case ProductModel.DFX_1604_HDCP22:
-                case ProductModel.DFX_0808_HDR:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     group = new StoreNode(EDIDMenu.EDIDData.ToID());
                     // GetDefaultValue has no case for the DFX models and throws for them.
                     var node = new StoreNode("1", GetDefaultValue(model), IsValidValue, GetDefaultValue(model));
                     group.Nodes.Add(node);
                     break;
 
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     group = new StoreNode("RESOLUTION");
                     for (var i = 1; i <= model.Input(); i++)
                     {
@@ -80,14 +80,14 @@ namespace BRIVIRIO
                     return 2;
 
                 case ProductModel.LANLAREL_01UHD:
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     return 42;
 
                 default:
@@ -99,18 +99,18 @@ namespace BRIVIRIO
         {
             switch (model)
             {
-                case ProductModel.DFX_1604_HDCP22:
-                case ProductModel.DFX_0808_HDR:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     return ConvertToStringInLANLARELSeries(value);
 
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     return ConvertToStringInFDX2Series(value);
 
                 default:

@@ -11,8 +11,8 @@ namespace BRIVIRIO
 
             switch (model)
             {
-                case ProductModel.LANLAREL01_S:
-                case ProductModel.LANLAREL01_F:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     // Only the LANLAREL01 models have this setting. Other models throw.
                     node = new StoreNode(VideoWallMenu.ExternalSync.ToID(), GetDefaultValue(), IsValidValue);
                     break;

@@ -67,14 +67,14 @@ namespace BRIVIRIO
             FDX2Resolution result = null;
             // These are the same models that FDXResolution.Create routes to the FDX2 table. The
             // two lists must be kept in step.
-            if (model == ProductModel.FDX_4K ||
-                model == ProductModel.FDX_84X184E ||
-                model == ProductModel.FDX_84X184 ||
-                model == ProductModel.FDX_84X18 ||
-                model == ProductModel.LANLAREL_84X18e ||
-                model == ProductModel.LANLAREL_44X14e ||
-                model == ProductModel.LANLAREL_44X14 ||
-                model == ProductModel.FDX_42X12e)
+            if (model == ProductModel.FDX_S16U ||
+                model == ProductModel.FDX_S16 ||
+                model == ProductModel.FDX_S32U ||
+                model == ProductModel.FDX_S32 ||
+                model == ProductModel.FDX_S08U ||
+                model == ProductModel.FDX_S08 ||
+                model == ProductModel.FDX_S64U ||
+                model == ProductModel.FDX_S64)
             {
                 result = FDX2Resolution.CreateInFDX2Series(value, isAuto);
             }

@@ -108,16 +108,16 @@ namespace BRIVIRIO
                     result = FDXResolution.CreateInLANLAREL01HD(value);
                     break;
                 // FDX2シリーズ
-                case ProductModel.FDX_4K:
+                case ProductModel.FDX_S16U:
                 // All FDX2-family models share one code table, so a code accepted by one of them
                 // is accepted by all.
-                case ProductModel.FDX_84X184E:
-                case ProductModel.FDX_84X184:
-                case ProductModel.FDX_84X18:
-                case ProductModel.LANLAREL_84X18e:
-                case ProductModel.LANLAREL_44X14e:
-                case ProductModel.LANLAREL_44X14:
-                case ProductModel.FDX_42X12e:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = FDXResolution.CreateInFDX2Series(value);
                     break;
                 // A model with no code table is rejected in the same way as an unknown code, with

@@ -13,14 +13,14 @@ namespace BRIVIRIO
             StoreNode group;
             switch (model)
             {
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     group = new StoreNode("FRAME_RATE");
                     for (var i = 1; i <= model.Output(); i++)
                     {

@@ -14,8 +14,8 @@ namespace BRIVIRIO
             var caseFD = model == ProductModel.FDX_C4_18G;
             var caseHR = model == ProductModel.FDZ_44_18G;
             var caseMF = model == ProductModel.FDZ_C4_18G;
-            var caseFDX2 = (model == ProductModel.FDX_44_18G_X2) || (model == ProductModel.FDX_C4_18G_X2) || (model == ProductModel.FDZ_44_18G_X2) || (model == ProductModel.FDZ_C4_18G_X2)
-                || (model == ProductModel.FDX_88_18G_X2) || (model == ProductModel.FDX_C8_18G_X2) || (model == ProductModel.FDZ_88_18G_X2) || (model == ProductModel.FDZ_C8_18G_X2);
+            var caseFDX2 = (model == ProductModel.FDX_S16U) || (model == ProductModel.FDX_S16) || (model == ProductModel.FDX_S32U) || (model == ProductModel.FDX_S32)
+                || (model == ProductModel.FDX_S08U) || (model == ProductModel.FDX_S08) || (model == ProductModel.FDX_S64U) || (model == ProductModel.FDX_S64);
             if (caseMD || caseFD || caseHR || caseMF)
             {
                 analogNode = new StoreNode("HDBT_LONG_REACH_MODE", null, null, null, null, null);

@@ -9,7 +9,7 @@ namespace BRIVIRIO
     public static class HDCPEnableFactory
     {
         /// <summary>
-        /// Player models get a single child "1" under the InputHDCPEnable menu ID, and the LANLAREL
+        /// The LANLAREL models get a single child "1" under the InputHDCPEnable menu ID, and the FDX2
         /// series gets HDCP_INPUT_MODE with one child per output. The default depends on the model,
         /// and other models throw ArgumentException.
         /// </summary>
@@ -19,8 +19,8 @@ namespace BRIVIRIO
 
             switch (model)
             {
-                case ProductModel.LANLARELPlayerModel04BRUHD:
-                case ProductModel.LANLARELPlayerModel02BRUHD:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         retval = new StoreNode(
                             InputSettingMenuExtension.ToID(InputSettingMenu.InputHDCPEnable),
@@ -43,14 +43,14 @@ namespace BRIVIRIO
                         break;
                     }
 
-                case ProductModel.LANLAREL_01HD:
-                case ProductModel.LANLAREL_01UHD:
-                case ProductModel.LANLAREL_02HD:
-                case ProductModel.LANLAREL_02UHD:
-                case ProductModel.LANLAREL_04HD:
-                case ProductModel.LANLAREL_04UHD:
-                case ProductModel.LANLAREL_08HD:
-                case ProductModel.LANLAREL_08UHD:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
                     {
                         retval = new StoreNode(
                             "HDCP_INPUT_MODE",
@@ -107,14 +107,12 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// LANLAREL_01UHD defaults to 2 and the other LANLAREL models to 1. For the player models this
-        /// throws, which makes CreateEntity throw for them too.
+        /// LANLAREL_01UHD defaults to 2 and LANLAREL_01HD and the FDX2 Series models to 1.
         /// </summary>
         private static int GetDefaultValue(ProductModel model)
         {
             switch (model)
             {
-                // FDX2 Series
                 case ProductModel.LANLAREL_01HD:
                     {
                         return 1;
@@ -124,12 +122,15 @@ namespace BRIVIRIO
                         return 2;
                     }
 
-                case ProductModel.LANLAREL_02HD:
-                case ProductModel.LANLAREL_02UHD:
-                case ProductModel.LANLAREL_04HD:
-                case ProductModel.LANLAREL_04UHD:
-                case ProductModel.LANLAREL_08HD:
-                case ProductModel.LANLAREL_08UHD:
+                // FDX2 Series
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         return 1;
                     }

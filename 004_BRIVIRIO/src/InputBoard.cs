@@ -16,14 +16,14 @@ namespace BRIVIRIO
             StoreNode group;
             switch (model)
             {
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     group = new StoreNode("INPUT_BOARD");
                     // There is one slot per four inputs, and the integer division drops any
                     // remainder. For example, 16 inputs give slots 1 to 4, while an input count
@@ -69,14 +69,14 @@ namespace BRIVIRIO
         {
             switch (model)
             {
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     return ConvertToStringInFDX2Series(value);
 
                 default:
@@ -125,14 +125,14 @@ namespace BRIVIRIO
         {
             switch (model)
             {
-                case ProductModel.FDX_S3U:
-                case ProductModel.FDX_S6U:
-                case ProductModel.FDX_S8U:
-                case ProductModel.FDX_S12U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S20U:
+                case ProductModel.FDX_S08:
                 case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S84U:
+                case ProductModel.FDX_S64:
                     return ParseInFDX2Series(text);
 
                 default:

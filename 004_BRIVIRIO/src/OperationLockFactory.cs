@@ -20,16 +20,20 @@ namespace BRIVIRIO
 
 			switch (model)
 			{
-				case ProductModel.DF3:                
-				case ProductModel.DF5:
+				case ProductModel.LANLAREL_01UHD:                
+				case ProductModel.LANLAREL_01HD:
 
 					entity = new StoreNode(OthersMenu.OperationLock.ToID(), GetDefaultValue(), IsValidValue, GetDefaultValue());
 					break;
 
-                case ProductModel.LANLAREL01UHD:
-                case ProductModel.LANLAREL51UHD:
-                case ProductModel.LANLAREL04UHD:                
-                case ProductModel.LANLAREL08UHD:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:                
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
 					entity = new StoreNode("BUTTON_LOCK");
 
 					var control = new StoreNode("1", GetDefaultValue(), IsValidValue, GetDefaultValue());
@@ -119,10 +123,14 @@ namespace BRIVIRIO
 
 			switch (model)
 			{
-				case ProductModel.LANLAREL01UHD:
-				case ProductModel.LANLAREL51UHD:
-				case ProductModel.LANLAREL04UHD:
-				case ProductModel.LANLAREL08UHD:
+				case ProductModel.FDX_S16U:
+				case ProductModel.FDX_S16:
+				case ProductModel.FDX_S32U:
+				case ProductModel.FDX_S32:
+				case ProductModel.FDX_S08U:
+				case ProductModel.FDX_S08:
+				case ProductModel.FDX_S64U:
+				case ProductModel.FDX_S64:
 
 					entity = new StoreNode("BUTTON_LOCK_TARGET");
 

@@ -34,8 +34,8 @@ namespace BRIVIRIO
                         root.Nodes.Add(node);
                     }
                     break;
-                case ProductModel.LANLAREL_U716:
-                case ProductModel.LANLAREL_U814:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     root = new StoreNode(
                         OutputTimingMenuExtension.ToID(OutputTimingMenu.OutputAspect)
                         );
@@ -51,12 +51,14 @@ namespace BRIVIRIO
                         root.Nodes.Add(node);
                     }
                     break;
-                case ProductModel.LANLAREL_01UHD:
-                case ProductModel.LANLAREL_02UHD:
-                case ProductModel.LANLAREL_03UHD:
-                case ProductModel.LANLAREL_U1810:
-                case ProductModel.LANLAREL_36081:
-                case ProductModel.LANLAREL_54081:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     root = new StoreNode(
                         "ASPECT_RATIO"
                         );

@@ -14,8 +14,8 @@ namespace BRIVIRIO
             // There is no default case, so unlisted models return null.
             switch (model)
             {
-                case ProductModel.DFSxK3x2:
-                case ProductModel.DFSxK3x1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     entity = new StoreNode(OutputTimingMenu.OutputBrightness.ToID());
                     for (int o = 1; o <= model.Output(); o++)
                     {
@@ -23,14 +23,14 @@ namespace BRIVIRIO
                         entity.Nodes.Add(node);
                     }
                     break;
-                case ProductModel.DFSxK4x3:
-                case ProductModel.DFSxK4x3e2:
-                case ProductModel.DFSxK4x2:
-                case ProductModel.DFSxK4x2e2:
-                case ProductModel.DFSxK4x1:
-                case ProductModel.DFSxK4x1e2:
-                case ProductModel.DFSxK3x2e3:
-                case ProductModel.DFSxK3x2e2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     entity = new StoreNode("OUTPUT_BRIGHTNESS");
                     for (int o = 1; o <= model.Output(); o++)
                     {

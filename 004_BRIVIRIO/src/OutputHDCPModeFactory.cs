@@ -13,9 +13,9 @@ namespace BRIVIRIO
         public static StoreNode CreateEntity(ProductModel model)
         {
             var resultNode = default(StoreNode);
-            var caseLANLAREL = (model == ProductModel.LANLAREL_44_18G) || (model == ProductModel.LANLAREL_C4_18G);
-            var caseFDX2 = (model == ProductModel.FDX_44_18G_X2) || (model == ProductModel.FDX_C4_18G_X2) || (model == ProductModel.FDZ_44_18G_X2) || (model == ProductModel.FDZ_C4_18G_X2)
-                || (model == ProductModel.FDX_88_18G_X2) || (model == ProductModel.FDX_C8_18G_X2) || (model == ProductModel.FDZ_88_18G_X2) || (model == ProductModel.FDZ_C8_18G_X2);
+            var caseLANLAREL = (model == ProductModel.LANLAREL_01UHD) || (model == ProductModel.LANLAREL_01HD);
+            var caseFDX2 = (model == ProductModel.FDX_S16U) || (model == ProductModel.FDX_S16) || (model == ProductModel.FDX_S32U) || (model == ProductModel.FDX_S32)
+                || (model == ProductModel.FDX_S08U) || (model == ProductModel.FDX_S08) || (model == ProductModel.FDX_S64U) || (model == ProductModel.FDX_S64);
             if (caseLANLAREL)
             {
                 resultNode = new StoreNode(OutputSettingMenu.OutputHDCPMode.ToID(), null, null, null, null, null);
@@ -64,17 +64,17 @@ namespace BRIVIRIO
             // on LANLAREL and HDCP14 on X2.
             switch (model)
             {
-            case ProductModel.LANLAREL_44_18G:
-            case ProductModel.LANLAREL_C4_18G:
+            case ProductModel.LANLAREL_01UHD:
+            case ProductModel.LANLAREL_01HD:
                 return OutputHDCPModeFactory.ConvertToStringInLANLARELSeries(value);
-            case ProductModel.FDX_44_18G_X2:
-            case ProductModel.FDX_C4_18G_X2:
-            case ProductModel.FDZ_44_18G_X2:
-            case ProductModel.FDZ_C4_18G_X2:
-            case ProductModel.FDX_88_18G_X2:
-            case ProductModel.FDX_C8_18G_X2:
-            case ProductModel.FDZ_88_18G_X2:
-            case ProductModel.FDZ_C8_18G_X2:
+            case ProductModel.FDX_S16U:
+            case ProductModel.FDX_S16:
+            case ProductModel.FDX_S32U:
+            case ProductModel.FDX_S32:
+            case ProductModel.FDX_S08U:
+            case ProductModel.FDX_S08:
+            case ProductModel.FDX_S64U:
+            case ProductModel.FDX_S64:
                 return OutputHDCPModeFactory.ConvertToStringInFDX2Series(value);
             default: throw new ArgumentException();
             }

@@ -15,8 +15,8 @@ namespace BRIVIRIO
 
             switch (model)
             {
-                case ProductModel.DFSxK3x2:
-                case ProductModel.DFSxK3x1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     entity = new StoreNode(OutputTimingMenu.OutputMirror.ToID());
                     var node = new StoreNode("1", GetDefaultValue(), IsValidValueInLANLAREL, GetDefaultValue());
                     entity.Nodes.Add(node);

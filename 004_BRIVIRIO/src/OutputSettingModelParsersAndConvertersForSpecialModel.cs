@@ -20,14 +20,14 @@ namespace BRIVIRIO
                 case ProductModel.MSD623:
                 case ProductModel.MSD624:
                     throw new ArgumentException();
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         // The group node carries no value of its own. It holds one child per
                         // output, keyed "1".."N" by output number.
@@ -108,14 +108,14 @@ namespace BRIVIRIO
             // ArgumentException.
             switch (model)
             {
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     return ConvertToStringInFDX2Series(value);
 
                 default:
@@ -178,8 +178,8 @@ namespace BRIVIRIO
                 case ProductModel.FSH:
                     throw new ArgumentException();
 
-                case ProductModel.MSD601:
-                case ProductModel.MSD602:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         result = new StoreNode(
                             OutputSettingMenu.OutputHDMIMode.ToID(),
@@ -202,14 +202,14 @@ namespace BRIVIRIO
 
                         break;
                     }
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         // FDS/FDT/FDL models store this setting under their own key, with one
                         // child per output.
@@ -360,8 +360,8 @@ namespace BRIVIRIO
                 case ProductModel.FSH:
                     throw new ArgumentException();
 
-                case ProductModel.MSD601:
-                case ProductModel.MSD602:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         result = new StoreNode(
                             OutputSettingMenu.HotPlugOffMask.ToID(),
@@ -384,14 +384,14 @@ namespace BRIVIRIO
 
                         break;
                     }
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         result = new StoreNode(
                             "HOTPLUG_MASK",
@@ -602,14 +602,14 @@ namespace BRIVIRIO
 
                         break;
                     }
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         result = new StoreNode(
                             "OUTPUT_EQUALIZER",
@@ -835,14 +835,14 @@ namespace BRIVIRIO
             StoreNode result = null;
             switch (model)
             {
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         result = new StoreNode(
                             "SIGNAL_FORMAT",
@@ -945,8 +945,8 @@ namespace BRIVIRIO
             StoreNode result = null;
             switch (model)
             {
-                case ProductModel.MSD601:
-                case ProductModel.MSD602:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         result = new StoreNode(
                             OutputSettingMenu.OutputMode.ToID(),
@@ -1465,14 +1465,14 @@ namespace BRIVIRIO
             StoreNode result = null;
             switch (model)
             {
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         result = new StoreNode(
                             "NO_SIGNAL_IMAGE",
@@ -1536,14 +1536,14 @@ namespace BRIVIRIO
             // one that CreateEntity would have accepted.
             switch (model)
             {
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     return ConvertToStringFDX2Series(value);
 
                 default:
@@ -1633,14 +1633,14 @@ namespace BRIVIRIO
             StoreNode result = null;
             switch (model)
             {
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         result = new StoreNode(
                             "DCC_POWER_OUT",
@@ -1705,14 +1705,14 @@ namespace BRIVIRIO
             StoreNode result = null;
             switch (model)
             {
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         result = new StoreNode(
                             "SYNC_SIGNAL_OUTPUT",
@@ -1924,14 +1924,14 @@ namespace BRIVIRIO
             StoreNode result = null;
             switch (model)
             {
-                case ProductModel.FDS:
-                case ProductModel.FDT4:
-                case ProductModel.FDT8:
-                case ProductModel.FDT16:
-                case ProductModel.FDL2:
-                case ProductModel.FDL4:
-                case ProductModel.FDL8:
-                case ProductModel.FDL16:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         result = new StoreNode(
                             "VIDEO_SWITCHING_EFFECT",

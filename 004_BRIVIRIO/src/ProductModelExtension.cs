@@ -107,7 +107,7 @@ namespace BRIVIRIO
                 case ProductModel.ICP_9401:
                     id = "ICP-9401";
                     break;
-                case ProductModel.NJR_CTB:
+                case ProductModel.OBLANOR_CTB:
                     id = "NJR-CTB";
                     break;
                 case ProductModel.FDX_S16:
@@ -206,7 +206,7 @@ namespace BRIVIRIO
                 case "ICP-9401":
                     return ProductModel.ICP_9401;
                 case "NJR-CTB":
-                    return ProductModel.NJR_CTB;
+                    return ProductModel.OBLANOR_CTB;
                 case "FDX-S16":
                     return ProductModel.FDX_S16;
                 case "FDX-S16U":

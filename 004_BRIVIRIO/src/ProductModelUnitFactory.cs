@@ -31,18 +31,18 @@ namespace BRIVIRIO
                     product = CreateByMSD62Series(productID, model, version);
                     break;
 
-                case ProductModel.LANLAREL01_S:
-                case ProductModel.LANLAREL01_F:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     product = CreateByLANLAREL01Series(productID, model, version);
                     break;
-                case ProductModel.DFX2K_V:
-                case ProductModel.DFX4K_V:
-                case ProductModel.DFX4K_ET_V:
-                case ProductModel.DFX8K_V:
-                case ProductModel.DFX16K_V:
-                case ProductModel.DFX2K_VF:
-                case ProductModel.DFX4K_VF:
-                case ProductModel.DFX4K_ET_VF:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
 
                     product = CreateByFDX2Series(productID, model, version);
 

@@ -108,12 +108,12 @@ namespace BRIVIRIO
         }
 
         ///<summary>条件にマッチする値を取得する</summary>
-        public bool TryGetMatchValue(string solutionPath, ref object value)
+        public bool TryGetMatchValue(string solutionPath, out object value)
         {
             // The path is split into at most 256 parameters. Element 0 has the form
             // "ProductID:a/b/..." and the rest is the setting path.
             string[] strs = new string[256];
-            int length = StringFormat.GetParameterString(path: solutionPath, param: ref strs, status: 0);
+            int length = StringFormat.GetParameterString(solutionPath, ref strs, 0);
 
             var productIDPart = strs[0];
 
@@ -158,7 +158,7 @@ namespace BRIVIRIO
         private string ExtractParameterPart(string path)
         {
             string[] strs = new string[256];
-            int length = StringFormat.GetParameterString(path: path, param: ref strs, status: 0);
+            int length = StringFormat.GetParameterString(path, ref strs, 0);
 
             return string.Join(",", strs.Skip(1).Take(length - 1));
         }

@@ -43,14 +43,14 @@ namespace BRIVIRIO
             StoreNode node = null;
             switch (model)
             {
-                case ProductModel.FDX2_110:
-                case ProductModel.FDX2_203:
-                case ProductModel.FDX2_302:
-                case ProductModel.FDX2_411:
-                case ProductModel.FDX2_502:
-                case ProductModel.FDX2_611:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
                 case ProductModel.FDX_S16:
-                case ProductModel.EDIUM:
+                case ProductModel.FDX_S64:
                     node = new StoreNode("PARAMETERS",
                         predicate: null,
                         defaultValue: null,

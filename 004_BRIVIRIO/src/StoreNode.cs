@@ -59,6 +59,19 @@ namespace BRIVIRIO
             
         }
 
+        /// <summary>
+        /// virtualValue is the value the node starts with; toValueFunction supplies the default
+        /// when given.
+        /// </summary>
+        public StoreNode(string id,
+            Predicate<object> predicate,
+            object defaultValue,
+            object virtualValue,
+            Func<object> toValueFunction)
+            : this(id, virtualValue, predicate, defaultValue, null, toValueFunction)
+        {
+        }
+
         public object GetValue()
         {   
             // ICloneable values are returned as copies, so callers cannot change the stored value

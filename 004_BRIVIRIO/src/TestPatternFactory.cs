@@ -23,8 +23,8 @@ namespace BRIVIRIO
 						menu.Nodes.Add(submenu);
 					}
 					break;
-				case ProductModel.MSDEX32T:
-				case ProductModel.MSDEX32R:
+				case ProductModel.LANLAREL_01UHD:
+				case ProductModel.LANLAREL_01HD:
 					menu = new StoreNode(OutputTimingMenu.TestPattern.ToID(), null);
 					for (int i = 1; i <= model.Output(); i++)
 					{
@@ -32,14 +32,14 @@ namespace BRIVIRIO
 						menu.Nodes.Add(submenu);
 					}
 					break;
-				case ProductModel.MSD54:
-				case ProductModel.MSD54RS:
-				case ProductModel.MSD54BC:
-				case ProductModel.MSD54BC_4K60:
-				case ProductModel.MSD54BCS:
-				case ProductModel.MSD54RP2:
-				case ProductModel.MSD54TP2:
-				case ProductModel.MSD54Series:
+				case ProductModel.FDX_S16U:
+				case ProductModel.FDX_S16:
+				case ProductModel.FDX_S32U:
+				case ProductModel.FDX_S32:
+				case ProductModel.FDX_S08U:
+				case ProductModel.FDX_S08:
+				case ProductModel.FDX_S64U:
+				case ProductModel.FDX_S64:
 					// This family uses the literal key "TEST_PATTERN" rather than the
 					// OutputTimingMenu ID that the other models use.
 					menu = new StoreNode("TEST_PATTERN", null);

@@ -13,14 +13,14 @@ namespace BRIVIRIO
 
             switch (model)
             {
-                case ProductModel.DFSxK4x3:
-                case ProductModel.DFSxK4x3e2:
-                case ProductModel.DFSxK4x2:
-                case ProductModel.DFSxK4x2e2:
-                case ProductModel.DFSxK4x1:
-                case ProductModel.DFSxK4x1e2:
-                case ProductModel.DFSxK3x2e3:
-                case ProductModel.DFSxK3x2e2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     entity = new StoreNode("VIDEO_SYNC_PROCESSING");
                     for (int o = 1; o <= model.Output(); o++)
                     {

@@ -51,18 +51,18 @@ namespace BRIVIRIO
         {
             switch (multiDisplayUnitID.Model)
             {
-                case ProductModel.FD65PN8:
-                case ProductModel.FD65WN8:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     return multiDisplayUnitID.ID;
 
-                case ProductModel.FDX2411N:
-                case ProductModel.FDX2421N:
-                case ProductModel.FDX2901WN:
-                case ProductModel.FDX2501N:
-                case ProductModel.FDX2551N:
-                case ProductModel.FDX2651N:
-                case ProductModel.FDX2701N:
-                case ProductModel.FDX2751N:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     return multiDisplayUnitID.IDToProductIDInFDX2Series();
 
                 default:

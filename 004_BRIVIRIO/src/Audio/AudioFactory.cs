@@ -19,18 +19,18 @@ namespace BRIVIRIO.Audio
                 case ProductModel.MSD642:
                     node = CreateDefaultInMSD62Series(model);
                     break;
-                case ProductModel.LANLAREL540:
-                case ProductModel.LANLAREL740:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = CreateDefaultInLANLARELSeries(model);
                     break;
-                case ProductModel.SDC1000TXS:
-                case ProductModel.SDC1000RXS:
-                case ProductModel.HDC1700H:
-                case ProductModel.HDC1700HR:
-                case ProductModel.AG850PFS:
-                case ProductModel.HDU2010:
-                case ProductModel.HDU1720T:
-                case ProductModel.HDU1720R:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = CreateDefaultInFDX2Series(model);
                     break;
                 default:

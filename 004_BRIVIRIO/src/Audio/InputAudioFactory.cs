@@ -12,14 +12,14 @@ namespace BRIVIRIO.Audio
             StoreNode node = null;
             switch (model)
             {
-                case ProductModel.SDC1000TXS:
-                case ProductModel.SDC1000RXS:
-                case ProductModel.HDC1700H:
-                case ProductModel.HDC1700HR:
-                case ProductModel.AG850PFS:
-                case ProductModel.HDU2010:
-                case ProductModel.HDU1720T:
-                case ProductModel.HDU1720R:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = CreateDefaultInFDX2Series(model);
                     break;
                 default:

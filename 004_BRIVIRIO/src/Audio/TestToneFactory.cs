@@ -13,12 +13,12 @@ namespace BRIVIRIO.Audio
             StoreNode node = null;
             switch (model)
             {
-                case ProductModel.LANLAREL540:
-                case ProductModel.LANLAREL740:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(AudioMenu.TestTone.ToID());
                     var childNode = new StoreNode("1",
                             defaultValue: GetDefaultValue(),
-                            validator: IsValidValue
+                            predicate: IsValidValue
                             );
                     node.Nodes.Add(childNode);
                     break;

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using BRIVIRIO;
-using BRIVIRIO.Selector;
-using BRIVIRIO.Selector.BRIVIRIOUnit;
-using BRIVIRIO.BRIVIRIOCommand;
 using BRIVIRIOFlux;
 using BRIVIRIO.IO;
 using System.Runtime.CompilerServices;
-using BRIVIRIO.Utility;
 
 namespace BRIVIRIO.Command
 {

@@ -24,13 +24,13 @@ namespace BRIVIRIO.Command
             // throws ArgumentException.
             switch (unit.ProductModel)
             {
-                case ProductModel.LANLAREL01_UHD:    case ProductModel.LANLAREL01_UHD_S:
+                case ProductModel.LANLAREL_01UHD:    case ProductModel.LANLAREL_01HD:
                     return LANLAREL01UHDIDKCommandResponserFactory.Create(unit, dispatcher);
                 // 以下は、FDX2Seriesの商品
-                case ProductModel.FDX1EA:       case ProductModel.FDX1EE:
-                case ProductModel.FDX1DA:       case ProductModel.FDX1DE:
-                case ProductModel.FDX1RA:       case ProductModel.FDX1RCU:
-                case ProductModel.FDX1RE:       case ProductModel.FDX1RRU:
+                case ProductModel.FDX_S16U:       case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:       case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:       case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:       case ProductModel.FDX_S64:
                     return FDX2SeriesBRIVIRIOCommandResponserFactory.Create(unit, dispatcher);
                 default:
                     throw new ArgumentException();

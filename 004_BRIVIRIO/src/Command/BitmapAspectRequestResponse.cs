@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ObmeMex;
 using BRIVIRIOFlux;
 using BRIVIRIO.Command;
 
@@ -31,14 +30,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.FDX294:
-                case ProductModel.FDX462:
-                case ProductModel.FDX3264:
-                case ProductModel.FDX4864:
-                case ProductModel.FDX2884:
-                case ProductModel.FDX3296:
-                case ProductModel.FDX4896:
-                case ProductModel.FDX20UH2030:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:
@@ -105,14 +104,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.FDX294:
-                case ProductModel.FDX462:
-                case ProductModel.FDX3264:
-                case ProductModel.FDX4864:
-                case ProductModel.FDX2884:
-                case ProductModel.FDX3296:
-                case ProductModel.FDX4896:
-                case ProductModel.FDX20UH2030:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:
@@ -187,14 +186,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.FDX294:
-                case ProductModel.FDX462:
-                case ProductModel.FDX3264:
-                case ProductModel.FDX4864:
-                case ProductModel.FDX2884:
-                case ProductModel.FDX3296:
-                case ProductModel.FDX4896:
-                case ProductModel.FDX20UH2030:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:
@@ -273,14 +272,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.FDX294:
-                case ProductModel.FDX462:
-                case ProductModel.FDX3264:
-                case ProductModel.FDX4864:
-                case ProductModel.FDX2884:
-                case ProductModel.FDX3296:
-                case ProductModel.FDX4896:
-                case ProductModel.FDX20UH2030:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:
@@ -329,14 +328,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.FDX294:
-                case ProductModel.FDX462:
-                case ProductModel.FDX3264:
-                case ProductModel.FDX4864:
-                case ProductModel.FDX2884:
-                case ProductModel.FDX3296:
-                case ProductModel.FDX4896:
-                case ProductModel.FDX20UH2030:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:
@@ -390,14 +389,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.FDX294:
-                case ProductModel.FDX462:
-                case ProductModel.FDX3264:
-                case ProductModel.FDX4864:
-                case ProductModel.FDX2884:
-                case ProductModel.FDX3296:
-                case ProductModel.FDX4896:
-                case ProductModel.FDX20UH2030:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:
@@ -458,14 +457,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.FDX294:
-                case ProductModel.FDX462:
-                case ProductModel.FDX3264:
-                case ProductModel.FDX4864:
-                case ProductModel.FDX2884:
-                case ProductModel.FDX3296:
-                case ProductModel.FDX4896:
-                case ProductModel.FDX20UH2030:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:

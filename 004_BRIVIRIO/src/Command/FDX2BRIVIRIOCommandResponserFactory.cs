@@ -1,4 +1,3 @@
-using BRIVIRIO.Flux.EngineHelper;
 using BRIVIRIOFlux;
 using System;
 

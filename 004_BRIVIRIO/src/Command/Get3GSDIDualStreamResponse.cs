@@ -43,14 +43,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult ret = null;
             switch (this.Model)
             {
-                case ProductModel.FDX2211:
-                case ProductModel.FDX2210:
-                case ProductModel.FDX2208:
-                case ProductModel.FDX2155:
-                case ProductModel.FDX2154:
-                case ProductModel.FDX2152:
-                case ProductModel.FDX2151:
-                case ProductModel.FDX2102:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     ret = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:

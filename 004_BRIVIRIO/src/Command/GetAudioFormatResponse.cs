@@ -69,22 +69,22 @@ namespace BRIVIRIO.Command
             // case.
             switch (this.Model)
             {
-                case ProductModel.MSD62EX:
-                case ProductModel.MSD62EX_RE1:
-                case ProductModel.MSD62EX_RE2:
-                case ProductModel.MSD62EX_RE3:
-                case ProductModel.FDX2520E_CG:
-                case ProductModel.FDX2520FH_CG:
-                case ProductModel.FDX2520E_SES:
-                case ProductModel.FDX2520FH_SES:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                 case ProductModel.FDX2720SH_CG:
                 case ProductModel.FDX2720M_CG:
                 case ProductModel.FDX2720M_SES:
                 case ProductModel.FDX2720SH_SES:
                     return this.ResponseInFDX2Series(brivirioCommand);
 
-                case ProductModel.LANLAREL01_UHD30_ON:
-                case ProductModel.LANLAREL01_UHD30_OFF:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     return this.ResponseInLANLAREL01UHD(brivirioCommand);
 
                 default:

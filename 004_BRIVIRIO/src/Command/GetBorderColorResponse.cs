@@ -38,14 +38,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.SM_43N:
-                case ProductModel.SM_43F:
-                case ProductModel.SM_49H:
-                case ProductModel.SM_49J:
-                case ProductModel.SM_5:
-                case ProductModel.UNKNOWN_381:
-                case ProductModel.SM_3U:
-                case ProductModel.UNKNOWN_3U1:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = this.ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:
@@ -100,8 +100,8 @@ namespace BRIVIRIO.Command
                 return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
             }
 
-            BRIVIRIOFlux.RGBColor payload = new BRIVIRIOFlux.RGBColor(red, green, blue);
-            BRIVIRIOFlux.APIData data = new BRIVIRIOFlux.APIData(BRIVIRIOPropertyLibrary.BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "BORDER_COLOR", window.ToString()), payload);
+            RGBColor payload = new RGBColor(red, green, blue);
+            BRIVIRIOFlux.APIData data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "BORDER_COLOR", window.ToString()), payload);
             Dispatcher.Dispatch(data);
             return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
         }

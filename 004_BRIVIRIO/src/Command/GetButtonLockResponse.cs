@@ -53,14 +53,14 @@ namespace BRIVIRIO.Command
             // error result.
             switch (Model)
             {
-                case ProductModel.FDX4:
-                case ProductModel.FDX5:
-                case ProductModel.FDX8:
-                case ProductModel.FDX12:
-                case ProductModel.FDX16:
-                case ProductModel.FMB15:
-                case ProductModel.FMB16:
-                case ProductModel.FMB18:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:

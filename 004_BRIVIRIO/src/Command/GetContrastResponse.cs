@@ -1,5 +1,4 @@
 using System;
-using BRIVIRIO_Bridge;
 using BRIVIRIOFlux;
 
 namespace BRIVIRIO.Command
@@ -37,19 +36,19 @@ namespace BRIVIRIO.Command
 
             switch (Model)
             {
-                case ProductModel.MSD62:
-                case ProductModel.MSD62HT:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     rcvResult = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
 
-                case ProductModel.FDX40:
-                case ProductModel.FDX46X_UD1:
-                case ProductModel.FDX55X_UD1:
-                case ProductModel.FDX49X_4KE:
-                case ProductModel.FDVX90_UD:
-                case ProductModel.FDV46X_UD:
-                case ProductModel.FDV55X_UD:
-                case ProductModel.FDV65X_UD:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     rcvResult = ResponseInFDX2Series(brivirioCommand);
                     break;
 

@@ -68,14 +68,14 @@ namespace BRIVIRIO.Command
             // GetTCPPortResponse.
             switch (this.Model)
             {
-                case ProductModel.FDX2520E_CG:
-                case ProductModel.FDX2520FH_CG:
-                case ProductModel.FDX2520E_SES:
-                case ProductModel.FDX2520FH_SES:
-                case ProductModel.FDX2720SH_CG:
-                case ProductModel.FDX2720M_CG:
-                case ProductModel.FDX2720M_SES:
-                case ProductModel.FDX2720SH_SES:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     return this.ResponseInFDX2Series(brivirioCommand);
 
                 default:

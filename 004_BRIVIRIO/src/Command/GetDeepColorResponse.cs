@@ -1,4 +1,3 @@
-using BRIVIRIO.Mappings;
 using System;
 
 namespace BRIVIRIO.Command
@@ -65,14 +64,14 @@ namespace BRIVIRIO.Command
             // accepts exactly one value.
             switch (this.Model)
             {
-                case ProductModel.FDX2S_H:
-                case ProductModel.FDX2S_VR:
-                case ProductModel.FDX2M_H:
-                case ProductModel.FDX2M_VR:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
                     Result = this.ResponseInFDX2Series(brivirioCommand);
                     break;
                 case ProductModel.LANLAREL_01UHD:
-                case ProductModel.WP_01UHD:
+                case ProductModel.LANLAREL_01HD:
                 case ProductModel.RXM_50UHD:
                 case ProductModel.XMS_50UHD:
                 case ProductModel.XMS_50UHD_CENTERLINE:

@@ -1,4 +1,3 @@
-using BRIVIRIO.Flux.EngineHelper;
 using BRIVIRIOFlux;
 using System;
 
@@ -50,8 +49,8 @@ namespace BRIVIRIO.Command
 
             switch (Model)
             {
-                case ProductModel.LANLAREL01_200_UHD:
-                case ProductModel.LANLAREL01_400_UHD:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
 

@@ -1,4 +1,3 @@
-using BRIVIRIO.Flux.EngineHelper;
 using BRIVIRIOFlux;
 using System;
 
@@ -52,14 +51,14 @@ namespace BRIVIRIO.Command
             {
                 // The FDX2 models use the resolution path with wider ranges, while MSD62 uses the
                 // PC resolution path.
-                case ProductModel.LANLAREL02_400_UHD:
-                case ProductModel.LANLAREL02_600_4K:
-                case ProductModel.LANLAREL02_850_4KV2:
-                case ProductModel.LANLAREL02_850_4KV3:
-                case ProductModel.DCP00_400_UHD:
-                case ProductModel.DCP00_600_4K:
-                case ProductModel.DCP00_850_4K:
-                case ProductModel.DCP02_850_4K:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
 

@@ -1,5 +1,4 @@
 using System;
-using BRIVIRIO_Bridge;
 using BRIVIRIOFlux;
 
 namespace BRIVIRIO.Command
@@ -37,8 +36,8 @@ namespace BRIVIRIO.Command
 
             switch (Model)
             {
-                case ProductModel.MSD62:
-                case ProductModel.MSD62HT:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     rcvResult = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
 

@@ -43,20 +43,20 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult ret = null;
             switch(this.Model)
             {
-                case ProductModel.MSD6212N:
-                case ProductModel.MSD6208N:
-                case ProductModel.MSD6204N:
-                case ProductModel.MSD6201N:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
                     ret = ResponseInFDX2Series(brivirioCommand);
                     break;
-                case ProductModel.LANLAREL0112N:
-                case ProductModel.LANLAREL0112UHD:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     ret = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
-                case ProductModel.FDX2211:
-                case ProductModel.FDX2210:
-                case ProductModel.FDX2208:
-                case ProductModel.FDX2155:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                 case ProductModel.FDX2154:
                 case ProductModel.FDX2152:
                 case ProductModel.FDX2151:

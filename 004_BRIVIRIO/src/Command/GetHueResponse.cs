@@ -34,19 +34,19 @@ namespace BRIVIRIO.Command
             // Models not listed throw ArgumentException.
             switch (Model)
             {
-                case ProductModel.LANLAREL01UHD:
-                case ProductModel.LANLAREL01:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
 
-                case ProductModel.FDX2Series:
-                case ProductModel.FDX3Series1:
-                case ProductModel.FDX3Series2:
-                case ProductModel.FDX3Series3:
-                case ProductModel.FDX3Series4:
-                case ProductModel.FDX3Series5:
-                case ProductModel.FDX3Series6:
-                case ProductModel.FDX3Series7:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
 
@@ -95,7 +95,7 @@ namespace BRIVIRIO.Command
                 return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
             }
             
-            APIData apiData = new APIData(InputTimingMenu.InputHue.ToPath(this.ProductID, ID: 1), input);
+            APIData apiData = new APIData(InputTimingMenu.InputHue.ToPath(this.ProductID, number: 1), input);
 
             this.Dispatcher.Dispatch(apiData);
 

@@ -52,20 +52,21 @@ namespace BRIVIRIO.Command
 
             switch (this.Model)
             {
-                case ProductModel.LANLAREL01UHD:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     res = this.ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
 
-                case ProductModel.MSD6200:
-                case ProductModel.MSD6100:
-                case ProductModel.MSD6301:
-                case ProductModel.MSD6300:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
 
-                case ProductModel.FDX8400:
-                case ProductModel.FDX18400:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
 
-                case ProductModel.FDX4210:
-                case ProductModel.FDX4300:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
 
                 case ProductModel.FDX2500:
                 case ProductModel.FDX4100:
@@ -114,7 +115,7 @@ namespace BRIVIRIO.Command
        
             // The value is always published as input 1, through the InputSettingMenu path rather
             // than a built path array.
-            var data = new APIData(InputSettingMenu.InputVideoDetect.ToPath(this.ProductID, input: 1), time);
+            var data = new APIData(InputSettingMenu.InputVideoDetect.ToPath(this.ProductID, number: 1), time);
 
             this.Dispatcher.Dispatch(data);
 

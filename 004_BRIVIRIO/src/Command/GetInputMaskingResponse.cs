@@ -140,8 +140,8 @@ namespace BRIVIRIO.Command
 
             // Nothing is dispatched until every value has passed its check. A rejected reply
             // therefore leaves the shared state unchanged.
-            string path = BRIVIRIOPropertyLibrary.BRIVIRIOAsidePath.CreatePath(this.ProductID, "OUTPUT_TIMING", "INPUT_MASKING", window.ToString());
-            BRIVIRIOFlux.VideoMasking payload = new BRIVIRIOFlux.VideoMasking(left, top, right, bottom);
+            string path = BRIVIRIOAsidePath.CreatePath(this.ProductID, "OUTPUT_TIMING", "INPUT_MASKING", window.ToString());
+            VideoMasking payload = new VideoMasking(left, top, right, bottom);
             Dispatcher.Dispatch(path, payload);
             return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
         }

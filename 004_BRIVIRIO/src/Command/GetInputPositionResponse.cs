@@ -33,19 +33,19 @@ namespace BRIVIRIO.Command
 
             switch (Model)
             {
-                case ProductModel.LANLAREL01UHD:
-                case ProductModel.LANLAREL01:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = this.ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
 
-                case ProductModel.FDX2Series:
-                case ProductModel.FDX3Series1:
-                case ProductModel.FDX3Series2:
-                case ProductModel.FDX3Series3:
-                case ProductModel.FDX3Series4:
-                case ProductModel.FDX3Series5:
-                case ProductModel.FDX3Series6:
-                case ProductModel.FDX3Series7:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = this.ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:
@@ -104,7 +104,7 @@ namespace BRIVIRIO.Command
 
             VideoPosition videoPosition = new VideoPosition(horizontal, vertical);
 
-            APIData apiData = new APIData(InputTimingMenu.InputPosition.ToPath(this.ProductID, ID: 1), videoPosition);
+            APIData apiData = new APIData(InputTimingMenu.InputPosition.ToPath(this.ProductID, number: 1), videoPosition);
 
             this.Dispatcher.Dispatch(apiData);
 

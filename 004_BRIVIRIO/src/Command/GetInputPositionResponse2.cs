@@ -1,9 +1,6 @@
 using System;
 using BRIVIRIO.IO;
 using BRIVIRIOFlux;
-using BRIVIRIOFlux.Reducers;
-using BRIVIRIODevice.Common;
-using BRIVIRIO.SignalDetail;
 
 namespace BRIVIRIO.Command
 {

@@ -1,10 +1,7 @@
 using System;
 using BRIVIRIO.IO;
 using BRIVIRIOFlux;
-using BRIVIRIOFlux.Reducers;
 using BRIVIRIO.Command;
-using BRIVIRIODevice.Common;
-using BRIVIRIO.SignalDetail;
 
 namespace BRIVIRIO.Command
 {

@@ -1,7 +1,5 @@
 using System;
 using BRIVIRIOFlux;
-using BRIVIRIO.SignalDetail;
-using BRIVIRIODevice.Common;
 
 namespace BRIVIRIO.Command
 {
@@ -73,18 +71,18 @@ namespace BRIVIRIO.Command
             // This handler serves both product families; each family has its own parameter layout.
             switch (Model)
             {
-                case ProductModel.LANLAREL01_UHD:
-                case ProductModel.LANLAREL01_UHD_S:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                      ret = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
-                case ProductModel.FDX1EA:
-                case ProductModel.FDX1EE:
-                case ProductModel.FDX1DA:
-                case ProductModel.FDX1DE:
-                case ProductModel.FDX1RA:
-                case ProductModel.FDX1RCU:
-                case ProductModel.FDX1RE:
-                case ProductModel.FDX1RRU:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     ret = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:

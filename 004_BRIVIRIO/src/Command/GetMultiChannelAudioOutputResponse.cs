@@ -53,8 +53,8 @@ namespace BRIVIRIO.Command
 					result = ResponseInMSD62Series(brivirioCommand);
 					break;
 
-				case ProductModel.LANLAREL01UHD:	//--- FALLTHROUGH
-				case ProductModel.DFSOA1:	
+				case ProductModel.LANLAREL_01UHD:	//--- FALLTHROUGH
+				case ProductModel.LANLAREL_01HD:	
 					result = ResponseInLANLAREL01UHD(brivirioCommand);
 					break;
 

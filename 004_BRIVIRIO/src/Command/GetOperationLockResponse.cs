@@ -51,8 +51,8 @@ namespace BRIVIRIO.Command
             // Only the FMS327 family is handled; other models throw ArgumentException.
             switch (Model)
             {
-                case ProductModel.FMS327:
-                case ProductModel.FMS327Z:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
                 default:

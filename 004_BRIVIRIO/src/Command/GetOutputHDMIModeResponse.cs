@@ -1,4 +1,3 @@
-using BRIVIRIO.Mappings;
 using System;
 
 namespace BRIVIRIO.Command
@@ -63,7 +62,7 @@ namespace BRIVIRIO.Command
             switch (this.Model)
             {
                 case ProductModel.LANLAREL_01UHD:
-                case ProductModel.WP_01UHD:
+                case ProductModel.LANLAREL_01HD:
                 case ProductModel.RXM_50UHD:
                 case ProductModel.XMS_50UHD:
                 case ProductModel.XMS_50UHD_CENTERLINE:
@@ -71,10 +70,10 @@ namespace BRIVIRIO.Command
                 case ProductModel.XPN_51UHD:
                     Result = this.ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
-                case ProductModel.FDX2S_H:
-                case ProductModel.FDX2S_VR:
-                case ProductModel.FDX2M_H:
-                case ProductModel.FDX2M_VR:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
                     Result = this.ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:

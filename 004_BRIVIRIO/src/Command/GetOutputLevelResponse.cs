@@ -26,7 +26,7 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (Model)
             {
-                case ProductModel.LANLAREL_01HDR:
+                case ProductModel.LANLAREL_01HD:
                 case ProductModel.LANLAREL_01TX:
                 case ProductModel.LANLAREL_01UHD:
                 case ProductModel.LANLAREL_02TX:

@@ -30,20 +30,20 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (Model)
             {
-                case ProductModel.LANLAREL_01HDR:
+                case ProductModel.LANLAREL_01HD:
                 case ProductModel.LANLAREL_01TX:
                 case ProductModel.LANLAREL_01UHD:
                 case ProductModel.LANLAREL_02TX:
                     result = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
-                case ProductModel.FD_X2:
-                case ProductModel.FD_X2D:
-                case ProductModel.FD_X22:
-                case ProductModel.FD_X24:
-                case ProductModel.FD_X24B:
-                case ProductModel.FD_X24T:
-                case ProductModel.FDP_X28:
-                case ProductModel.FDP_X210D:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 case ProductModel.MSD_62S:

@@ -140,8 +140,8 @@ namespace BRIVIRIO.Command
 
             // The key segment is spelled "OUTPUT_MANSKING", and whatever reads this state must use
             // the same string. Nothing is dispatched unless every check passed.
-            string path = BRIVIRIOPropertyLibrary.BRIVIRIOAsidePath.CreatePath(this.ProductID, "OUTPUT_TIMING", "OUTPUT_MANSKING", window.ToString());
-            BRIVIRIOFlux.VideoMasking payload = new BRIVIRIOFlux.VideoMasking(left, top, right, bottom);
+            string path = BRIVIRIOAsidePath.CreatePath(this.ProductID, "OUTPUT_TIMING", "OUTPUT_MANSKING", window.ToString());
+            VideoMasking payload = new VideoMasking(left, top, right, bottom);
             Dispatcher.Dispatch(path, payload);
 
             return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);

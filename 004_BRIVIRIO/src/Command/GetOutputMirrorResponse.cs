@@ -27,8 +27,8 @@ namespace BRIVIRIO.Command
 
             switch (Model)
             {
-                case ProductModel.LANLAREL011:
-                case ProductModel.LANLAREL012:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
 

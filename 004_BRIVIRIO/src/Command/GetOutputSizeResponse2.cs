@@ -86,8 +86,8 @@ namespace BRIVIRIO.Command
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
 
-                string path = BRIVIRIOPropertyLibrary.BRIVIRIOAsidePath.CreatePath(this.ProductID, "OUTPUT_TIMING", "OUTPUT_SIZE", i.ToString());
-                BRIVIRIOFlux.VideoSize payload = new BRIVIRIOFlux.VideoSize(horizontal, vertical);
+                string path = BRIVIRIOAsidePath.CreatePath(this.ProductID, "OUTPUT_TIMING", "OUTPUT_SIZE", i.ToString());
+                VideoSize payload = new VideoSize(horizontal, vertical);
                 // Each pair is dispatched as soon as it is checked. If a later pair fails, the
                 // earlier pairs stay applied even though the result is a parameter error.
                 Dispatcher.Dispatch(path, payload);

@@ -45,14 +45,14 @@ namespace BRIVIRIO.Command
 
             switch (this.Model)
             {
-                case ProductModel.FDX2500:
-                case ProductModel.FDX4100:
-                case ProductModel.FDX4300:
-                case ProductModel.FDX4210:
-                case ProductModel.FDX8400:
-                case ProductModel.FDX10400:
-                case ProductModel.FDX18400:
-                case ProductModel.FDX16400H:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     res = this.ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:

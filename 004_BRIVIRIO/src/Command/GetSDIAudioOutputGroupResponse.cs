@@ -1,8 +1,6 @@
 using System;
-using BRIVIRIO.SignalDetail;
 using BRIVIRIOFlux;
 using BRIVIRIO.IO;
-using BRIVIRIODevice.Common;
 
 namespace BRIVIRIO.Command
 {
@@ -74,14 +72,14 @@ namespace BRIVIRIO.Command
             // Only the FDX1 models listed here are accepted; any other model throws.
             switch (Model)
             {
-                case ProductModel.FDX1EA:
-                case ProductModel.FDX1EE:
-                case ProductModel.FDX1DA:
-                case ProductModel.FDX1DE:
-                case ProductModel.FDX1RA:
-                case ProductModel.FDX1RCU:
-                case ProductModel.FDX1RE:
-                case ProductModel.FDX1RRU:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     ret = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:

@@ -45,14 +45,14 @@ namespace BRIVIRIO.Command
             // This reply is handled only for FDX models; any other model throws.
             switch (Model)
             {
-                case ProductModel.FDX24_3G:     //--- FALLTHROUGH
-                case ProductModel.FDX24_3GV:    //--- FALLTHROUGH
-                case ProductModel.FDX27_3G:     //--- FALLTHROUGH
-                case ProductModel.FDX27_3GV:    //--- FALLTHROUGH
-                case ProductModel.FDX32_3G:     //--- FALLTHROUGH
-                case ProductModel.FDX32_3GV:    //--- FALLTHROUGH
-                case ProductModel.FDX46_3G:     //--- FALLTHROUGH
-                case ProductModel.FDX46_3GV:
+                case ProductModel.FDX_S16U:     //--- FALLTHROUGH
+                case ProductModel.FDX_S16:    //--- FALLTHROUGH
+                case ProductModel.FDX_S32U:     //--- FALLTHROUGH
+                case ProductModel.FDX_S32:    //--- FALLTHROUGH
+                case ProductModel.FDX_S08U:     //--- FALLTHROUGH
+                case ProductModel.FDX_S08:    //--- FALLTHROUGH
+                case ProductModel.FDX_S64U:     //--- FALLTHROUGH
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:

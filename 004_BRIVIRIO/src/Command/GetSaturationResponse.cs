@@ -39,8 +39,8 @@ namespace BRIVIRIO.Command
 
             switch (Model)
             {
-                case ProductModel.LANLAREL_01:
-                case ProductModel.LANLAREL_01_UHD:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
 
@@ -113,14 +113,14 @@ namespace BRIVIRIO.Command
                     result = ResponseInMSD62Series(brivirioCommand);
                     break;
 
-                case ProductModel.FDX_2401:
-                case ProductModel.FDX_2402:
-                case ProductModel.FDX_2403:
-                case ProductModel.FDX_2404:
-                case ProductModel.FDX_2405:
-                case ProductModel.FDX_2406:
-                case ProductModel.FDX_2407:
-                case ProductModel.FDX_2408:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
 

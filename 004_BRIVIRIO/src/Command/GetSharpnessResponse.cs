@@ -35,20 +35,20 @@ namespace BRIVIRIO.Command
             // result.
             switch (this.Model)
             {
-                case ProductModel.LANLAREL01UHD:
-                case ProductModel.LANLAREL01:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = this.ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
                     
 
-                case ProductModel.FDX2Series:
-                case ProductModel.FDX3Series1:
-                case ProductModel.FDX3Series2:
-                case ProductModel.FDX3Series3:
-                case ProductModel.FDX3Series4:
-                case ProductModel.FDX3Series5:
-                case ProductModel.FDX3Series6:
-                case ProductModel.FDX3Series7:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = this.ResponseInFDX2Series(brivirioCommand);
                     break;
 
@@ -98,7 +98,7 @@ namespace BRIVIRIO.Command
             }
 
 
-            APIData apiData = new APIData(InputTimingMenu.InputSharpness.ToPath(this.ProductID, ID: 1), input);
+            APIData apiData = new APIData(InputTimingMenu.InputSharpness.ToPath(this.ProductID, number: 1), input);
 
             this.Dispatcher.Dispatch(apiData);
 

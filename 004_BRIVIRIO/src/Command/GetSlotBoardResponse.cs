@@ -1,5 +1,4 @@
 using System;
-using ObmeMex;
 using BRIVIRIOFlux;
 using BRIVIRIO.Command;
 
@@ -27,14 +26,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.FDX294:
-                case ProductModel.FDX462:
-                case ProductModel.FDX3264:
-                case ProductModel.FDX4864:
-                case ProductModel.FDX2884:
-                case ProductModel.FDX3296:
-                case ProductModel.FDX4896:
-                case ProductModel.FDX20UH2030:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:

@@ -1,4 +1,3 @@
-using BRIVIRIO.Flux.EngineHelper;
 using BRIVIRIOFlux;
 using System;
 
@@ -50,19 +49,19 @@ namespace BRIVIRIO.Command
 
             switch (Model)
             {
-                case ProductModel.LANLAREL01_200_UHD:
-                case ProductModel.LANLAREL01_400_UHD:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
 
-                case ProductModel.MSD62_3G:
-                case ProductModel.MSD62_4K:
-                case ProductModel.MSD62_4K_plus:
-                case ProductModel.MSD62_Tactical:
-                case ProductModel.LANLAREL02_400_UHD:
-                case ProductModel.LANLAREL02_600_4K:
-                case ProductModel.LANLAREL02_850_4KV2:
-                case ProductModel.LANLAREL02_850_4KV3:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                 case ProductModel.DCP00_400_UHD:
                 case ProductModel.DCP00_600_4K:
                 case ProductModel.DCP00_850_4K:

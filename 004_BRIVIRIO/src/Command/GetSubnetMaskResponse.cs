@@ -67,14 +67,14 @@ namespace BRIVIRIO.Command
             // FDX2 and MSD62 models share the same parsing here. Every other model throws.
             switch (this.Model)
             {
-                case ProductModel.FDX2520E_CG:
-                case ProductModel.FDX2520FH_CG:
-                case ProductModel.FDX2520E_SES:
-                case ProductModel.FDX2520FH_SES:
-                case ProductModel.FDX2720SH_CG:
-                case ProductModel.FDX2720M_CG:
-                case ProductModel.FDX2720M_SES:
-                case ProductModel.FDX2720SH_SES:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                 case ProductModel.MSD62EX:
                 case ProductModel.MSD62EX_RE1:
                 case ProductModel.MSD62EX_RE2:

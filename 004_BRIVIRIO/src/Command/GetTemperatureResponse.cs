@@ -51,18 +51,18 @@ namespace BRIVIRIO.Command
             // Models without temperature support throw ArgumentException.
             switch (Model)
             {
-                case ProductModel.FMS327:
-                case ProductModel.FMS327Z:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
-                case ProductModel.FDX4:
-                case ProductModel.FDX5:
-                case ProductModel.FDX8:
-                case ProductModel.FDX12:
-                case ProductModel.FDX16:
-                case ProductModel.FMB15:
-                case ProductModel.FMB16:
-                case ProductModel.FMB18:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
 

@@ -40,8 +40,8 @@ namespace BRIVIRIO.Command
                 case ProductModel.MSD72Series:
                     result = this.ResponseInMSD62Series(brivirioCommand);
                     break;
-                case ProductModel.LANLAREL01UHD:
-                case ProductModel.LANLAREL01:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     result = this.ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
                 default:

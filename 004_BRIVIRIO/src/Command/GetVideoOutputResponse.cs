@@ -33,14 +33,14 @@ namespace BRIVIRIO.Command
                     result = ResponseInMSD62Series(brivirioCommand);
                     break;
 
-                case ProductModel.FDX0420:
-                case ProductModel.FDX0460:
-                case ProductModel.FDX0430:
-                case ProductModel.FDX0220:
-                case ProductModel.FDX0260:
-                case ProductModel.FDX0501:
-                case ProductModel.FDX0230:
-                case ProductModel.FDX0430_W:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;
 

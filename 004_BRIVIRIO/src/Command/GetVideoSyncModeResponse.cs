@@ -27,14 +27,14 @@ namespace BRIVIRIO.Command
 
             switch (Model)
             {
-                case ProductModel.FDX213:
-                case ProductModel.FDX214:
-                case ProductModel.FDX215:
-                case ProductModel.FDX223:
-                case ProductModel.FDX224:
-                case ProductModel.FDX225:
-                case ProductModel.FDX233:
-                case ProductModel.FDX234:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                 case ProductModel.FDX235:
                     result = ResponseInFDX2Series(brivirioCommand);
                     break;

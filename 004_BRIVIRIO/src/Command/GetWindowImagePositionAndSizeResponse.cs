@@ -38,14 +38,14 @@ namespace BRIVIRIO.Command
             ReceivedBRIVIRIOCommandResult result = null;
             switch (this.Model)
             {
-                case ProductModel.SM_43N:
-                case ProductModel.SM_43F:
-                case ProductModel.SM_49H:
-                case ProductModel.SM_49J:
-                case ProductModel.SM_5:
-                case ProductModel.UNKNOWN_381:
-                case ProductModel.SM_3U:
-                case ProductModel.UNKNOWN_3U1:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     result = this.ResponseInFDX2Series(brivirioCommand);
                     break;
                 default:
@@ -97,8 +97,8 @@ namespace BRIVIRIO.Command
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
 
-                string path = BRIVIRIOPropertyLibrary.BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "IMAGE_SIZE", window.ToString());
-                BRIVIRIOFlux.VideoSize payload = new BRIVIRIOFlux.VideoSize(width, height);
+                string path = BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "IMAGE_SIZE", window.ToString());
+                VideoSize payload = new VideoSize(width, height);
                 // The size is dispatched before the position is parsed. If the position then
                 // fails, the new size stays applied even though the result is a parameter error.
                 Dispatcher.Dispatch(path, payload);
@@ -133,8 +133,8 @@ namespace BRIVIRIO.Command
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
 
-                path = BRIVIRIOPropertyLibrary.BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "IMAGE_POSITION", window.ToString());
-                BRIVIRIOFlux.VideoPosition payload2 = new BRIVIRIOFlux.VideoPosition(horizontalPosition, verticalPosition);
+                path = BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "IMAGE_POSITION", window.ToString());
+                VideoPosition payload2 = new VideoPosition(horizontalPosition, verticalPosition);
                 Dispatcher.Dispatch(path, payload2);
             }
             else if (numOfParameter == 2)
@@ -148,12 +148,12 @@ namespace BRIVIRIO.Command
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
 
-                string path = BRIVIRIOPropertyLibrary.BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "IMAGE_SIZE", window.ToString());
-                BRIVIRIOFlux.VideoSize payload = new BRIVIRIOFlux.InvalidVideoSize(select);
+                string path = BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "IMAGE_SIZE", window.ToString());
+                VideoSize payload = new InvalidVideoSize(select);
                 this.Dispatcher.Dispatch(path, payload);
 
-                string path2 = BRIVIRIOPropertyLibrary.BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "IMAGE_POSITION", window.ToString());
-                BRIVIRIOFlux.VideoPosition payload2 = new BRIVIRIOFlux.InvalidVideoPosition(select);
+                string path2 = BRIVIRIOAsidePath.CreatePath(this.ProductID, "MULTI_WINDOW", "IMAGE_POSITION", window.ToString());
+                VideoPosition payload2 = new InvalidVideoPosition(select);
                 this.Dispatcher.Dispatch(path2, payload2);
             }
 

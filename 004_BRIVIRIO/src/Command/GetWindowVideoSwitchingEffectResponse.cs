@@ -70,14 +70,14 @@ namespace BRIVIRIO.Command
 
             switch (Model)
             {
-                case ProductModel.FDX1EA:
-                case ProductModel.FDX1EE:
-                case ProductModel.FDX1DA:
-                case ProductModel.FDX1DE:
-                case ProductModel.FDX1RA:
-                case ProductModel.FDX1RCU:
-                case ProductModel.FDX1RE:
-                case ProductModel.FDX1RRU:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     // Only the FDX1 models listed here are accepted; any other model throws.
                     ret = ResponseInFDX2Series(brivirioCommand);
                     break;

@@ -1,6 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.EDID
 {
@@ -21,18 +20,18 @@ namespace BRIVIRIO.EDID
                 case ProductModel.MSD6281:
                     return CreateDefaultInMSD62Series(model);
 
-                case ProductModel.LANLAREL4601:
-                case ProductModel.LANLAREL6201:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     return CreateDefaultInLANLARELSeries(model);
 
-                case ProductModel.IN8HBTFDX2:
-                case ProductModel.IN8HDBTFDX2:
-                case ProductModel.IN8SFPFDX2:
-                case ProductModel.IN16HBTFDX2:
-                case ProductModel.IN16HDBTFDX2:
-                case ProductModel.IN16SFPFDX2:
-                case ProductModel.IN24HBTFDX2:
-                case ProductModel.IN24HDBTFDX2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     return CreateDefaultInFDX2Series(model);
 
                 default:

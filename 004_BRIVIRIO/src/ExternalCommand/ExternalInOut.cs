@@ -70,4 +70,11 @@ namespace BRIVIRIO.ExternalCommand
         /// </summary>
         CEC
     }
+
+    /// <summary>
+    /// CEC出力の制御コマンド種類
+    /// </summary>
+    public enum ControlCommandType
+    {
+    }
 }

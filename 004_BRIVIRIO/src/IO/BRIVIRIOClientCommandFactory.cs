@@ -15,7 +15,7 @@ namespace BRIVIRIO.IO
             // Create throws.
             switch (model)
             {
-                case ProductModel.LANLAREL_02UHD:
+                case ProductModel.LANLAREL_01HD:
                 case ProductModel.LANLAREL_01UHD:
                     return new LANLARELSeriesClientCommand(unit, client);
             }

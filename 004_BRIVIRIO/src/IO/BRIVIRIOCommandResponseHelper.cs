@@ -1,7 +1,6 @@
 using System;
 using BRIVIRIO.IO;
 using BRIVIRIO.Product;
-using BRIVIRIO.RS232C;
 
 namespace BRIVIRIO.IO {
     /// <summary>

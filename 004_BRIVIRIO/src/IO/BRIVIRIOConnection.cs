@@ -72,7 +72,7 @@ namespace BRIVIRIO.IO
         {
             MessageResult result = null;
             // Any value other than RS, including LAN and any other enum value, goes over LAN.
-            if (this.CurrentConnection == ConnectionType.RS)
+            if (this.CurrentConnection == ConnectionType.RS232C)
             {
 
                 // Waits for a reply. The third argument, 3, is passed the same way on both
@@ -94,7 +94,7 @@ namespace BRIVIRIO.IO
         {
             MessageResult result = null;
 
-            if (this.CurrentConnection == ConnectionType.RS)
+            if (this.CurrentConnection == ConnectionType.RS232C)
             {
                 result = this.RSConnection.SendMessage(brivirioCommand,false,3,false);
             }

@@ -56,7 +56,7 @@ namespace BRIVIRIO.IO
                     throw new NotImplementedException();
                 case ProductModel.ICP_9401:
                     throw new NotImplementedException();
-                case ProductModel.NJR_CTB:
+                case ProductModel.OBLANOR_CTB:
                     throw new NotImplementedException();
                 default:
                     throw new NotImplementedException();

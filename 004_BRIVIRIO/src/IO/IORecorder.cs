@@ -59,5 +59,11 @@ namespace BRIVIRIO.IO
         /// LAN
         /// </summary>
         LAN,
+
+        // 2
+        /// <summary>
+        /// USB
+        /// </summary>
+        USB,
     }
 }

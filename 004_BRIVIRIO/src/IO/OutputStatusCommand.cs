@@ -21,20 +21,20 @@ namespace BRIVIRIO.IO
             // returning false.
             switch (model)
             {
-                case ProductModel.DFH_7AS:
-                case ProductModel.DFV_10A:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                 {
                     return IsReceiveCommandLANLARELSeries(receiveCommand);
                 }
 
-                case ProductModel.FDW2650_A1:
-                case ProductModel.FDP2650_A1:
-                case ProductModel.FDH2750_A1:
-                case ProductModel.FDV2750_A1:
-                case ProductModel.FDW3250_A1:
-                case ProductModel.FDP3250_A1:
-                case ProductModel.FDH3350_A1:
-                case ProductModel.FDV3350_A1:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                 {
                     return IsReceiveCommandFDX2Series(receiveCommand);
                 }

@@ -51,9 +51,9 @@ namespace BRIVIRIO.IO
             string[] parameters = BRIVIRIOCommandResponseHelper.GetParameters(brivirioCommand, 5);
 
             // Field 0 goes through the same int conversion, but its result is not kept.
-            BRIVIRIOCommandResponseHelper.IfCanGetValue<int>(parameters[0]);
+            BRIVIRIOCommandResponseHelper.IfCanGetValue(parameters[0]);
             string command = parameters[1];
-            int process = BRIVIRIOCommandResponseHelper.IfCanGetValue<int>(parameters[2]);
+            int process = BRIVIRIOCommandResponseHelper.IfCanGetValue(parameters[2]);
             string name = parameters[3];
             string maskData = parameters[4];
             ReceiveCommand communicationValue = new ReceiveCommand(command, process, name, maskData);
@@ -67,9 +67,9 @@ namespace BRIVIRIO.IO
         {
             string[] parameters = BRIVIRIOCommandResponseHelper.GetParameters(brivirioCommand, 5);
 
-            BRIVIRIOCommandResponseHelper.IfCanGetValue<int>(parameters[0]);
+            BRIVIRIOCommandResponseHelper.IfCanGetValue(parameters[0]);
             string command = parameters[1];
-            int process = BRIVIRIOCommandResponseHelper.IfCanGetValue<int>(parameters[2]);
+            int process = BRIVIRIOCommandResponseHelper.IfCanGetValue(parameters[2]);
             string name = parameters[3];
             string maskData = parameters[4];
             ReceiveCommand communicationValue = new ReceiveCommand(command, process, name, maskData);

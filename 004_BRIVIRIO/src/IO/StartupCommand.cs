@@ -35,7 +35,7 @@ namespace BRIVIRIO.IO
         public static int ParseSetCommand(string brivirioCommand)
         {
             string[] parameters = BRIVIRIOCommandResponseHelper.GetParameters(brivirioCommand, 2);
-            return BRIVIRIOCommandResponseHelper.IfCanGetValue<int>(parameters[1]);
+            return BRIVIRIOCommandResponseHelper.IfCanGetValue(parameters[1]);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace BRIVIRIO.IO
         public static object Parse(string brivirioCommand)
         {
             string[] parameters = BRIVIRIOCommandResponseHelper.GetParameters(brivirioCommand, 2);
-            return BRIVIRIOCommandResponseHelper.IfCanGetValue<int>(parameters[1]);
+            return BRIVIRIOCommandResponseHelper.IfCanGetValue(parameters[1]);
         }
     }
 }

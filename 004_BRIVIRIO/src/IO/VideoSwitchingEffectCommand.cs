@@ -33,18 +33,18 @@ namespace BRIVIRIO.IO {
         public static bool IsReceiveCommand(ProductModel model, string receiveCommand) {
             switch(model) {
             // These models reply with one parameter holding the effect.
-            case ProductModel.LANLAREL701_LANLAREL702:
-            case ProductModel.LANLAREL701_LANLAREL702_M:
+            case ProductModel.LANLAREL_01UHD:
+            case ProductModel.LANLAREL_01HD:
                 return IsReceiveCommandLANLARELSeries(receiveCommand);
             // These models reply with two parameters, and the effect is in the second one.
-            case ProductModel.LANLAREL601_LANLAREL602:
-            case ProductModel.HVS700_High_Quality_Switcher:
-            case ProductModel.HVS700_High_Quality_Switcher_Multi_Format:
-            case ProductModel.HFR500_Hyper_Frame_Rate_Slow_Motion_System:
-            case ProductModel.HVS600:
-            case ProductModel.KFS220:
-            case ProductModel.DKS_110_210:
-            case ProductModel.RSE210:
+            case ProductModel.FDX_S16U:
+            case ProductModel.FDX_S16:
+            case ProductModel.FDX_S32U:
+            case ProductModel.FDX_S32:
+            case ProductModel.FDX_S08U:
+            case ProductModel.FDX_S08:
+            case ProductModel.FDX_S64U:
+            case ProductModel.FDX_S64:
                 return IsReceiveCommandFDX2Series(receiveCommand);
             }
 
@@ -107,17 +107,17 @@ namespace BRIVIRIO.IO {
             }
 
             switch(model) {
-            case ProductModel.LANLAREL701_LANLAREL702:
-            case ProductModel.LANLAREL701_LANLAREL702_M:
+            case ProductModel.LANLAREL_01UHD:
+            case ProductModel.LANLAREL_01HD:
                 return ParseLANLARELSeries(receiveCommand);
-            case ProductModel.LANLAREL601_LANLAREL602:
-            case ProductModel.HVS700_High_Quality_Switcher:
-            case ProductModel.HVS700_High_Quality_Switcher_Multi_Format:
-            case ProductModel.HFR500_Hyper_Frame_Rate_Slow_Motion_System:
-            case ProductModel.HVS600:
-            case ProductModel.KFS220:
-            case ProductModel.DKS_110_210:
-            case ProductModel.RSE210:
+            case ProductModel.FDX_S16U:
+            case ProductModel.FDX_S16:
+            case ProductModel.FDX_S32U:
+            case ProductModel.FDX_S32:
+            case ProductModel.FDX_S08U:
+            case ProductModel.FDX_S08:
+            case ProductModel.FDX_S64U:
+            case ProductModel.FDX_S64:
                 return ParseFDX2Series(receiveCommand);
             }
             throw new ArgumentException();

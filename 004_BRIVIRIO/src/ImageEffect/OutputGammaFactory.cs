@@ -14,14 +14,14 @@ namespace BRIVIRIO.ImageEffect
 
 			switch ( model )
 			{
-				case ProductModel.MSD54S8K:
-				case ProductModel.MSD54S16K:
-				case ProductModel.MSD54S24K:
-				case ProductModel.MSD54S32K:
-				case ProductModel.MSD54S8G:
-				case ProductModel.MSD54S16G:
-				case ProductModel.MSD54S24G:
-				case ProductModel.MSD54S32G:
+				case ProductModel.FDX_S16U:
+				case ProductModel.FDX_S16:
+				case ProductModel.FDX_S32U:
+				case ProductModel.FDX_S32:
+				case ProductModel.FDX_S08U:
+				case ProductModel.FDX_S08:
+				case ProductModel.FDX_S64U:
+				case ProductModel.FDX_S64:
 					storeNode = new StoreNode ( "OUTPUT_GAMMA" );
 					for ( int i = 1; i <= model.Output(); i++ )
 					{

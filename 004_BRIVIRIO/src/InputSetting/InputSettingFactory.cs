@@ -1,4 +1,3 @@
-using BRIVIRIO.ViewStatus;
 using System;
 
 namespace BRIVIRIO.InputSetting
@@ -22,19 +21,19 @@ namespace BRIVIRIO.InputSetting
                     settings = CreateDefaultInMSD62Series(model);
                     break;
 
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     settings = CreateDefaultInLANLARELSeries(model);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     settings = CreateDefaultInFDX2Series(model);
                     break;
 

@@ -1,4 +1,3 @@
-using BRIVIRIO.ViewStatus;
 using System;
 
 namespace BRIVIRIO.InputTiming
@@ -21,19 +20,19 @@ namespace BRIVIRIO.InputTiming
                     settings = CreateDefaultInMSD62Series(model);
                     break;
 
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     settings = CreateDefaultInLANLARELSeries(model);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     settings = CreateDefaultInFDX2Series(model);
                     break;
 
@@ -98,14 +97,14 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     settings = CreateDefaultInFDX2Series(model);
                     break;
 
@@ -140,14 +139,14 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     settings = CreateDefaultInFDX2Series(model);
                     break;
 
@@ -190,8 +189,8 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(InputTimingMenuExtension.ToID(InputTimingMenu.InputGamma));
                     StoreNode receiver = new StoreNode("1", GetDefaultValue(), IsValidValue);
                     node.Nodes.Add(receiver);
@@ -236,21 +235,21 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(InputTimingMenuExtension.ToID(InputTimingMenu.InputContrast));
                     StoreNode reader = new StoreNode("1", GetDefaultValue(), IsValidValue);
                     node.Nodes.Add(reader);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = new StoreNode("INPUT_CONTRAST");
                     // Adds one child per output, keyed "1" to "n"; with zero outputs the node has
                     // no children.
@@ -303,21 +302,21 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(InputTimingMenuExtension.ToID(InputTimingMenu.InputSharpness));
                     StoreNode reader = new StoreNode("1", GetDefaultValue(), IsValidValue);
                     node.Nodes.Add(reader);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = new StoreNode("INPUT_SHARPNESS");
                     // The fourth argument here is 0 rather than GetDefaultValue(); the two are
                     // equal, since the default is also 0.
@@ -403,21 +402,21 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(InputTimingMenuExtension.ToID(InputTimingMenu.InputBrightness));
                     StoreNode receiver = new StoreNode("1", GetDefaultValue(), IsValidValue);
                     node.Nodes.Add(receiver);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = new StoreNode("INPUT_BRIGHTNESS");
                     for (int i = 1; i <= model.Output(); i++)
                     {
@@ -487,21 +486,21 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(InputTimingMenuExtension.ToID(InputTimingMenu.InputSize));
                     StoreNode receiver = new StoreNode("1", GetDefaultValue(), IsValidValue);
                     node.Nodes.Add(receiver);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     // This node is keyed "ACTIVE", not an input-size name, for these models.
                     node = new StoreNode("ACTIVE");
                     for (int i = 1; i <= model.Output(); i++)
@@ -548,21 +547,21 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(InputTimingMenuExtension.ToID(InputTimingMenu.InputPosition));
                     StoreNode receiver = new StoreNode("1", GetDefaultValue(), IsValidValue);
                     node.Nodes.Add(receiver);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = new StoreNode("START_POSITION");
                     for (int i = 1; i <= model.Output(); i++)
                     {
@@ -604,21 +603,21 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(InputTimingMenuExtension.ToID(InputTimingMenu.InputSaturation));
                     StoreNode reader = new StoreNode("1", GetDefaultValue(), IsValidValue);
                     node.Nodes.Add(reader);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = new StoreNode("INPUT_SATURATION");
                     for (int i = 1; i <= model.Output(); i++)
                     {
@@ -675,21 +674,21 @@ namespace BRIVIRIO.InputTiming
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(InputTimingMenuExtension.ToID(InputTimingMenu.InputHue));
                     StoreNode reader = new StoreNode("1", GetDefaultValue(), IsValidValue);
                     node.Nodes.Add(reader);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = new StoreNode("INPUT_HUE");
                     for (int i = 1; i <= model.Output(); i++)
                     {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Net;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.LAN
 {
@@ -34,8 +33,8 @@ namespace BRIVIRIO.LAN
                         return node;
                     }
 
-                case ProductModel.LANLAREL4601:
-                case ProductModel.LANLAREL6201:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         // LANLAREL holds the address directly on the menu-ID node with no children, so
                         // its path has one level fewer.
@@ -43,14 +42,14 @@ namespace BRIVIRIO.LAN
                         return node;
                     }
 
-                case ProductModel.IN8HBTFDX2:
-                case ProductModel.IN8HDBTFDX2:
-                case ProductModel.IN8SFPFDX2:
-                case ProductModel.IN16HBTFDX2:
-                case ProductModel.IN16HDBTFDX2:
-                case ProductModel.IN16SFPFDX2:
-                case ProductModel.IN24HBTFDX2:
-                case ProductModel.IN24HDBTFDX2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         var node = new StoreNode("IP_ADDRESS");
                         node.Nodes.Add(

@@ -1,6 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
 using BRIVIRIO.Properties;
 
 namespace BRIVIRIO.LAN

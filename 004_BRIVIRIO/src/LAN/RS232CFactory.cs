@@ -1,7 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
-using BRIVIRIO.Extension;
 
 namespace BRIVIRIO.LAN
 {
@@ -16,14 +14,14 @@ namespace BRIVIRIO.LAN
         {
             switch (model)
             {
-                case ProductModel.IN8HBTFDX2:
-                case ProductModel.IN8HDBTFDX2:
-                case ProductModel.IN8SFPFDX2:
-                case ProductModel.IN16HBTFDX2:
-                case ProductModel.IN16HDBTFDX2:
-                case ProductModel.IN16SFPFDX2:
-                case ProductModel.IN24HBTFDX2:
-                case ProductModel.IN24HDBTFDX2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     return CreateDefaultInFDX2Series(model);
 
                 default:

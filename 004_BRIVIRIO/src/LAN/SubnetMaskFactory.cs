@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.LAN
 {
@@ -16,8 +15,8 @@ namespace BRIVIRIO.LAN
         {
             switch (model)
             {
-                case ProductModel.LANLAREL4601:
-                case ProductModel.LANLAREL6201:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         // LANLAREL keys by menu ID with no children, so its path has one level fewer
                         // than FDX2.
@@ -26,14 +25,14 @@ namespace BRIVIRIO.LAN
                         return node;
                     }
 
-                case ProductModel.IN8HBTFDX2:
-                case ProductModel.IN8HDBTFDX2:
-                case ProductModel.IN8SFPFDX2:
-                case ProductModel.IN16HBTFDX2:
-                case ProductModel.IN16HDBTFDX2:
-                case ProductModel.IN16SFPFDX2:
-                case ProductModel.IN24HBTFDX2:
-                case ProductModel.IN24HDBTFDX2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         var node = new StoreNode("SUBNET_MASK");
                         // The FDX2 child gets the Empty mask both as its value and as its last

@@ -1,6 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.LAN
 {

@@ -1,6 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.Others
 {
@@ -16,12 +15,12 @@ namespace BRIVIRIO.Others
         {
             switch (model)
             {
-                case ProductModel.IN8HBTFDX2:
-                case ProductModel.IN8HDBTFDX2:
-                case ProductModel.IN8SFPFDX2:
-                case ProductModel.IN16HBTFDX2:
-                case ProductModel.IN16HDBTFDX2:
-                case ProductModel.IN16SFPFDX2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
                     {
                         var node = new StoreNode("AUDIO_BOARD_STATUS");
                         // The 8- and 16-input models get exactly one audio board leaf, key 1.
@@ -33,8 +32,8 @@ namespace BRIVIRIO.Others
                         return node;
                     }
 
-                case ProductModel.IN24HBTFDX2:
-                case ProductModel.IN24HDBTFDX2:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         var node = new StoreNode("AUDIO_BOARD_STATUS");
                         // The 24-input models get two audio board leaves, keys 1 and 2.

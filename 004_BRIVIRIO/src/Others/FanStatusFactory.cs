@@ -1,6 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.Others
 {
@@ -15,8 +14,8 @@ namespace BRIVIRIO.Others
         {
             switch (model)
             {
-                case ProductModel.LANLAREL4601:
-                case ProductModel.LANLAREL6201:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         // LANLAREL keys the node by menu ID, FDX2 uses the literal "FAN_STATUS", so the
                         // two trees are addressed differently.
@@ -26,14 +25,14 @@ namespace BRIVIRIO.Others
                         return node;
                     }
 
-                case ProductModel.IN8HBTFDX2:
-                case ProductModel.IN8HDBTFDX2:
-                case ProductModel.IN8SFPFDX2:
-                case ProductModel.IN16HBTFDX2:
-                case ProductModel.IN16HDBTFDX2:
-                case ProductModel.IN16SFPFDX2:
-                case ProductModel.IN24HBTFDX2:
-                case ProductModel.IN24HDBTFDX2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         var node = new StoreNode("FAN_STATUS");
                         // Keys run 1 to model.Fan() inclusive; a fan count of zero yields an empty

@@ -1,6 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.Others
 {
@@ -15,14 +14,14 @@ namespace BRIVIRIO.Others
         {
             switch (model)
             {
-                case ProductModel.IN8HBTFDX2:
-                case ProductModel.IN8HDBTFDX2:
-                case ProductModel.IN8SFPFDX2:
-                case ProductModel.IN16HBTFDX2:
-                case ProductModel.IN16HDBTFDX2:
-                case ProductModel.IN16SFPFDX2:
-                case ProductModel.IN24HBTFDX2:
-                case ProductModel.IN24HDBTFDX2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         var node = new StoreNode("INPUT_BOARD_STATUS");
                         // Integer division assumes four inputs per board: 8 inputs give 2 boards,

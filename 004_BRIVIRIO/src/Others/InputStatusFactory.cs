@@ -1,6 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.Others
 {
@@ -18,8 +17,8 @@ namespace BRIVIRIO.Others
             {
                 // The LANLAREL models report a single input-status leaf under a menu ID, not a
                 // per-input list.
-                case ProductModel.LANLAREL4601:
-                case ProductModel.LANLAREL6201:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         var node = new StoreNode(OthersMenu.InputStatus.ToID());
                         node.Nodes.Add(new StoreNode(1, GetDefaultValue(), IsValidValue));
@@ -27,14 +26,14 @@ namespace BRIVIRIO.Others
                         return node;
                     }
 
-                case ProductModel.IN8HBTFDX2:
-                case ProductModel.IN8HDBTFDX2:
-                case ProductModel.IN8SFPFDX2:
-                case ProductModel.IN16HBTFDX2:
-                case ProductModel.IN16HDBTFDX2:
-                case ProductModel.IN16SFPFDX2:
-                case ProductModel.IN24HBTFDX2:
-                case ProductModel.IN24HDBTFDX2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         var node = new StoreNode("INPUT_STATUS");
                         // Leaf keys run 1 to model.Input() inclusive, so an 8-input model gets

@@ -1,4 +1,3 @@
-using BRIVIRIO.ViewStatus;
 using System;
 
 namespace BRIVIRIO.Others
@@ -15,19 +14,19 @@ namespace BRIVIRIO.Others
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     others = CreateDefaultInLANLAREL01Series(model);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     others = CreateDefaultInFDX2Series(model);
                     break;
 
@@ -81,14 +80,14 @@ namespace BRIVIRIO.Others
 
             switch (model)
             {
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     settings = CreateDefaultInFDX2Series(model);
                     break;
 
@@ -132,21 +131,21 @@ namespace BRIVIRIO.Others
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     // LANLAREL models have one monitor status entry, under the OutputStatus menu ID.
                     node = new StoreNode(OthersMenuExtension.ToID(OthersMenu.OutputStatus));
                     node.Nodes.Add(new StoreNode(1, GetDefaultValue(), IsValidValue));
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = new StoreNode("SINK_DEVICE_STATUS");
                     // One entry for each input, counted by model.Input(), not by the number of
                     // outputs.

@@ -1,6 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.Others
 {
@@ -15,8 +14,8 @@ namespace BRIVIRIO.Others
         {
             switch (model)
             {
-                case ProductModel.LANLAREL4601:
-                case ProductModel.LANLAREL6201:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         // The node key comes from the BoadStatus menu ID, so lookups must use that
                         // same ID.

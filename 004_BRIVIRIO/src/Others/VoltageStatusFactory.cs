@@ -1,6 +1,5 @@
 using System;
 
-using BRIVIRIO.Model;
 
 namespace BRIVIRIO.Others
 {
@@ -15,8 +14,8 @@ namespace BRIVIRIO.Others
         {
             switch (model)
             {
-                case ProductModel.LANLAREL4601:
-                case ProductModel.LANLAREL6201:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     {
                         var node = new StoreNode(OthersMenu.VoltageStatus.ToID());
                         // Only the LANLAREL leaf uses IsValidValue; the FDX2 leaves use the int check
@@ -26,12 +25,12 @@ namespace BRIVIRIO.Others
                         return node;
                     }
 
-                case ProductModel.IN8HBTFDX2:
-                case ProductModel.IN8HDBTFDX2:
-                case ProductModel.IN8SFPFDX2:
-                case ProductModel.IN16HBTFDX2:
-                case ProductModel.IN16HDBTFDX2:
-                case ProductModel.IN16SFPFDX2:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
                     {
                         var node = new StoreNode("POWER_STATUS");
                         // The 8- and 16-input models get two power leaves, each starting at 0.
@@ -41,8 +40,8 @@ namespace BRIVIRIO.Others
                         return node;
                     }
 
-                case ProductModel.IN24HBTFDX2:
-                case ProductModel.IN24HDBTFDX2:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     {
                         var node = new StoreNode("POWER_STATUS");
                         // The 24-input models get four power leaves, keys 1 to 4, all starting at

@@ -19,7 +19,7 @@ namespace BRIVIRIO.OutputTiming
                     {
                         var childNode = new StoreNode(i.ToString(),
                                 defaultValue: GetDefaultValue(),
-                                validator: IsValidValue
+                                predicate: IsValidValue
                                 );
                         node.Nodes.Add(childNode);
                     }

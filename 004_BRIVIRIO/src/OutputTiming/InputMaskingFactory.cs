@@ -1,4 +1,3 @@
-using BRIVIRIOExtensionsFramework;
 
 namespace BRIVIRIO.OutputTiming
 {

@@ -14,14 +14,14 @@ namespace BRIVIRIO.OutputTiming
             StoreNode node = null;
             switch (model)
             {
-                case ProductModel.FD241SPN2:
-                case ProductModel.FD361SPN2:
-                case ProductModel.FD461SPN2:
-                case ProductModel.FD551SPN2:
-                case ProductModel.FD651SPN2:
-                case ProductModel.MSD602SPN:
-                case ProductModel.MSD602SPN2:
-                case ProductModel.MSD302SPN:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = CreateDefaultInFDX2Series(model);
                     break;
                 default:

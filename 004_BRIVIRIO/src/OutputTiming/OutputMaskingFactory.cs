@@ -1,4 +1,3 @@
-using BRIVIRIOExtensionsFramework;
 using System;
 
 namespace BRIVIRIO.OutputTiming

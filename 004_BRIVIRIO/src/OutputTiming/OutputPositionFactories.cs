@@ -39,14 +39,14 @@ namespace BRIVIRIO.OutputTiming
                 case ProductModel.DFJ400:
                     value = new MSD54SeriesOutputPositionFactory().Create(number, parameter);
                     break;
-                case ProductModel.FD241SPN2:
-                case ProductModel.FD361SPN2:
-                case ProductModel.FD461SPN2:
-                case ProductModel.FD551SPN2:
-                case ProductModel.FD651SPN2:
-                case ProductModel.MSD602SPN:
-                case ProductModel.MSD602SPN2:
-                case ProductModel.MSD302SPN:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     var factory = new FDX2SeriesOutputPositionFactory();
                     value = factory.Create(number, parameter);
                     break;
@@ -71,14 +71,14 @@ namespace BRIVIRIO.OutputTiming
                         node.Nodes.Add(n);
                     }
                     break;
-                case ProductModel.FD241SPN2:
-                case ProductModel.FD361SPN2:
-                case ProductModel.FD461SPN2:
-                case ProductModel.FD551SPN2:
-                case ProductModel.FD651SPN2:
-                case ProductModel.MSD602SPN:
-                case ProductModel.MSD602SPN2:
-                case ProductModel.MSD302SPN:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     // This family uses the literal key "IMAGE_POSITION"; only the resolution
                     // callback is passed, so with no size callback the node gets no validator.
                     node = new StoreNode("IMAGE_POSITION");

@@ -27,21 +27,21 @@ namespace BRIVIRIO.OutputTiming
                         node.Nodes.Add(n);
                     }
                     break;
-                case ProductModel.ZDF352:
-                case ProductModel.ZEF304:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(OutputTimingMenu.OutputResolution.ToID());
                     // These models get exactly one output child regardless of model.Output().
                     var node1 = new StoreNode("1", GetDefaultValueFDX(), IsValidValueInLANLAREL, GetDefaultValueFDX());
                     node.Nodes.Add(node1);
                     break;
-                case ProductModel.FD241SPN2:
-                case ProductModel.FD361SPN2:
-                case ProductModel.FD461SPN2:
-                case ProductModel.FD551SPN2:
-                case ProductModel.FD651SPN2:
-                case ProductModel.MSD602SPN:
-                case ProductModel.MSD602SPN2:
-                case ProductModel.MSD302SPN:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     // This family uses the literal key "RESOLUTION" rather than the menu ID, so
                     // lookups built from OutputTimingMenu.OutputResolution.ToID() will not reach
                     // it.

@@ -44,14 +44,14 @@ namespace BRIVIRIO.OutputTiming
                 case ProductModel.DFJ400:
                     value = new MSD54SeriesOutputSizeFactory().Create(parameter);
                     break;
-                case ProductModel.FD241SPN2:
-                case ProductModel.FD361SPN2:
-                case ProductModel.FD461SPN2:
-                case ProductModel.FD551SPN2:
-                case ProductModel.FD651SPN2:
-                case ProductModel.MSD602SPN:
-                case ProductModel.MSD602SPN2:
-                case ProductModel.MSD302SPN:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     var factory = new FDX2SeriesOutputSizeFactory();
                     value = factory.Create(parameter);
                     break;
@@ -76,14 +76,14 @@ namespace BRIVIRIO.OutputTiming
                         node.Nodes.Add(n);
                     }
                     break;
-                case ProductModel.FD241SPN2:
-                case ProductModel.FD361SPN2:
-                case ProductModel.FD461SPN2:
-                case ProductModel.FD551SPN2:
-                case ProductModel.FD651SPN2:
-                case ProductModel.MSD602SPN:
-                case ProductModel.MSD602SPN2:
-                case ProductModel.MSD302SPN:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     // This family uses the literal key "IMAGE_SIZE" rather than the menu ID.
                     node = new StoreNode("IMAGE_SIZE");
                     var factory = new FDX2SeriesOutputSizeFactory();

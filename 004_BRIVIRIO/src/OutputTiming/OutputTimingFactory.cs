@@ -20,8 +20,8 @@ namespace BRIVIRIO.OutputTiming
                 case ProductModel.DFJ400:
                     node = CreateDefaultInMSD62Series(model);
                     break;
-                case ProductModel.ZDF352:
-                case ProductModel.ZEF304:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     node = CreateDefaultInLANLARELSeries(model);
                     break;
                 default:

@@ -15,19 +15,19 @@ namespace BRIVIRIO.PresetMemory
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     settings = CreateDefaultInLANLAREL01Series(model);
                     break;
 
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     settings = CreateDefaultInFDX2Series(model);
                     break;
 
@@ -71,16 +71,16 @@ namespace BRIVIRIO.PresetMemory
 
             switch (model)
             {
-                case ProductModel.LANLAREL62N1:
-                case ProductModel.LANLAREL82N1:
-                case ProductModel.Audio_Only__1:
-                case ProductModel.Audio_Only__2:
-                case ProductModel.Audio_Only__3:
-                case ProductModel.Audio_Only__4:
-                case ProductModel.Audio_SDI__1:
-                case ProductModel.Audio_SDI__2:
-                case ProductModel.Audio_SDI__3:
-                case ProductModel.Audio_SDI__4:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     node = new StoreNode(PresetMemoryMenuExtension.ToID(PresetMemoryMenu.PresetMemory));
                     // One preset per slot, with keys starting at 1; the key is passed as an int
                     // here, unlike the string keys used for per-output nodes.

@@ -17,17 +17,17 @@ namespace BRIVIRIO.Repository
             // throws ArithmeticException rather than returning null.
             switch (model)
             {
-                case ProductModel.LANLAREL01UHDSeriesFanless:
-                case ProductModel.LANLAREL01UHDSeriesFan:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     fileObject = LANLAREL01UHDSeriesXlsxFileObjectFactory.Create(unit);
                     break;
-                case ProductModel.FDX2x1x1UHDSeriesFan:
-                case ProductModel.FDX2x1x1UHDSeriesFanless:
-                case ProductModel.FDX2x1x1UHDSeries:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
 
-                case ProductModel.FDX2x2x2UHDSeriesFan:
-                case ProductModel.FDX2x2x2UHDSeriesFanless:
-                case ProductModel.FDX2x2x2UHDSeries:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
 
                     fileObject = FDX2SeriesXlsxFileObjectFactory.Create(unit);
                     break;

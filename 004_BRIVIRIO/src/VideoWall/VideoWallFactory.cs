@@ -14,8 +14,8 @@ namespace BRIVIRIO.VideoWall
 
             switch (model)
             {
-                case ProductModel.LANLAREL01:
-                case ProductModel.LANLAREL01R:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     videoWallNode = CreateDefaultInLANLAREL01Series(model);
                     break;
                 default:
@@ -54,22 +54,22 @@ namespace BRIVIRIO.VideoWall
 
             switch (model)
             {
-                case ProductModel.LANLAREL01:
-                case ProductModel.LANLAREL01R:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     videoWallPosition = new StoreNode(
                         VideoWallMenu.VideoWallPosition.ToID(),
                         GetDefaultValue(),
                         IsValidValue) ;
 
                     break;
-                case ProductModel.NV7_0404:
-                case ProductModel.NV7_0408:
-                case ProductModel.NV7_0804:
-                case ProductModel.NV7_0808:
-                case ProductModel.NV7_1208:
-                case ProductModel.NV7_1212:
-                case ProductModel.NV7_1616:
-                case ProductModel.NV7_3232:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     videoWallPosition = new StoreNode("VIDEO_WALL_POSITION");
                     for (int number = 1; number <= model.Output(); number++)
                     {
@@ -158,22 +158,22 @@ namespace BRIVIRIO.VideoWall
 
             switch (model)
             {
-                case ProductModel.LANLAREL01:
-                case ProductModel.LANLAREL01R:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     videoWallType = new StoreNode(
                         VideoWallMenu.VideoWallType.ToID(),
                         GetDefaultValue(),
                         IsValidValue);
 
                     break;
-                case ProductModel.NV7_0404:
-                case ProductModel.NV7_0408:
-                case ProductModel.NV7_0804:
-                case ProductModel.NV7_0808:
-                case ProductModel.NV7_1208:
-                case ProductModel.NV7_1212:
-                case ProductModel.NV7_1616:
-                case ProductModel.NV7_3232:
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
                     videoWallType = new StoreNode("VIDEO_WALL_TYPE");
                     for (int number = 1; number <= model.Output(); number++)
                     {
@@ -257,8 +257,8 @@ namespace BRIVIRIO.VideoWall
 
             switch (model)
             {
-                case ProductModel.LANLAREL01:
-                case ProductModel.LANLAREL01R:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     videoPosition = new StoreNode(
                         VideoWallMenu.VideoPosition.ToID(),
                         GetDefaultValue(),
@@ -329,8 +329,8 @@ namespace BRIVIRIO.VideoWall
 
             switch (model)
             {
-                case ProductModel.LANLAREL01:
-                case ProductModel.LANLAREL01R:
+                case ProductModel.LANLAREL_01UHD:
+                case ProductModel.LANLAREL_01HD:
                     videoSize = new StoreNode(
                         VideoWallMenu.VideoSize.ToID(),
                         GetDefaultValue(),
