@@ -79,5 +79,28 @@ namespace BRIVIRIO.Xlsx
             // index past any column throws IndexOutOfRangeException.
             return this.Columns2.Select(s => s.Value[rowIndex]).ToArray();
         }
+
+        /// <summary>
+        /// シートに配置するテーブルに変換する。
+        /// The cells are shared with this set, not copied.
+        /// </summary>
+        /// <returns></returns>
+        public XlsxTable ToXlsxSheet()
+        {
+            var table = new XlsxTable();
+            for (int i = 0; i <= this.ColumnCount - 1; i++)
+            {
+                table.Columns.Add(new XlsxSheetColumn { HeaderText = this.GetHeaderText(i) });
+            }
+
+            for (int i = 0; i <= this.RowCount - 1; i++)
+            {
+                var row = new XlsxSheetRow();
+                row.Cells.AddRange(this.GetCells(i));
+                table.Rows.Add(row);
+            }
+
+            return table;
+        }
     }
 }

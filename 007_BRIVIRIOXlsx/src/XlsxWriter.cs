@@ -17,11 +17,9 @@ namespace BRIVIRIO.Xlsx
         public void Write(string fileName, XlsxFileObject fileObject,
             Action writedSheetAction = null)
         {
-            // Creates the spreadsheet application by late binding from its registered class id, so
-            // no running instance is reused and this method owns the one it starts.
-            var xlApp = (Excel.Application)Activator.CreateInstance(
-                System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(
-                    new Guid("00024500-0000-0000-C000-000000000046")));
+            // Creates a new instance of the spreadsheet application, so no running instance is
+            // reused and this method owns the one it starts.
+            var xlApp = new Excel.Application();
             // Turns off the application's dialogs so that SaveAs, Close and other prompts cannot
             // block an unattended run waiting for a user answer.
             xlApp.DisplayAlerts = false;
@@ -51,7 +49,7 @@ namespace BRIVIRIO.Xlsx
             finally
             {
                 //MEMO:生成したexcelオブジェクトは外部参照しているためここで解放する
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                ReleaseComObject(xlApp);
                 // The workbook, sheets and current sheet references are released after the
                 // application reference.
                 DisposeWorkSheets();
@@ -140,11 +138,11 @@ namespace BRIVIRIO.Xlsx
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(startPointRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(startRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(endPointRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(endRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(targetRange);
+                ReleaseComObject(startPointRange);
+                ReleaseComObject(startRange);
+                ReleaseComObject(endPointRange);
+                ReleaseComObject(endRange);
+                ReleaseComObject(targetRange);
             }
         }
 
@@ -207,17 +205,17 @@ namespace BRIVIRIO.Xlsx
         {
             if (Workbooks != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(Workbooks);
+                ReleaseComObject(Workbooks);
             }
 
             if (Workbook != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(Workbook);
+                ReleaseComObject(Workbook);
             }
 
             if (Sheets != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(Sheets);
+                ReleaseComObject(Sheets);
             }
 
             DisposeWorkSheet();
@@ -227,7 +225,7 @@ namespace BRIVIRIO.Xlsx
         {
             if (WorkSheet != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(WorkSheet);
+                ReleaseComObject(WorkSheet);
             }
         }
 
@@ -244,7 +242,7 @@ namespace BRIVIRIO.Xlsx
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(targetRange);
+                ReleaseComObject(targetRange);
             }
         }
 
@@ -275,11 +273,11 @@ namespace BRIVIRIO.Xlsx
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(targetRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(startPointRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(startRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(endPointRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(endRange);
+                ReleaseComObject(targetRange);
+                ReleaseComObject(startPointRange);
+                ReleaseComObject(startRange);
+                ReleaseComObject(endPointRange);
+                ReleaseComObject(endRange);
             }
         }
 
@@ -301,8 +299,8 @@ namespace BRIVIRIO.Xlsx
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(targetRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(targetTopRightRange);
+                ReleaseComObject(targetRange);
+                ReleaseComObject(targetTopRightRange);
             }
         }
 
@@ -370,8 +368,8 @@ namespace BRIVIRIO.Xlsx
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(targetRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(targetTopRightRange);
+                ReleaseComObject(targetRange);
+                ReleaseComObject(targetTopRightRange);
             }
         }
 
@@ -416,8 +414,8 @@ namespace BRIVIRIO.Xlsx
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(targetRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(targetTopRightRange);
+                ReleaseComObject(targetRange);
+                ReleaseComObject(targetTopRightRange);
             }
         }
 
@@ -472,10 +470,10 @@ namespace BRIVIRIO.Xlsx
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(rangePoint);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(startRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(endRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(mergeRange);
+                ReleaseComObject(rangePoint);
+                ReleaseComObject(startRange);
+                ReleaseComObject(endRange);
+                ReleaseComObject(mergeRange);
             }
         }
     }

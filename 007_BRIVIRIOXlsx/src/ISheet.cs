@@ -1,0 +1,9 @@
+namespace BRIVIRIO.Xlsx
+{
+    /// <summary>
+    /// シート。
+    /// </summary>
+    public interface ISheet
+    {
+    }
+}
