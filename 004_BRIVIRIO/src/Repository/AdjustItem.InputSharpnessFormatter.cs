@@ -1,4 +1,3 @@
-using BRIVIRIO.Calculations;
 using System;
 
 namespace BRIVIRIO.Repository

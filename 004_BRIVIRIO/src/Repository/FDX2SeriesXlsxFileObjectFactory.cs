@@ -497,13 +497,13 @@ namespace BRIVIRIO.Repository
             Func<object, string> outputGammaFormatter = CreateFormatter<int>(OutputGammaFactory.ConvertToString, unit.ProductModel);
             // Sharpness uses a separate formatter per input, numbered from 1, instead of one
             // shared formatter.
-            FormatterGroup inputSharpnessFormatterGroup = CreateInputSharpnessFormatterGroup<int>(InputSharpnessFactory.ConvertToString, unit, inputCount);
-            Func<object, string> inputBrightnessFormatter = CreateFormatter<int>(InputBrightnessFactory.ConvertToString, unit.ProductModel);
+            FormatterGroup inputSharpnessFormatterGroup = CreateInputSharpnessFormatterGroup<int>(InputTiming.InputSharpnessFactory.ConvertToString, unit, inputCount);
+            Func<object, string> inputBrightnessFormatter = CreateFormatter<int>(InputTiming.InputBrightnessFactory.ConvertToString, unit.ProductModel);
             Func<object, string> inputContrastRedFormatter = CreateFormatter<RGBColor>((model, value) => RGBColor.RedString(value), unit.ProductModel);
             Func<object, string> inputContrastGreenFormatter = CreateFormatter<RGBColor>((model, value) => RGBColor.GreenString(value), unit.ProductModel);
             Func<object, string> inputContrastBlueFormatter = CreateFormatter<RGBColor>((model, value) => RGBColor.BlueString(value), unit.ProductModel);
-            Func<object, string> inputHueFormatter = CreateFormatter<int>(InputHueFactory.ConvertToString, unit.ProductModel);
-            Func<object, string> inputSaturationFormatter = CreateFormatter<int>(InputSaturationFactory.ConvertToString, unit.ProductModel);
+            Func<object, string> inputHueFormatter = CreateFormatter<int>(InputTiming.InputHueFactory.ConvertToString, unit.ProductModel);
+            Func<object, string> inputSaturationFormatter = CreateFormatter<int>(InputTiming.InputSaturationFactory.ConvertToString, unit.ProductModel);
 
             var outputBrightnessSet = new XlsxTableSetColumnConditionSet(outputBrightnessPath, outputBrightnessFormatter, null, 0);
             var outputContrastRedSet = new XlsxTableSetColumnConditionSet(outputContrastPath, outputContrastRedFormatter, "OUTPUT CONTRAST(Red)", 0);
