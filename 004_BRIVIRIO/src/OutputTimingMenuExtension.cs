@@ -33,6 +33,8 @@ namespace BRIVIRIO
                 case OutputTimingMenu.OutputBrightness: id = "Output Brightness"; break;
                 case OutputTimingMenu.OutputRotate: id = "Output Rotate"; break;
                 case OutputTimingMenu.OutputMirror: id = "Output Mirror"; break;
+                case OutputTimingMenu.FadeOutIn: id = "Fade Out In"; break;
+                case OutputTimingMenu.HDCPOutput: id = "HDCP Output"; break;
             }
             return id;
         }

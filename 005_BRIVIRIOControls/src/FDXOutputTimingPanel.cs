@@ -39,7 +39,7 @@ namespace BRIVIRIO.Controls
             // Store events are shared by all panels, so each handler accepts only IDs of the form
             // "menu,item,Number" and ignores the rest. This keeps one panel from taking another
             // output's values.
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToString() + "," + OutputTimingMenu.Resolution.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToString() + "," + OutputTimingMenu.OutputResolution.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -74,7 +74,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.Aspect.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.Aspect.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -106,7 +106,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.Aspect.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.TestPattern.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -138,7 +138,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.Position.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.OutputPosition.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -172,7 +172,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.Size.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.OutputSize.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -205,7 +205,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.BlankColor.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.BlankColor.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -238,7 +238,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.BackColor.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.BackgoundColor.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -268,7 +268,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.Contrast.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.OutputContrast.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -300,7 +300,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.Brightness.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.OutputBrightness.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -331,7 +331,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.FadeOutIn.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.FadeOutIn.ToID() + "," + this.Number)
             {
                 return;
             }
@@ -362,7 +362,7 @@ namespace BRIVIRIO.Controls
 
             BRIVIRIOFlux.StoreEventArgs eventArgs = (BRIVIRIOFlux.StoreEventArgs)e;
 
-            if (eventArgs.SenderID != ProductModelMenu.Output.ToID() + "," + OutputTimingMenu.HDCPOutput.ToID() + "," + this.Number)
+            if (eventArgs.SenderID != ProductModelMenu.OutputTiming.ToID() + "," + OutputTimingMenu.HDCPOutput.ToID() + "," + this.Number)
             {
                 return;
             }

@@ -1,4 +1,3 @@
-using BRIVIRIO.iVXProtocol;
 using System;
 using System.Windows.Forms;
 
