@@ -123,6 +123,14 @@ namespace BRIVIRIO
             return CreatePath(productID,bottomMenuName) +","+number.ToString();
         }
 
+        /// <summary>
+        /// The same as CreatePath(productID, bottomMenuName, number), with the three in one array.
+        /// </summary>
+        public static string CreatePath(object[] parts)
+        {
+            return CreatePath((string)parts[0], parts[1], (int)parts[2]);
+        }
+
         public static string CreatePath(params string[] addresses)
         {
             string path = string.Empty;

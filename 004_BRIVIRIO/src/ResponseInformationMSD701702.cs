@@ -1141,6 +1141,7 @@ namespace BRIVIRIO
         回路_6,
         回路_7,
         回路_8,
+        FP009M,
     }
 
     /// <summary>
@@ -1227,6 +1228,11 @@ namespace BRIVIRIO
         /// ビデオウォールメニュー
         /// </summary>
         VideoWall
+        ,
+        /// <summary>
+        /// 表示
+        /// </summary>
+        Display
     }
 
     /// <summary>

@@ -29,6 +29,11 @@ namespace BRIVIRIO
         /// 入力映像の表示サイズ
         /// </summary>
         VideoSize,
+
+        /// <summary>
+        /// アナログ入力
+        /// </summary>
+        Analog_UC,
     }
 
     /// <summary>
