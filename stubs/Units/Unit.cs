@@ -126,8 +126,8 @@ namespace Units
         // LAN and RS-232C settings stay out of preset memory.
         private static readonly string[] NotInPreset = { "IP", "SB", "LP", "CT" };
 
-        // A window pattern names the output's resolution and background and the five windows the
-        // program reads back after recalling it (output to output + 4).
+        // A window pattern names the output's resolution and background and the four windows the
+        // program reads back after recalling it (output to output + 3).
         private static readonly string[] OutputKeys = { "OT", "BC" };
         private static readonly string[] WindowKeys = { "OP", "QP", "EB", "WP", "SE", "WV", "TO", "TS", "FW", "FC" };
 
@@ -472,7 +472,8 @@ namespace Units
 
         /// <summary>
         /// @GSS,kind: the board fitted in each slot. Input and output slots hold 4-channel HDMI
-        /// boards (1, or 101 on the U models); audio slots hold 12-channel boards (2).
+        /// boards (1, or 101 on the U models), except output slot 1, which holds a multi-window
+        /// board (106); audio slots hold 12-channel boards (2).
         /// </summary>
         private string SlotBoards(string[] args)
         {
@@ -480,7 +481,7 @@ namespace Units
             var kind = Int(args[0]);
             if (kind < 0 || kind > 2) throw new FormatException();
             var board = kind == 2 ? 2 : Model.ID.EndsWith("U") ? 101 : 1;
-            return Join("@GSS", kind, Enumerable.Repeat(board.ToString(), Boards(kind)));
+            return Join("@GSS", kind, Enumerable.Range(1, Boards(kind)).Select(slot => (kind == 1 && slot == 1 ? 106 : board).ToString()));
         }
 
         #endregion
@@ -549,7 +550,7 @@ namespace Units
         private IEnumerable<KeyValuePair<Setting, int>> PatternEntries(int output)
         {
             return OutputKeys.Select(k => new KeyValuePair<Setting, int>(Gets["G" + k], output))
-                .Concat(WindowKeys.SelectMany(k => Enumerable.Range(output, 5).Select(w => new KeyValuePair<Setting, int>(Gets["G" + k], w))));
+                .Concat(WindowKeys.SelectMany(k => Enumerable.Range(output, 4).Select(w => new KeyValuePair<Setting, int>(Gets["G" + k], w))));
         }
 
         /// <summary>
