@@ -7,7 +7,7 @@ namespace BRIVIRIO
     /// <summary>
     /// Extension methods that describe each ProductModel: its text ID, port, fan and memory counts,
     /// resolution lists, EDID tables and MSD-62 series control pins. Several methods test enum
-    /// ranges such as FDX_S16..FDX_S64U, so these depend on the declared order of ProductModel
+    /// ranges such as FDX_S16U..FDX_S64, so these depend on the declared order of ProductModel
     /// members; reordering the enum changes which models those ranges cover.
     /// </summary>
     public static class ProductModelExtension
@@ -445,15 +445,15 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// Returns 32 only for models in the FDX_S16..FDX_S64U enum range, and 0 for all others.
+        /// Returns 32 only for models in the FDX_S16U..FDX_S64 enum range, and 0 for all others.
         /// </summary>
         public static int CrossPointMemory(this ProductModel model)
         {
             int value = 0;
 
-            // This range test depends on FDX_S16 and FDX_S64U bounding the FDX-S members in the
+            // This range test depends on FDX_S16U and FDX_S64 bounding the FDX-S members in the
             // enum.
-            if (ProductModel.FDX_S16 <= model && model <= ProductModel.FDX_S64U )
+            if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S64)
             {
                 value = 32;
             }
@@ -462,19 +462,19 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// Returns 1 for models in FDX_S16..FDX_S08U, 2 for FDX_S64..FDX_S64U, and 0 otherwise.
-        /// Correct results require the 8-, 16- and 32-channel FDX-S members to sit before FDX_S64
+        /// Returns 1 for models in FDX_S16U..FDX_S08, 2 for FDX_S64U..FDX_S64, and 0 otherwise.
+        /// Correct results require the 8-, 16- and 32-channel FDX-S members to sit before FDX_S64U
         /// in the enum.
         /// </summary>
         public static int AudioBoardCount(this ProductModel model)
         {
             int count = 0;
 
-            if (ProductModel.FDX_S16 <= model && model <= ProductModel.FDX_S08U)
+            if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S08)
             {
                 count = 1;
             }
-            else if (ProductModel.FDX_S64 <= model && model <= ProductModel.FDX_S64U)
+            else if (ProductModel.FDX_S64U <= model && model <= ProductModel.FDX_S64)
             {
                 count = 2;
             }
@@ -499,7 +499,7 @@ namespace BRIVIRIO
                     count = 10;
                     break;
                 default:
-                    if (ProductModel.FDX_S16 <= model && model <= ProductModel.FDX_S64U)
+                    if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S64)
                     {
                         count = 16;
                     }
@@ -526,7 +526,7 @@ namespace BRIVIRIO
                     break;
             }
 
-            if (ProductModel.FDX_S16 <= model && model <= ProductModel.FDX_S64U)
+            if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S64)
             {
                 return ResolutionType.HD1080p_59; 
             }
@@ -585,7 +585,7 @@ namespace BRIVIRIO
 
                 default:
                     {
-                        if (ProductModel.FDX_S16 <= model && model <= ProductModel.FDX_S64U)
+                        if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S64)
                         {
                             // The version string decides which index set applies. Only values
                             // strictly greater than 1.05 select the wider range; exactly 1.05 and
@@ -667,7 +667,7 @@ namespace BRIVIRIO
         {
             var list = new List<Resolution>();
 
-            if (ProductModel.FDX_S16 <= model && model <= ProductModel.FDX_S64U)
+            if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S64)
             {
                 var value = VersionHelper.ConvertValue(version);
 
@@ -763,7 +763,7 @@ namespace BRIVIRIO
 
                 default:
                     {
-                        if (ProductModel.FDX_S16 <= model && model <= ProductModel.FDX_S64U)
+                        if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S64)
                         {
                             // For FDX-S this calls GetResolutionValues without passing a version,
                             // so the default "1.00" always applies and the older index set is
@@ -831,7 +831,7 @@ namespace BRIVIRIO
                         // For FDX-S models, positions 0-26 map to 0-26, followed by the values
                         // 40-45. FDX-S64U leaves out 42 and 45, so for that model 44 lands at
                         // position 30.
-                        if (ProductModel.FDX_S16 <= model && model <= ProductModel.FDX_S64U)
+                        if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S64)
                         {
                             for (int i = 0; i <= 26; i++)
                             {
@@ -885,7 +885,7 @@ namespace BRIVIRIO
                     break;
             }
 
-            if (ProductModel.FDX_S16 <= model && model <= ProductModel.FDX_S64U)
+            if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S64)
             {
                 return ResolutionType.HD1080p_59;
             }
