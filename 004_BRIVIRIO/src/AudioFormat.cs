@@ -694,5 +694,17 @@ namespace BRIVIRIO
         {
             return base.ToString();
         }
+
+        public override bool Equals(object obj)
+        {
+            return obj is AudioFormat another && LinearPCM == another.LinearPCM && DolbyDigital == another.DolbyDigital
+                && AAC == another.AAC && DolbyDigitalPlus == another.DolbyDigitalPlus && DTS == another.DTS
+                && DTSHD == another.DTSHD && DolbyTrueHD == another.DolbyTrueHD;
+        }
+
+        public override int GetHashCode()
+        {
+            return LinearPCM ^ DolbyDigital ^ AAC ^ DolbyDigitalPlus ^ DTS ^ DTSHD ^ DolbyTrueHD;
+        }
     }
 }

@@ -27,6 +27,16 @@ namespace BRIVIRIO
             }
         }
 
+        public override bool Equals(object obj)
+        {
+            return obj is TestTone another && Tone == another.Tone && Speaker == another.Speaker;
+        }
+
+        public override int GetHashCode()
+        {
+            return (int)Tone ^ (int)Speaker;
+        }
+
         /// <summary>
         /// The speaker ID is added after a space only when a tone is on, for example "&lt;tone&gt;
         /// &lt;speaker&gt;".

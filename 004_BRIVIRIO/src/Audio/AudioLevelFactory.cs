@@ -16,6 +16,7 @@ namespace BRIVIRIO.Audio
                 case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(AudioMenu.OutputLevel.ToID());
                     var childNode = new StoreNode("1",
+                          initData: GetDefaultValue(),
                           defaultValue: GetDefaultValue(),
                           predicate: IsValidValue
                           );

@@ -17,6 +17,7 @@ namespace BRIVIRIO.Audio
                 case ProductModel.LANLAREL_01HD:
                     node = new StoreNode(AudioMenu.TestTone.ToID());
                     var childNode = new StoreNode("1",
+                            initData: GetDefaultValue(),
                             defaultValue: GetDefaultValue(),
                             predicate: IsValidValue
                             );

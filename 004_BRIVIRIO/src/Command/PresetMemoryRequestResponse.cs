@@ -149,6 +149,16 @@ namespace BRIVIRIO.Command
                 case ProductModel.LANLAREL_01HD:
                     result = ResponseInLANLAREL01UHD(brivirioCommand);
                     break;
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
+                    result = ResponseInFDX2Series(brivirioCommand);
+                    break;
                 default:
                     throw new ArgumentException();
             }
@@ -172,6 +182,23 @@ namespace BRIVIRIO.Command
             var data = parameters[1];
             var apiData = new APIData(PresetMemoryMenu.PresetMemory.ToPath(this.ProductID, index), data);
             this.Dispatcher.Dispatch(apiData);
+            return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
+        }
+
+        /// <summary>
+        /// The FDX2 reply is the index, 1 to the model's preset memory count, and the name, stored
+        /// under PRESET_MEMORY.
+        /// </summary>
+        public ReceivedBRIVIRIOCommandResult ResponseInFDX2Series(string brivirioCommand)
+        {
+            string[] parameters = new string[256];
+            int len = StringFormat.ConvertCommandToParameters(brivirioCommand, ref parameters);
+            if (len != 2)
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            if (!int.TryParse(parameters[0], out int index) || index < 1 || index > this.Model.PresetMemory())
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            var path = BRIVIRIOAsidePath.CreatePath(this.ProductID, "PRESET_MEMORY", PresetMemoryMenu.PresetMemory.ToID(), index.ToString());
+            this.Dispatcher.Dispatch(new APIData(path, parameters[1]));
             return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
         }
     }

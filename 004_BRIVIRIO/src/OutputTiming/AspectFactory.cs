@@ -18,6 +18,7 @@ namespace BRIVIRIO.OutputTiming
                     for (int i = 1; i <= model.Output(); i++)
                     {
                         var childNode = new StoreNode(i.ToString(),
+                                initData: GetDefaultValue(),
                                 defaultValue: GetDefaultValue(),
                                 predicate: IsValidValue
                                 );
