@@ -39,11 +39,11 @@ namespace BRIVIRIO.LANLARELSeries
         {
             LANLARELSeriesObject = lanlarelSeriesObject;
             ProductInformationGroup = lanlarelSeriesObject.ProductInformationGroup;
-            // The searcher starts on ProductModel.LCDModule; the range search switches model and
-            // port per call, but the single add only switches the port.
+            // The searcher starts on ProductModel.LANLAREL_01UHD; both adds switch model and port
+            // per call.
             Searcher = new ProductModelUnitSearcher(
                 LANLARELSeriesObject.SocketPool,
-                ProductModel.LCDModule,
+                ProductModel.LANLAREL_01UHD,
                 1100);
         }
 
@@ -66,6 +66,7 @@ namespace BRIVIRIO.LANLARELSeries
                     break;
 
                 case ApplicationModeType.Synchronize:
+                    Searcher.ChangeModel(model);
                     Searcher.ChangePortNumber(portNumber);
                     productInfo = Searcher.SendCommandByIsExistSerchTarget(hostName);
                     break;

@@ -2,15 +2,10 @@ using System;
 using System.IO;
 using System.Security;
 using System.Windows.Forms;
-using Properties = LANLAREL_Series_Multi.Properties;
 
 namespace BRIVIRIO.LANLARELSeries
 {
-    enum ProductMode
-    {
-        LANLARELSeries,
-        FDX2Series,
-    }
+    using Properties = LANLAREL_Series_Multi.Properties;
 
     /// <summary>
     /// Runs the startup sequence that picks the product mode, then loads or creates the pattern
@@ -149,7 +144,11 @@ namespace BRIVIRIO.LANLARELSeries
 
                 case NotFoundVideoWallPatternDialogResult.ReadFile:
                     {
-                        LoadSettingFileForm.ShowDialog(VideoWallConfiguratorObject);
+                        // Cancelling the load reopens this choice, as InitPatternList does.
+                        if (LoadSettingFileForm.ShowDialog(VideoWallConfiguratorObject) == DialogResult.Cancel)
+                        {
+                            InitPatternInEditMode();
+                        }
                     }
                     break;
             }
@@ -213,12 +212,12 @@ namespace BRIVIRIO.LANLARELSeries
             catch (FileFormatException)
             {
                 MessageBox.Show(Properties.Resources.ErrorReadingFile, Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                InitPattern();
+                InitPatternList();
             }
             catch (FileNotFoundException)
             {
                 MessageBox.Show(Properties.Resources.ErrorReadingFile, Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                InitPattern();
+                InitPatternList();
             }
             catch (UnauthorizedAccessException)
             {

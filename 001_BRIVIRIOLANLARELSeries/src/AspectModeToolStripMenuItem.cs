@@ -32,7 +32,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public void UpdateAspectModeCombobox()
         {
-            int checkTargetIndex = (this.Group.AspectMode == VideoWallAspectMode.Keep) ? 0 : 1;
+            int checkTargetIndex = (this.Group.AspectMode == VideoWallAspectMode.KeepAspect) ? 0 : 1;
             if (!base.IsNeedUpdateItemsCheckState(checkTargetIndex))
             {
                 return;

@@ -1,4 +1,3 @@
-using BRIVIRIO.MultiViewLegacy.Object;
 
 namespace BRIVIRIO.LANLARELSeries
 {

@@ -44,7 +44,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (MultiDisplayUnitID id in this.UnitIDs)
             {
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, AudioMenu.MultiAudioChannel, 1), multiAudio);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, AudioMenu.MultiAudio, 1), multiAudio);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -98,7 +98,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             // The get command is always built for the LANLAREL040L7HQ model for every unit in the
             // group.
-            string command = IO.OutputLipSyncCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.OutputLipSyncCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -107,7 +107,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.MultiAudioCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.MultiAudioCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -116,7 +116,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.TestToneCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.TestToneCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
     }

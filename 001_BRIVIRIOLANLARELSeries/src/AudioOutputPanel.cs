@@ -125,8 +125,8 @@ namespace BRIVIRIO.LANLARELSeries
             object value = null;
             // The path is the units' product ID part, a comma, then the audio control menu path
             // ending in "1". When nothing matches, the control keeps its current value.
-            var path = $"{this.UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenuExtension.ToID(ProductModelMenu.AudioControl), AudioMenuExtension.ToID(AudioMenu.OutputLipSync), 1.ToString());
-            if (this.ProductModelUnits.TryGetMatchValue(path, ref value))
+            var path = $"{this.UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenuExtension.ToID(ProductModelMenu.Audio), AudioMenuExtension.ToID(AudioMenu.OutputLipSync), 1.ToString());
+            if (this.ProductModelUnits.TryGetMatchValue(path, out value))
             {
                 // The stored value must be a boxed int within the control's range, whose Maximum
                 // is 16.
@@ -141,8 +141,8 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadMultiAudio()
         {
             object value = null;
-            var path = $"{this.UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenuExtension.ToID(ProductModelMenu.AudioControl), AudioMenuExtension.ToID(AudioMenu.MultiAudioSwitching), 1.ToString());
-            if (this.ProductModelUnits.TryGetMatchValue(path, ref value))
+            var path = $"{this.UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenuExtension.ToID(ProductModelMenu.Audio), AudioMenuExtension.ToID(AudioMenu.MultiAudio), 1.ToString());
+            if (this.ProductModelUnits.TryGetMatchValue(path, out value))
             {
                 // Valid indexes are -1 to 9, matching the ten list items.
                 var x = (int)value;
@@ -156,8 +156,8 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadTestTone()
         {
             object value = null;
-            var path = $"{this.UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenuExtension.ToID(ProductModelMenu.AudioControl), AudioMenuExtension.ToID(AudioMenu.OutputTestTone), 1.ToString());
-            if (this.ProductModelUnits.TryGetMatchValue(path, ref value))
+            var path = $"{this.UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenuExtension.ToID(ProductModelMenu.Audio), AudioMenuExtension.ToID(AudioMenu.TestTone), 1.ToString());
+            if (this.ProductModelUnits.TryGetMatchValue(path, out value))
             {
                 // Tone must be 0 to 2 and speaker 0 to 11. Both are set while handlers are
                 // detached, so no half-updated pair is sent.

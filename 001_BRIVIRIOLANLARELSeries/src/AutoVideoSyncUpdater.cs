@@ -5,7 +5,7 @@ namespace BRIVIRIO.LANLARELSeries
 {
     public class AutoVideoSyncUpdater
     {
-        private VideoWallConfiguratorObject VideoWallConfiguratorObject { get; set; }
+        private FDX2SeriesObject VideoWallConfiguratorObject { get; set; }
 
         private ProductModelSettingQueryCreator QueryCreator { get; set; }
 
@@ -17,7 +17,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public AutoVideoSyncUpdater(VideoWallConfiguratorObject videoWallConfiguratorObject)
         {
-            VideoWallConfiguratorObject = videoWallConfiguratorObject;
+            VideoWallConfiguratorObject = (FDX2SeriesObject)videoWallConfiguratorObject;
             QueryCreator = new ProductModelSettingQueryCreator(VideoWallConfiguratorObject);
             UpdaterCreator = new ProductModelSettingUpdaterCreator(VideoWallConfiguratorObject);
             VideoWallGroupValidater = new FDX2SeriesVideoWallGroupValidater(VideoWallConfiguratorObject);

@@ -40,15 +40,15 @@ namespace BRIVIRIO.LANLARELSeries
 
         private int RequestBackupMemorySizeToUnit(int type)
         {
-            // The commands are always built for the LANLAREL series, whatever model the unit is.
-            var result = this.Client.SendToUnit(IO.BackupMemorySizeCommand.CreateGetCommand(ProductModel.LANLARELSeries, type), null);
+            // The commands are built for the model of the unit behind the client.
+            var result = this.Client.SendToUnit(IO.BackupMemorySizeCommand.CreateGetCommand(this.Client.ProductModel, type), null);
             if(!result.IsSuccess)
             {
                 // Any failed reply stops the whole backup with IOException.
                 throw new IOException();
             }
 
-            return IO.BackupMemorySizeCommand.Parse(ProductModel.LANLARELSeries, result.Message);
+            return IO.BackupMemorySizeCommand.Parse(this.Client.ProductModel, result.Message);
         }
 
         private List<string> RequestBackupDataToUnit(int count, int type)
@@ -58,7 +58,7 @@ namespace BRIVIRIO.LANLARELSeries
             // Reads indexes 0 to count-1; when count is zero nothing is sent.
             for (int index = 0; index <= count - 1; index++)
             {
-                var result = this.Client.SendToUnit(IO.BackupCommand.CreateGetCommand(ProductModel.LANLARELSeries, type, index), null);
+                var result = this.Client.SendToUnit(IO.BackupCommand.CreateGetCommand(this.Client.ProductModel, type, index), null);
                 if (!result.IsSuccess)
                 {
                     throw new IOException();

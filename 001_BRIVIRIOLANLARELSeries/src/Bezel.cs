@@ -331,9 +331,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// <returns></returns>
         public static Bezel Parse(string text)
         {
-            // Reads indexes 4 and 5 as well. This only works if GetParameterString replaces the
-            // array through the ref parameter.
-            string[] parameters = new string[4];
+            string[] parameters = new string[6];
             StringFormat.GetParameterString(text, ref parameters, 0);
             int left, right, top, bottom;
             // TryParse results are ignored, so an unreadable side becomes 0 instead of throwing.

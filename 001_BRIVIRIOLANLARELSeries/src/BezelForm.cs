@@ -1,11 +1,11 @@
-using LANLAREL_Series_Multi.Classes;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Properties = LANLAREL_Series_Multi.Properties;
 
 namespace BRIVIRIO.LANLARELSeries
 {
+    using Properties = LANLAREL_Series_Multi.Properties;
+
     public partial class BezelForm : Form
     {
         #region Win fomr code
@@ -274,7 +274,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private ResolutionType GetResolutionType()
         {
-            var source = ProductModelExtension.GetResolutionValuesExceptAuto(ProductModel.LANLAREL500, "1.00");
+            var source = ProductModelExtension.GetResolutionValuesExceptAuto(ProductModel.LANLAREL_01UHD, "1.00");
 
             foreach (var item in source)
             {
@@ -470,9 +470,9 @@ namespace BRIVIRIO.LANLARELSeries
             switch (Program.ProductMode)
             {
                 case ProductMode.LANLARELSeries:
-                    return ProductModelExtension.GetResolutionValuesExceptAuto(ProductModel.LANLAREL500, "1.00");
+                    return ProductModelExtension.GetResolutionValuesExceptAuto(ProductModel.LANLAREL_01UHD, "1.00");
                 case ProductMode.FDX2Series:
-                    return ProductModelExtension.GetResolutionValuesExceptAuto(ProductModel.FDX2_7c00, "1.00");
+                    return ProductModelExtension.GetResolutionValuesExceptAuto(ProductModel.FDX_S16, "1.00");
                 default:
                     throw new NotImplementedException();
             }

@@ -32,7 +32,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// <summary>
         /// 1ピクセルがどの程度ドットに入っているか。
         /// </summary>
-        public ResolutionType Resolution { get; set; } = ResolutionType.FHD;
+        public ResolutionType Resolution { get; set; } = ResolutionType.HD1080p_60;
 
         public DisplayMonitor()
         {

@@ -50,7 +50,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (var unit in UnitIDs)
             {
-                var apiData = new APIData(BRIVIRIOAsidePath.CreatePath(unit.ID, EDIDMenu.DeepColor, 1), deepColor);
+                var apiData = new APIData(BRIVIRIOAsidePath.CreatePath(unit.ID, EDIDMenu.DeepColorInput, 1), deepColor);
                 Dispatcher.Dispatch(apiData);
             }
             //コネクトモード時の処理
@@ -135,7 +135,7 @@ namespace BRIVIRIO.LANLARELSeries
             // Offline counts as failure, not as "nothing to do", which is why GetStatus reports
             // false when not connected.
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize) return false;
-            var cmd = EDIDDataCommand.CreateGetCommand(ProductModel.MultiView);
+            var cmd = EDIDDataCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             // Success is taken from the aggregate result over all addressed units.
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd).IsSuccess;
         }
@@ -143,21 +143,21 @@ namespace BRIVIRIO.LANLARELSeries
         public bool GetDeepColor()
         {
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize) return false;
-            var cmd = DeepColorInputCommand.CreateGetCommand(ProductModel.MultiView);
+            var cmd = DeepColorInputCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd).IsSuccess;
         }
 
         public bool GetSpeaker()
         {
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize) return false;
-            var cmd = SpeakerCommand.CreateGetCommand(ProductModel.MultiView);
+            var cmd = SpeakerCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd).IsSuccess;
         }
 
         public bool GetAudioFormat()
         {
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize) return false;
-            var cmd = AudioFormatCommand.CreateGetCommand(ProductModel.MultiView);
+            var cmd = AudioFormatCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return Clients.SendToUnits(UnitIDs.Select(s => s.ID), cmd).IsSuccess;
         }
     }

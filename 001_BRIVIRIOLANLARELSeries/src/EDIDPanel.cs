@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Properties = LANLAREL_Series_Multi.Properties;
 
 namespace BRIVIRIO.LANLARELSeries
 {
+    using Properties = LANLAREL_Series_Multi.Properties;
+
 
 	public partial class EDIDPanel : UserControl
 	{
@@ -135,7 +136,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			object productModelUnit = null;
 			string path = UnitIDs.ToProductIDsPartInLANLARELSeries() + ","
-				+ BRIVIRIOAsidePath.CreatePath(ProductModelMenu.EDID.ToID(), EDIDMenu.PCColor.ToID(), 1.ToString());
+				+ BRIVIRIOAsidePath.CreatePath(ProductModelMenu.EDID.ToID(), EDIDMenu.EDIDData.ToID(), 1.ToString());
 
 			if (this.ProductModelUnits.TryGetMatchValue(path, out productModelUnit))
 			{
@@ -149,7 +150,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			object productModelUnit = null;
 			string path = UnitIDs.ToProductIDsPartInLANLARELSeries() + ","
-				+ BRIVIRIOAsidePath.CreatePath(ProductModelMenu.EDID.ToID(), EDIDMenu.HdmiColor.ToID(), 1.ToString());
+				+ BRIVIRIOAsidePath.CreatePath(ProductModelMenu.EDID.ToID(), EDIDMenu.DeepColorInput.ToID(), 1.ToString());
 
 			if (this.ProductModelUnits.TryGetMatchValue(path, out productModelUnit))
 			{
@@ -311,7 +312,7 @@ namespace BRIVIRIO.LANLARELSeries
 
 			// Only an unknown-command error from MR counts as a failed copy. Any other response
 			// reports success.
-			if (responseActionSet.HasErrorCode(ProductModel.MR, BRIVIRIOCommandErrorCode.CMDCODE_UNKNOWN))
+			if (responseActionSet.HasErrorCode(ProductModel.LANLAREL_01UHD, BRIVIRIOCommandErrorCode.FAILED_LOADING_EDID))
 			{
 				MessageBox.Show(Properties.Resources.FailedReadingEDIDData, Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 

@@ -1,4 +1,3 @@
-using BRIVIRIO.MultiDisplayLegacy;
 using System.Collections.Generic;
 using System.Linq;
 

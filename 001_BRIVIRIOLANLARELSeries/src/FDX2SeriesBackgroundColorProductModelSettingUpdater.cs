@@ -1,5 +1,4 @@
 using BRIVIRIO.IO;
-using BRIVIRIO.MultiAsideFramework.ProductModels;
 using BRIVIRIOFlux;
 using System;
 using System.Collections.Generic;
@@ -22,10 +21,10 @@ namespace BRIVIRIO.LANLARELSeries
         private static Func<object[], string> InitFunc { get; set; } = (s) =>
              BlankColorAndBackgroundColorCommand.CreateSendCommand((int)s[0], (RGBColor)s[1], (RGBColor)s[2]);
         /// <summary>
-        /// Only one default colour is listed, although the command reads two colours.
+        /// The default blank colour and back colour, one for each colour the command reads.
         /// </summary>
         private static object[] InitDefaultValues { get; set; } = new object[] {
-            RGBColor.CreateDefault()
+            RGBColor.CreateDefault(), RGBColor.CreateDefault()
         };
     }
 }

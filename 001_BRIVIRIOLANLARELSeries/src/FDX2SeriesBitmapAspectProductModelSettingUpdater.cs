@@ -1,5 +1,4 @@
 using BRIVIRIO.IO;
-using BRIVIRIO.MultiAsideFramework.ProductModels;
 using BRIVIRIOFlux;
 using System;
 using System.Collections.Generic;
@@ -22,10 +21,10 @@ namespace BRIVIRIO.LANLARELSeries
         private static Func<object[], string> InitFunc { get; set; } = (s) =>
              BitmapAspectCommand.CreateSendCommand((int)s[0], (BitmapAspect)s[1]);
         /// <summary>
-        /// The default is the boxed int 0, not a BitmapAspect value.
+        /// Aspect 0 (auto) for every bitmap of the output.
         /// </summary>
         private static object[] InitDefaultValues { get; set; } = new object[] {
-            0
+            BitmapAspect.Empty
         };
     }
 }

@@ -1,8 +1,8 @@
 using BRIVIRIO.IO;
-using BRIVIRIO.MultiAsideFramework.ProductModels;
 using BRIVIRIOFlux;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace BRIVIRIO.LANLARELSeries
 {
@@ -22,11 +22,10 @@ namespace BRIVIRIO.LANLARELSeries
         private static Func<object[], string> InitFunc { get; set; } = (s) =>
              BitmapBackgroundColorCommand.CreateSendCommand((int)s[0], (BitmapBackgroundColor)s[1]);
         /// <summary>
-        /// The default is an RGBColor of 255,255,255, a different type from the one the command
-        /// cast expects.
+        /// White (255,255,255) for every bitmap of the output.
         /// </summary>
         private static object[] InitDefaultValues { get; set; } = new object[] {
-            new RGBColor(255,255,255)
+            new BitmapBackgroundColor(Enumerable.Repeat(new RGBColor(255,255,255), 4).ToList())
         };
     }
 }

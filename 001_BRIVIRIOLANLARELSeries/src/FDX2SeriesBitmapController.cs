@@ -32,21 +32,28 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // The three components are sent together as one value, so they are not written one at
             // a time.
+            // The unit keeps one colour per bitmap of the output, and every one of them gets it.
             var color = new RGBColor(red, green, blue);
+            var stored = (BitmapBackgroundColor)QueryCreator.GetQuery("BITMAP,BACKGROUND_COLOR").GetValue(UnitIDs.First(), number, 0);
             var updater = UpdaterCreator.GetUpdater("BITMAP,BACKGROUND_COLOR");
-            updater.FDX2SeriesOutputChannelUpdate(UnitIDs.First(), number, color);
+            updater.FDX2SeriesOutputChannelUpdate(UnitIDs.First(), number, new BitmapBackgroundColor(stored.Select(s => color).ToList()));
         }
 
+        /// <summary>
+        /// Aspect and position, like the colour, are kept per bitmap of the output; all get the value.
+        /// </summary>
         public void SetBitmapAspect(int number, int aspect)
         {
+            var stored = (BitmapAspect)QueryCreator.GetQuery("BITMAP,ASPECT").GetValue(UnitIDs.First(), number, 0);
             var updater = UpdaterCreator.GetUpdater("BITMAP,ASPECT");
-            updater.FDX2SeriesOutputChannelUpdate(UnitIDs.First(), number, aspect);
+            updater.FDX2SeriesOutputChannelUpdate(UnitIDs.First(), number, new BitmapAspect(stored.Select(s => aspect).ToList()));
         }
 
         public void SetBitmapPosition(int number, int position)
         {
+            var stored = (BitmapPosition)QueryCreator.GetQuery("BITMAP,POSITION").GetValue(UnitIDs.First(), number, 0);
             var updater = UpdaterCreator.GetUpdater("BITMAP,POSITION");
-            updater.FDX2SeriesOutputChannelUpdate(UnitIDs.First(), number, position);
+            updater.FDX2SeriesOutputChannelUpdate(UnitIDs.First(), number, new BitmapPosition(stored.Select(s => position).ToList()));
         }
 
         public void SetStartupBitmap(int number, int powerOnBitmap)

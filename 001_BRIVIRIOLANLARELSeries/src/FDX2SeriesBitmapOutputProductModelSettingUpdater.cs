@@ -1,5 +1,4 @@
 using BRIVIRIO.IO;
-using BRIVIRIO.MultiAsideFramework.ProductModels;
 using BRIVIRIOFlux;
 using System;
 using System.Collections.Generic;

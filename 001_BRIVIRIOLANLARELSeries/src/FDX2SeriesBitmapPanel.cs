@@ -181,7 +181,7 @@ public class FDX2SeriesBitmapPanel : UserControl, IChannelSettingPanel, IGettabl
         if (this.ProductModelSettingQueryCreator.GetQuery("BITMAP,ASPECT")
             .TryGetMatchValue(this.UnitIDs, this.Number, ref bitmapAspect))
         {
-            var bitmapAspectIndex = (int)bitmapAspect;
+            var bitmapAspectIndex = ((BitmapAspect)bitmapAspect)[0];
             this.cmbAspect.SelectedIndex = bitmapAspectIndex;
         }
         else
@@ -198,8 +198,9 @@ public class FDX2SeriesBitmapPanel : UserControl, IChannelSettingPanel, IGettabl
         }
 
         // Only the first unit's value is read here, unlike the other settings. An empty UnitIDs
-        // makes First() throw, and the sliders only accept 0 to 255.
-        var color = (RGBColor)this.ProductModelSettingQueryCreator.GetQuery("BITMAP,BACKGROUND_COLOR").GetValue(this.UnitIDs.First(), this.Number, 0);
+        // makes First() throw, and the sliders only accept 0 to 255. The unit keeps a colour per
+        // bitmap, and the page shows the first; aspect and position likewise.
+        var color = ((BitmapBackgroundColor)this.ProductModelSettingQueryCreator.GetQuery("BITMAP,BACKGROUND_COLOR").GetValue(this.UnitIDs.First(), this.Number, 0))[0];
 
         this.trkbarRed.Value = color.Red;
         this.trkbarGreen.Value = color.Green;
@@ -219,7 +220,7 @@ public class FDX2SeriesBitmapPanel : UserControl, IChannelSettingPanel, IGettabl
         if (this.ProductModelSettingQueryCreator.GetQuery("BITMAP,POSITION")
             .TryGetMatchValue(this.UnitIDs, this.Number, ref bitmapPosition))
         {
-            var bitmapPositionIndex = (int)bitmapPosition;
+            var bitmapPositionIndex = ((BitmapPosition)bitmapPosition)[0];
             this.cmbPosition.SelectedIndex = bitmapPositionIndex;
         }
         else

@@ -1,5 +1,4 @@
 using BRIVIRIO.IO;
-using BRIVIRIO.MultiAsideFramework.ProductModels;
 using BRIVIRIOFlux;
 using System;
 using System.Collections.Generic;
@@ -7,8 +6,8 @@ using System.Collections.Generic;
 namespace BRIVIRIO.LANLARELSeries
 {
     /// <summary>
-    /// Binds the bitmap position setting. The command takes two ints, element 0 then element 1, and
-    /// both must be boxed ints or the cast throws.
+    /// Binds the bitmap position setting. Element 0 is the output and element 1 a BitmapPosition;
+    /// setting all bitmaps of the output sends its first entry.
     /// </summary>
     internal class FDX2SeriesBitmapPositionProductModelSettingUpdater : ProductModelSettingUpdater
     {
@@ -20,12 +19,12 @@ namespace BRIVIRIO.LANLARELSeries
             "BITMAP,POSITION",
         };
         private static Func<object[], string> InitFunc { get; set; } = (s) =>
-             BitmapPositionCommand.CreateSendCommand((int)s[0], (int)s[1]);
+             BitmapPositionCommand.CreateSendCommand((int)s[0], ((BitmapPosition)s[1])[0]);
         /// <summary>
-        /// When no value has been set, the position defaults to the boxed int 0.
+        /// Position 0 (center) for every bitmap of the output.
         /// </summary>
         private static object[] InitDefaultValues { get; set; } = new object[] {
-            0
+            BitmapPosition.Empty
         };
     }
 }

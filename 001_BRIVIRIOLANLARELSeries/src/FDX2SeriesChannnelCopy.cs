@@ -29,8 +29,11 @@ namespace BRIVIRIO.LANLARELSeries
                 // Reads from the source unit's own output channel with index 0; each destination
                 // is written to its own output channel below.
                 object isMatched = this.QueryCreator.GetQuery(pass).GetValue(source, source.IDTOutputChannelInFDX2Series(), 0);
+                // The background command carries the colour twice, as the other background writers
+                // send it.
+                object[] values = pass == "OUTPUT_IMAGE,BACKGROUND_COLOR" ? new[] { isMatched, isMatched } : new[] { isMatched };
                 foreach (var item in destinations)
-                    this.UpdaterCreator.GetUpdater(pass).FDX2SeriesOutputChannelUpdate(item, item.IDTOutputChannelInFDX2Series(), isMatched);
+                    this.UpdaterCreator.GetUpdater(pass).FDX2SeriesOutputChannelUpdate(item, item.IDTOutputChannelInFDX2Series(), values);
             }
         }
 
@@ -70,17 +73,16 @@ namespace BRIVIRIO.LANLARELSeries
                 "OUTPUT_SETTINGS,DEEP_COLOR",
                 "OUTPUT_SETTINGS,VIDEO_SWITCHING_EFFECT",
                 "OUTPUT_SETTINGS,EDID_ERR_OUTPUT_MODE",
-                "OUTPUT_SETTINGS,HOTPLUG_MASKE"
+                "OUTPUT_SETTINGS,HOTPLUG_MASK"
             };
         }
 
         System.Collections.Generic.List<string> GetCopyPathesOutputAudioSettings()
         {
-            // These audio paths sit under the OUTPUT_IMAGE group, not a separate audio group.
             return new System.Collections.Generic.List<string>
             {
-                "OUTPUT_IMAGE,OUTPUT_AUDIO_SETTINGS",
-                "OUTPUT_IMAGE,OUTPUT_LIP_SYNC"
+                "OUTPUT_AUDIO_SETTINGS,OUTPUT_MUTE",
+                "OUTPUT_AUDIO_SETTINGS,OUTPUT_LIP_SYNC"
             };
         }
 

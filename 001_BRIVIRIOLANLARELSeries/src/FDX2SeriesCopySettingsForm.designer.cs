@@ -41,7 +41,7 @@ namespace BRIVIRIO.LANLARELSeries
             this.lblCopySource = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.applyCheckChildNodeTreeView1 = new BRIVIRIO.LANLARELSeries.ApplyCheckChildNodeTreeView();
+            this.applyCheckChildNodeTreeView1 = new BRIVIRIO.ApplyCheckChildNodeTreeView();
             this.label4 = new System.Windows.Forms.Label();
             this.optNormal = new System.Windows.Forms.RadioButton();
             this.optCustom = new System.Windows.Forms.RadioButton();
@@ -180,6 +180,7 @@ namespace BRIVIRIO.LANLARELSeries
             resources.ApplyResources(this.ApplyButton, "ApplyButton");
             this.ApplyButton.Name = "ApplyButton";
             this.ApplyButton.UseVisualStyleBackColor = true;
+            this.ApplyButton.Click += new System.EventHandler(this.ApplyButton_Click);
             //
             // Column1
             //

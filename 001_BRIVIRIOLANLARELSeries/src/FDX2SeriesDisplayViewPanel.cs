@@ -1,4 +1,3 @@
-using BRIVIRIO.AsideApplicationFramework;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -70,7 +70,7 @@ namespace BRIVIRIO.LANLARELSeries
 		public MessageResult ExecutionEDIDCopy(int number)
 		{
 			return this.ExecuterCreator
-				.GetExecuter("EDID,EDID,COPY")
+				.GetExecuter("EDID,EDID_COPY")
 				.Excecute(this.GetProductID(), number);
 		}
 

@@ -39,8 +39,8 @@ namespace BRIVIRIO.LANLARELSeries
 			set;
 		} = s =>
 		{
-			// The model is fixed to FDX2K30, and s is not read.
-			return HDMIModeCommand.CreateGetCommand(ProductModel.FDX2K30);
+			// The model is fixed to FDX_S16, and s is not read.
+			return HDMIModeCommand.CreateGetCommand(ProductModel.FDX_S16);
 		};
 
 		/// <summary>

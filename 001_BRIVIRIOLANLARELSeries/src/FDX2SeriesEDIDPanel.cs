@@ -324,7 +324,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             // Only this model and error code pair shows the read-failure message. Any other result
             // reaches the Copied message.
-            if ( Controller.ExecutionEDIDCopy(Number).HasErrorCode(ProductModel.FDX2416_4KAG , BRIVIRIOCommandErrorCode.FAIL_EDID_HDMI_DATA_PAGE_READ_FAILED))
+            if ( Controller.ExecutionEDIDCopy(Number).HasErrorCode(ProductModel.FDX_S16 , BRIVIRIOCommandErrorCode.FAILED_LOADING_EDID))
             {
                 MessageBox.Show(Resources.FailedReadingEDIDData, Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -1,5 +1,4 @@
 using BRIVIRIO.IO;
-using BRIVIRIO.MultiAsideFramework.ProductModels;
 using BRIVIRIOFlux;
 using System;
 using System.Collections.Generic;
@@ -25,7 +24,7 @@ namespace BRIVIRIO.LANLARELSeries
         private static Func<object[], string> InitFunc { get; set; } = (s) =>
              EditCrossPointMemoryCommand.CreateSetCommand((int)s[0], (CrossPointMemory)s[1]);
         private static object[] InitDefaultValues { get; set; } = new object[] {
-            CrossPointMemory.GetDefaultValue(ProductModel.FDX2931H)
+            CrossPointMemory.GetDefaultValue(ProductModel.FDX_S16)
         };
     }
 }

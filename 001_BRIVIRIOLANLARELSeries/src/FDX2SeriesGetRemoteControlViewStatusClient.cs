@@ -1,4 +1,3 @@
-using BRIVIRIO.FDX2Series;
 using System.Linq;
 
 namespace BRIVIRIO.LANLARELSeries

@@ -1,5 +1,4 @@
 using BRIVIRIO.IO;
-using BRIVIRIO.MultiAsideFramework.ProductModels;
 using BRIVIRIOFlux;
 using System;
 using System.Collections.Generic;
@@ -23,10 +22,10 @@ namespace BRIVIRIO.LANLARELSeries
         private static Func<object[], string> InitFunc { get; set; } = (s) =>
              InputContrastCommand.CreateSetCommand((int)s[0], (RGBColor)s[1]);
         /// <summary>
-        /// The default is the int 100, a different type from the RGBColor the command cast expects.
+        /// 100 for each of red, green and blue.
         /// </summary>
         private static object[] InitDefaultValues { get; set; } = new object[] {
-            100
+            new RGBColor(100, 100, 100)
         };
     }
 }

@@ -12,7 +12,7 @@ namespace BRIVIRIO.LANLARELSeries
     /// Grid of the sixteen inputs showing each input's board type and aspect ratio. The buttons
     /// hand the selected row to the controller for copy, paste, delete, escape or edit.
     /// </summary>
-    public class FDX2SeriesInputImageListPanel : UserControl, IVideoWallConfiguratorObserverable
+    public class FDX2SeriesInputImageListPanel : UserControl, IFDX2MenuSettingsListPanel, IUpdatableDisplay, IVideoWallConfiguratorObserverable
     {
         private IContainer components = null;
         internal Button btnEdit;
@@ -60,6 +60,11 @@ namespace BRIVIRIO.LANLARELSeries
             this.LoadToControls();
         }
 
+        public void UpdateDisplay()
+        {
+            this.LoadToControls();
+        }
+
         private void InputImageListPanel_Load(object sender, EventArgs e)
         {
             this.grdInput.SelectionChanged += ChangeEnableToButtons;
@@ -86,7 +91,7 @@ namespace BRIVIRIO.LANLARELSeries
             // Board type is stored per board, so the input number is first mapped to its board
             // number.
             int boardNumber = BoadMath.GetBoardNumber(number);
-            ProductModel productModel = ProductModel.FDX2_Series;
+            ProductModel productModel = ProductModel.FDX_S16;
             // Only the first unit is read, so UnitIDs must not be empty. The stored value must be
             // an int.
             int signalType = (int)query.GetValue(this.UnitIDs.First(), boardNumber, 0);
@@ -98,7 +103,7 @@ namespace BRIVIRIO.LANLARELSeries
             var query = QueryCreator.GetQuery("INPUT_IMAGE,INPUT_ASPECT");
             // Aspect is stored per input, so the input number is used directly as the index.
             int aspect = (int)query.GetValue(this.UnitIDs.First(), number, 0);
-            ProductModel productModel = ProductModel.FDX2_Series;
+            ProductModel productModel = ProductModel.FDX_S16;
             return AspectFactory.ConvertToString(productModel, aspect);
         }
 
@@ -117,6 +122,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 Controller.Paste(row);
             }
+            this.LoadToControls();
         }
 
         private void btnEscape_Click(object sender, EventArgs e)
@@ -130,6 +136,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 Controller.Delete(row);
             }
+            this.LoadToControls();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -147,8 +154,9 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void ChangeEnableToButtons()
         {
-            // Needs a selected row. The row index is turned back into an input number, so row 2
-            // means input 3.
+            // Reloading the rows clears the selection for a moment; the buttons keep their state
+            // then. The row index is turned back into an input number, so row 2 means input 3.
+            if (this.grdInput.SelectedRows.Count < 1) return;
             int signalNumber = this.grdInput.SelectedRows[0].Index + 1;
             // Copy, delete, paste and edit are enabled only for an input that has a signal. Escape
             // is never changed here.

@@ -53,14 +53,14 @@ namespace BRIVIRIO.LANLARELSeries
         }
 
         /// <summary>
-        /// Contrast is set per color component and sent as one update.
+        /// Contrast is set per color component and sent as one RGBColor value.
         /// </summary>
         public void SetInputContrast(int inputChannel, int red, int green, int blue)
         {
             var updater = UpdaterCreator.GetUpdater("PICTURE_ADJUSTMENT,INPUT_CONTRAST");
             foreach (var unitID in UnitIDs)
             {
-                updater.FDX2SeriesInputChannelUpdate(unitID, inputChannel, red, green, blue);
+                updater.FDX2SeriesInputChannelUpdate(unitID, inputChannel, new RGBColor(red, green, blue));
             }
         }
 

@@ -78,9 +78,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetInputSize(int number)
         {
-            // This reads the active size from the VIEW_STATUS path, while SetInputSize writes it
-            // under INPUT_TIMING.
-            return this.QueryCreator.GetQuery("VIEW_STATUS,ACTIVE").UpdateValueFromUnit(this.GetProductID(), number);
+            return this.QueryCreator.GetQuery("INPUT_TIMING,ACTIVE").UpdateValueFromUnit(this.GetProductID(), number);
         }
 
         public bool HasInputSignal(int number)

@@ -146,8 +146,8 @@ namespace BRIVIRIO.LANLARELSeries
                 return;
             }
             object val = null;
-            string query_Position = ProductModelSettingQueryCreator.GetQuery("INPUT_TIMING,START_POSITION");
-            if(query_Position.TryGetMatchValue(UnitIDs, Number, out val))
+            var query_Position = ProductModelSettingQueryCreator.GetQuery("INPUT_TIMING,START_POSITION");
+            if(query_Position.TryGetMatchValue(UnitIDs, Number, ref val))
             {
                 VideoPosition position = (VideoPosition)val;
                 // NumericUpDown throws ArgumentOutOfRangeException when a value lies outside
@@ -164,8 +164,8 @@ namespace BRIVIRIO.LANLARELSeries
                 return;
             }
             object val = null;
-            string query_Size = ProductModelSettingQueryCreator.GetQuery("INPUT_TIMING,ACTIVE");
-            if (query_Size.TryGetMatchValue(UnitIDs, Number, out val))
+            var query_Size = ProductModelSettingQueryCreator.GetQuery("INPUT_TIMING,ACTIVE");
+            if (query_Size.TryGetMatchValue(UnitIDs, Number, ref val))
             {
                 VideoSize size = (VideoSize)val;
                 NumHSize.Value = size.Horizontal;

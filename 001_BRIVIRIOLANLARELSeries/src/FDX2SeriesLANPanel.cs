@@ -240,7 +240,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LANPanel));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDX2SeriesLANPanel));
             this.grpLAN = new System.Windows.Forms.GroupBox();
             this.Label3 = new System.Windows.Forms.Label();
             this.numSub4 = new System.Windows.Forms.NumericUpDown();

@@ -45,9 +45,9 @@ namespace BRIVIRIO.LANLARELSeries
         /// <returns>ステータスを取得できた場合はtrue、そうでない場合はfalse</returns>
         public bool GetStatusFromUnit(int output)
         {
-            // The loop runs five times, from output to output + 4 inclusive; for output 1 that is
-            // windows 1 to 5.
-            for (int windowNumber = output; windowNumber <= output + 4; windowNumber++)
+            // The loop runs four times, from output to output + 3 inclusive: the output's four
+            // windows, for output 1 windows 1 to 4.
+            for (int windowNumber = output; windowNumber <= output + 3; windowNumber++)
             {
                 // MultiViewBoardArrKをバージョンアップしたため微調整を行っている
                 if (!GetResolution(output))

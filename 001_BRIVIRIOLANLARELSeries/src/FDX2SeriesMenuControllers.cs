@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BRIVIRIO.IO;
-using BRIVIRIO.MultiView.Legacy;
 
 namespace BRIVIRIO.LANLARELSeries
 {
@@ -130,6 +129,7 @@ namespace BRIVIRIO.LANLARELSeries
 				Table.Add(new FDX2SeriesOutputSizeProductModelSettingUpdater(Dispatcher, Clients));
 			}
 			Table.Add(new FDX2SeriesVideoWallTypeAndPositionProductModelSettingUpdater(Dispatcher, Clients));
+			Table.Add(new FDX2SeriesVideoWallPositionProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesBackgroundColorProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesTestPatternProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesVideoSyncModeProductModelSettingUpdater(Dispatcher, Clients));
@@ -140,11 +140,14 @@ namespace BRIVIRIO.LANLARELSeries
 			Table.Add(new FDX2SeriesVideoSwitchingEffectProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesEDIDErrorOutputModeProductModelSettingUpdater(this.Dispatcher, Clients));
 			Table.Add(new FDX2SeriesHotPlugOffMaskModeProductModelSettingUpdater(Dispatcher, Clients));
+			Table.Add(new FDX2SeriesSDIOutputModeProductModelSettingUpdater(Dispatcher, Clients));
+			Table.Add(new FDX2SeriesSDIFormatConvProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesInputAspectProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesNoInputMonitoringProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesHDCPInputModeProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesSDIAudioGroupProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2Series3GSDIDualStreamProductModelSettingUpdater(Dispatcher, Clients));
+			Table.Add(new FDX2SeriesSDIInputModeProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesStartPositionProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesActiveProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesOutputBrightnessProductModelSettingUpdater(Dispatcher, Clients));
@@ -158,6 +161,7 @@ namespace BRIVIRIO.LANLARELSeries
 			Table.Add(new FDX2SeriesOutputMuteProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesOutputLipSyncProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesAudioOutputSelectProductModelSettingUpdater(Dispatcher, Clients));
+			Table.Add(new FDX2SeriesSDIOutputAudioGroupProductModelSettingUpdater(Dispatcher, Clients));
 			Table.Add(new FDX2SeriesEDIDResolutionProductModelSettingUpdater(this.Dispatcher, Clients));
 			Table.Add(new FDX2SeriesEDIDChannelForExternalProductModelSettingUpdater(this.Dispatcher, Clients));
 			Table.Add(new FDX2SeriesFrameRateProductModelSettingUpdater(this.Dispatcher, Clients));

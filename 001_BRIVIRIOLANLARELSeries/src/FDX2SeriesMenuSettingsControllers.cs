@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace BRIVIRIO.LANLARELSeries
 {
-    public class FDX2SeriesMenuSettingsCopy
+    public abstract class FDX2SeriesMenuSettingsCopy
     {
         protected ProductModelSettingUpdaterCreator UpdaterCreator { get; set; }
         protected ProductModelSettingQueryCreator QueryCreator { get; set; }
@@ -29,9 +29,14 @@ namespace BRIVIRIO.LANLARELSeries
 
             return UpdaterCreator.GetUpdater(key).Update(multiDisplayUnitID.ProductID(), destinationNumber, value);
         }
+
+        /// <summary>
+        /// Copies every setting of the menu from the source number to the destination number.
+        /// </summary>
+        public abstract bool Copy(MultiDisplayUnitID multiDisplayUnitID, int sourceNumber, int destinationNumber);
     }
 
-    public class FDX2SeriesMenuSettingsInitializer
+    public abstract class FDX2SeriesMenuSettingsInitializer
     {
         protected ProductModelSettingUpdaterCreator UpdaterCreator { get; set; }
 
@@ -47,6 +52,11 @@ namespace BRIVIRIO.LANLARELSeries
         {
             return UpdaterCreator.GetUpdater(key).UpdateToDefault(productID, number);
         }
+
+        /// <summary>
+        /// Resets every setting of the menu for one number to its default.
+        /// </summary>
+        public abstract bool Initialize(string productID, int number);
     }
 
     public class FDX2SeriesMenuSettingsController
@@ -78,7 +88,7 @@ namespace BRIVIRIO.LANLARELSeries
         }
     }
 
-    public partial class FDX2SeriesMenuSettingsListController
+    public abstract partial class FDX2SeriesMenuSettingsListController
     {
         protected List<MultiDisplayUnitID> UnitIDs { get; set; }
         protected ProductModelSettingUpdaterCreator UpdaterCreator { get; set; }
@@ -155,6 +165,16 @@ namespace BRIVIRIO.LANLARELSeries
             if (RunDelete(number))
                 MessageBox.Show(Resources.Deleted, Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
+
+        /// <summary>
+        /// Resets the settings of one number; true when every reset succeeded.
+        /// </summary>
+        protected abstract bool RunDelete(int number);
+
+        /// <summary>
+        /// Copies the settings of CopyNumber to one number; true when every copy succeeded.
+        /// </summary>
+        protected abstract bool RunPaste(int number);
 
         public virtual void Edit(DataGridViewRow row)
         {

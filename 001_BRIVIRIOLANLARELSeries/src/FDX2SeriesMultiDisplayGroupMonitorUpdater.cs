@@ -1,4 +1,3 @@
-using BRIVIRIOAsideApplicationFramework;
 using System;
 
 namespace BRIVIRIO.LANLARELSeries
@@ -27,7 +26,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             Resolution resolution = (Resolution)productModelUnit.GetValue(outputResolutionPath);
 
-            ResolutionType realResolution = (resolution.Type == ResolutionType.AUTO) ? productModelUnit.ProductModel.DefaultResolutionByAuto() : resolution.Type;
+            ResolutionType realResolution = (resolution.Type == ResolutionType.Auto) ? productModelUnit.ProductModel.DefaultResolutionByAuto() : resolution.Type;
 
             group.Monitors.Search(multiDisplayUnitID.ID).Resolution = realResolution;
         }

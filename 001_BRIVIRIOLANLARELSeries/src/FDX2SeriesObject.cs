@@ -259,11 +259,11 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public override void WriteToUnitAll()
         {
-            // Only unit IDs that belong to some group are written, and an ID that sits in several
-            // groups is listed once per group.
+            // Written only when some group links an output. The settings are held under the unit's
+            // product ID, so they go once through the connected client, not the channel clients.
             var ids = this.GetGroupLinkedIDs();
 
-            this.Clients.ApplyAllSettingToUnit(ids.Select(s => s.ID));
+            this.Clients.ApplyAllSettingToUnit(ids.Select(s => s.IDToProductIDInFDX2Series()).Distinct());
         }
 
         /// <summary>
@@ -406,6 +406,11 @@ namespace BRIVIRIO.LANLARELSeries
                 return this.ProductModelUnits[this.ProductID];
             }
         }
+
+        /// <summary>
+        /// 接続している機器のモデル
+        /// </summary>
+        public ProductModel ProductModel => this.Unit.ProductModel;
 
         public VersionInformation Version
         {

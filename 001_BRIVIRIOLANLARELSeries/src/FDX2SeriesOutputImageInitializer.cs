@@ -82,7 +82,8 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool InitializeVideoSyncMode(string productID, int number)
         {
-            return InitializeSetting(productID, number,
+            // The unit keeps the video sync mode per board of four outputs.
+            return InitializeSetting(productID, BoadMath.GetBoardNumber(number),
                                     @"OUTPUT_IMAGE,VIDEO_SYNC_MODE");
         }
 

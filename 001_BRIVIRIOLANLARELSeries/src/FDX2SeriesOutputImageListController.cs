@@ -1,4 +1,3 @@
-using BRIVIRIO.FluxV3;
 using System.Collections.Generic;
 
 namespace BRIVIRIO.LANLARELSeries

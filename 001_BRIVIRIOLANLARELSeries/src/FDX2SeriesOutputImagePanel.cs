@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BRIVIRIO.MultiView;
-using BRIVIRIOAsideApplicationFramework;
 using BRIVIRIOFlux;
 
 namespace BRIVIRIO.LANLARELSeries
@@ -101,7 +100,7 @@ namespace BRIVIRIO.LANLARELSeries
 			var eArgs = (StoreEventArgs)e;
 			// Every output receives these events; only the one whose path ends in this Number is
 			// applied.
-			if (eArgs.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.Resolution.ToID(), Number.ToString())) { return; }
+			if (eArgs.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputResolution.ToID(), Number.ToString())) { return; }
 
 			if (!(eArgs.Value is FDXResolution)) { throw new ArgumentException(); }
 			var resolution = (FDXResolution)eArgs.Value;
@@ -134,7 +133,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			if (!(e is StoreEventArgs)) { throw new ArgumentException(); }
 			var eArgs = (StoreEventArgs)e;
-			if (eArgs.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.BackgroundColor.ToID(), Number.ToString())) { return; }
+			if (eArgs.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.BackgoundColor.ToID(), Number.ToString())) { return; }
 			if (!(eArgs.Value is RGBColor)) { throw new ArgumentException(); }
 
 			var rgbColor = (RGBColor)eArgs.Value;
@@ -309,11 +308,8 @@ namespace BRIVIRIO.LANLARELSeries
 			if (!IsValidScanConverterSlotBoardSettings()) { return; }
 			object value = null;
 			var query = ProductModelSettingQueryCreator.GetQuery("OUTPUT_IMAGE,VIDEO_SYNC_MODE");
-			// Video sync mode is stored per board, so the output Number is converted to a board
-			// number; the other settings are queried by output Number.
-			var boardNumber = BoadMath.GetBoardNumber(Number);
-
-			if (query.TryGetMatchValue(UnitIDs, boardNumber, ref value))
+			// The unit sets video sync mode per board, but the store keeps it per output.
+			if (query.TryGetMatchValue(UnitIDs, Number, ref value))
 			{
 				var videoSyncMode = (int)value;
 				cmbVideoSyncMode.SelectedIndex = videoSyncMode;

@@ -48,8 +48,7 @@ namespace BRIVIRIO.LANLARELSeries
 			set;
 		} = new object[]
 		{
-			1,
-			27
+			FDX2Resolution.CreateZeroAsAuto( ProductModel.FDX_S16, 0 )
 		};
 
 		/// <summary>

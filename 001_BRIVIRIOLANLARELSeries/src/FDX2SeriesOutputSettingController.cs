@@ -118,36 +118,36 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public bool GetHDCPMode(int number)
         {
-            QueryBase query = QueryCreator.GetQuery("OUTPUT_SETTINGS,HDCP_OUTPUT_MODE");
+            ProductModelSettingQuery query = QueryCreator.GetQuery("OUTPUT_SETTINGS,HDCP_OUTPUT_MODE");
             return query.UpdateValueFromUnit(GetProductID(), number);
         }
 
         public bool GetSignalFormat(int number)
         {
-            QueryBase query = QueryCreator.GetQuery("OUTPUT_SETTINGS,SIGNAL_FORMAT");
+            ProductModelSettingQuery query = QueryCreator.GetQuery("OUTPUT_SETTINGS,SIGNAL_FORMAT");
             return query.UpdateValueFromUnit(GetProductID(), number);
         }
 
         public bool GetDeepColor(int number)
         {
-            QueryBase query = QueryCreator.GetQuery("OUTPUT_SETTINGS,DEEP_COLOR");
+            ProductModelSettingQuery query = QueryCreator.GetQuery("OUTPUT_SETTINGS,DEEP_COLOR");
             return query.UpdateValueFromUnit(GetProductID(), number);
         }
 
         public bool GetVideoSwitchingEffect(int number)
         {
-            QueryBase query = QueryCreator.GetQuery("OUTPUT_SETTINGS,VIDEO_SWITCHING_EFFECT");
+            ProductModelSettingQuery query = QueryCreator.GetQuery("OUTPUT_SETTINGS,VIDEO_SWITCHING_EFFECT");
             return query.UpdateValueFromUnit(GetProductID(), number);
         }
 
         public bool GetEDIDERROutputMode(int number)
         {
-            QueryBase query = QueryCreator.GetQuery("OUTPUT_SETTINGS,EDID_ERR_OUTPUT_MODE");
+            ProductModelSettingQuery query = QueryCreator.GetQuery("OUTPUT_SETTINGS,EDID_ERR_OUTPUT_MODE");
             return query.UpdateValueFromUnit(GetProductID(), number);
         }
         public bool GetHotPlugOffMask(int number)
         {
-            QueryBase query = QueryCreator.GetQuery("OUTPUT_SETTINGS,HOTPLUG_MASK");
+            ProductModelSettingQuery query = QueryCreator.GetQuery("OUTPUT_SETTINGS,HOTPLUG_MASK");
             return query.UpdateValueFromUnit(GetProductID(), number);
         }
 

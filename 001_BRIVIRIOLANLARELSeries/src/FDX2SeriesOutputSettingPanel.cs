@@ -1,4 +1,3 @@
-using BRIVIRIO.Series;
 using System;
 using System.Collections.Generic;
 using System.Linq;

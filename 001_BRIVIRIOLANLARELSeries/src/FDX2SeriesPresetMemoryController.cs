@@ -56,7 +56,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 // The name query is built once for the FDX2 receive card model and sent to all
                 // units, whatever model each one reports.
-                string orderText = PresetMemoryNameCommand.CreateGetCommand(ProductModel.FDX2ReceiveCard, number);
+                string orderText = PresetMemoryNameCommand.CreateGetCommand(ProductModel.FDX_S16, number);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), orderText);
             }
         }

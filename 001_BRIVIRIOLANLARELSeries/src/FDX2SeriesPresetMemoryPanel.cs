@@ -44,7 +44,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Requests each slot's name from the units, and returns true whatever those requests
             // do.
-            for(int i = 1; i <= ProductModel.FDX4K_Series.PresetMemory() - 1; i++)
+            for(int i = 1; i <= ProductModel.FDX_S16.PresetMemory() - 1; i++)
             {
                 Controller.GetPresetMemoryName(i);
             }
@@ -57,11 +57,11 @@ namespace BRIVIRIO.LANLARELSeries
             // Rows are rebuilt on every load. A slot whose name is not found gets no row.
             dataGridView1.Rows.Clear();
 
-            for (int i = 1; i <= ProductModel.FDX4K_Series.PresetMemory() ; i++)
+            for (int i = 1; i <= ProductModel.FDX_S16.PresetMemory() ; i++)
             {
                 object val = null;
-                string path = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," +
-                    BRIVIRIOAsidePath.CreatePath(ProductModelMenu.ProductPresetMemory.ToID(), PresetMemoryMenu.PresetMemoryName.ToID(), i.ToString());
+                string path = UnitIDs.ToProductIDsPartInFDX2Series() + "," +
+                    BRIVIRIOAsidePath.CreatePath("PRESET_MEMORY", PresetMemoryMenu.PresetMemory.ToID(), i.ToString());
                 if(ProductModelUnits.TryGetMatchValue(path, out val))
                 {
                     string presetName = (string)val;

@@ -118,7 +118,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// as an int for the cast to succeed.
         /// </summary>
         static Func<object[], string> InitFunc { get; set; } =
-            s => EmbeddedAudioCommand.CreateGetCommand(ProductModel.FDX2300, (int)s[0]);
+            s => EmbeddedAudioCommand.CreateGetCommand(ProductModel.FDX_S16, (int)s[0]);
 
         #endregion
     }
@@ -203,11 +203,11 @@ namespace BRIVIRIO.LANLARELSeries
         static List<string> InitMenuPathes { get; set; } = new List<string> { InitKey };
 
         /// <summary>
-        /// The model argument is fixed to FDX2300 for every unit this query serves, whatever
+        /// The model argument is fixed to FDX_S16 for every unit this query serves, whatever
         /// ProductModel the unit reports.
         /// </summary>
         static Func<object[], string> InitFunc { get; set; } =
-            s => DeepColorInputCommand.CreateGetCommand(ProductModel.FDX2300);
+            s => DeepColorInputCommand.CreateGetCommand(ProductModel.FDX_S16);
         #endregion
     }
 
@@ -258,7 +258,7 @@ namespace BRIVIRIO.LANLARELSeries
         static List<string> InitMenuPathes { get; set; } = new List<string> { InitKey };
 
         static Func<object[], string> InitFunc { get; set; } =
-            s => SpeakerCommand.CreateGetCommand(ProductModel.FDX2300);
+            s => SpeakerCommand.CreateGetCommand(ProductModel.FDX_S16);
         #endregion
     }
 
@@ -298,7 +298,7 @@ namespace BRIVIRIO.LANLARELSeries
         static List<string> InitMenuPathes { get; set; } = new List<string> { InitKey };
 
         static Func<object[], string> InitFunc { get; set; } =
-            s => IPAddressCommand.CreateGetCommand(ProductModel.FDX2300);
+            s => IPAddressCommand.CreateGetCommand(ProductModel.FDX_S16);
         #endregion
     }
 
@@ -318,7 +318,7 @@ namespace BRIVIRIO.LANLARELSeries
         static List<string> InitMenuPathes { get; set; } = new List<string> { InitKey };
 
         static Func<object[], string> InitFunc { get; set; } =
-            s => SubnetMaskCommand.CreateGetCommand(ProductModel.FDX2300);
+            s => SubnetMaskCommand.CreateGetCommand(ProductModel.FDX_S16);
         #endregion
     }
 
@@ -339,7 +339,7 @@ namespace BRIVIRIO.LANLARELSeries
         static List<string> InitMenuPathes { get; set; } = new List<string> { InitKey };
 
         static Func<object[], string> InitFunc { get; set; } =
-            s => ControlPortCommand.CreateGetCommand(ProductModel.FDX2300);
+            s => ControlPortCommand.CreateGetCommand(ProductModel.FDX_S16);
         #endregion
     }
 
@@ -670,7 +670,7 @@ namespace BRIVIRIO.LANLARELSeries
         static List<string> InitMenuPathes { get; set; } = new List<string> { InitKey };
 
         static Func<object[], string> InitFunc { get; set; } =
-            s => FanStatusCommand.CreateGetCommand(ProductModel.FDX2300);
+            s => FanStatusCommand.CreateGetCommand(ProductModel.FDX_S16);
         #endregion
     }
 
@@ -693,7 +693,7 @@ namespace BRIVIRIO.LANLARELSeries
         static List<string> InitMenuPathes { get; set; } = new List<string> { InitKey };
 
         static Func<object[], string> InitFunc { get; set; } =
-            s => PowerVoltageCommand.CreateGetCommand(ProductModel.FDX2300);
+            s => PowerVoltageCommand.CreateGetCommand(ProductModel.FDX_S16);
         #endregion
     }
 

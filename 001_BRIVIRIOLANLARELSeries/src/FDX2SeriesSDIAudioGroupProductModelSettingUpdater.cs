@@ -40,8 +40,9 @@ namespace BRIVIRIO.LANLARELSeries
 		} = s =>
 		{
 			// s[0] is unboxed as int and s[1] is cast to SDIAudioGroup, so the values must arrive
-			// in this order with these types.
-			return SDIAudioGroupCommand.CreateSendCommand( ( int )s[ 0 ], ( SDIAudioGroup )s[ 1 ] );
+			// in this order with these types; the command takes the number, primary and secondary.
+			var group = ( SDIAudioGroup )s[ 1 ];
+			return SDIAudioGroupCommand.CreateSendCommand( ( int )s[ 0 ], group.PrimaryAudio, group.SecoundaryAudio );
 		};
 
 		/// <summary>

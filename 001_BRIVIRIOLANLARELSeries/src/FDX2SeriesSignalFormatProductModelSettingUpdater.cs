@@ -50,11 +50,11 @@ namespace BRIVIRIO.LANLARELSeries
 		private static object[] InitDefaultValues
 		{
 			get;
-			// The default comes from _3GSDIDualStream rather than a literal.
+			// 0 is Auto, the signal format's default.
 			set;
 		} = new object[]
 		{
-			_3GSDIDualStream.GetDefaultValue()
+			0
 		};
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace BRIVIRIO.LANLARELSeries
 
 		/// <summary>
 		/// Each menu path can be registered once; Dictionary.Add throws ArgumentException on a
-		/// duplicate.
+		/// duplicate. One control may serve several paths.
 		/// </summary>
 		public void Register( string menuPath, Control control )
         {
@@ -30,7 +30,7 @@ namespace BRIVIRIO.LANLARELSeries
                 if ( Controls.ContainsKey( selectedMenuPath ) )
                     if ( closeItem == selectedMenuPath )
                         Controls[ closeItem ].Visible = true;
-                    else
+                    else if ( Controls[ closeItem ] != Controls[ selectedMenuPath ] )
                         Controls[ closeItem ].Visible = false;
             }
         }

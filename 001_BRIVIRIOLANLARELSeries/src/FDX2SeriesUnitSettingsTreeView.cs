@@ -88,8 +88,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         /// <summary>
         /// Tags, not texts, form the paths compared against the PageTree. POSITION/SIZE has the tag
-        /// "Position/Size", and INPUT TIMING shares the tag "INPUT IMAGE", so both INPUT IMAGE and
-        /// INPUT TIMING resolve to the same path and Select always lands on INPUT IMAGE.
+        /// "Position/Size".
         /// </summary>
         private void InitTreeView()
         {
@@ -117,7 +116,7 @@ namespace BRIVIRIO.LANLARELSeries
             outputSettings.Tag = "OUTPUT SETTINGS";
             input.Tag = "INPUT IMAGE";
             inputSettings.Tag = "INPUT SETTINGS";
-            inputTiming.Tag = "INPUT IMAGE";
+            inputTiming.Tag = "INPUT TIMING";
             pictureAdjust.Tag = "PICTURE ADJUSTMENT";
             outputAudioSettings.Tag = "OUTPUT AUDIO SETTINGS";
             edidSettings.Tag = "EDID SETTINGS";
@@ -262,6 +261,17 @@ namespace BRIVIRIO.LANLARELSeries
                 return treeNode.Tag.ToString();
             }
             return string.Join(",", GetFullPath(treeNode.Parent), treeNode.Tag.ToString());
+        }
+        /// <summary>
+        /// The PageTree outlives the tree view, so the handler is detached with it.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.PageTree != null)
+            {
+                this.PageTree.SelectionChanged -= PageTree_SelectionChanged;
+            }
+            base.Dispose(disposing);
         }
 
     }

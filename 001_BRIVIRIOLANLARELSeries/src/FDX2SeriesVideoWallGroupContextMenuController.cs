@@ -1,4 +1,3 @@
-using BRIVIRIO.FDX2Series.Formats;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -102,7 +101,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public void UpdateAspectMode(int aspectMode)
         {
-            this.Group.AspectMode = ((aspectMode == 0) ? VideoWallAspectMode.Keep : VideoWallAspectMode.Full);
+            this.Group.AspectMode = ((aspectMode == 0) ? VideoWallAspectMode.KeepAspect : VideoWallAspectMode.Full);
         }
     }
 }

@@ -150,8 +150,6 @@ namespace BRIVIRIO.LANLARELSeries {
 
         void AddItem() {
 
-            // Settings and Copy items are created and enabled by selection but never added to
-            // Items, so they are not shown.
             this.toolStripMenuItemFrontSettings = new ToolStripMenuItem();
             this.toolStripMenuItemFrontSettings.Text = LANLAREL_Series_Multi.Properties.Resources.FrontSettingsFDX2Series;
 
@@ -182,11 +180,13 @@ namespace BRIVIRIO.LANLARELSeries {
 
             Items.Add(this.toolStripMenuItemFrontSettings);
             Items.Add("-");
+            Items.Add(this.toolStripMenuItemSettings);
             Items.Add(toolStripMenuItemBezel);
             Items.Add("-");
             Items.Add(this.toolStripMenuItemSelectAll);
             Items.Add(this.toolStripMenuItemAutoLink);
             Items.Add("-");
+            Items.Add(this.toolStripMenuItemCopy);
             Items.Add(toolStripMenuItemBezelCopy);
             Items.Add("-");
             Items.Add(this.toolStripMenuItemAspectMode);
@@ -195,8 +195,7 @@ namespace BRIVIRIO.LANLARELSeries {
         }
 
         /// <summary>
-        /// With no selection, front settings, settings, bezel and bezel copy are disabled; copy
-        /// keeps its previous state.
+        /// With no selection, front settings, settings, bezel, copy and bezel copy are disabled.
         /// </summary>
         void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e) {
             if (SelectedPictures == null) {
@@ -204,6 +203,7 @@ namespace BRIVIRIO.LANLARELSeries {
                 toolStripMenuItemFrontSettings.Enabled = false;
                 toolStripMenuItemSettings.Enabled = false;
                 toolStripMenuItemBezel.Enabled = false;
+                toolStripMenuItemCopy.Enabled = false;
                 toolStripMenuItemBezelCopy.Enabled = false;
             }
             else {

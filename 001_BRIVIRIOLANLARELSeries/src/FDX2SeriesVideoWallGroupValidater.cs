@@ -67,9 +67,9 @@ namespace BRIVIRIO.LANLARELSeries
             var validater = new BoardValidater(this.VideoWallConfiguratorObject.UnitIDs.ToList(), this.QueryCreator);
             for (int i = 1; i <= maxSlot; i++)
             {
-                // Slot i is checked through channel i*4 and channels i*4 to i*4+3; for example,
-                // slot 1 covers channels 4 to 7.
-                int outputChannel = i * 4;
+                // Slot i holds channels (i-1)*4+1 to i*4; for example, slot 2 covers channels 5
+                // to 8.
+                int outputChannel = (i - 1) * 4 + 1;
                 if (validater.HasScanConverterSlotBoard(outputChannel))
                 {
                     MultiDisplayGroup selectedGroup = null;

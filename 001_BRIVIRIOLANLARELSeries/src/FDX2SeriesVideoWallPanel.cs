@@ -386,8 +386,8 @@ namespace BRIVIRIO.LANLARELSeries
 
             switch (item)
             {
-                case VideoWallContextMenu.HorizontalInvert:
-                case VideoWallContextMenu.VerticalInvert:
+                case VideoWallContextMenu.Clear:
+                case VideoWallContextMenu.AutoLink:
                     LoadDisplayMonitorPanel();
                     break;
             }
@@ -533,6 +533,7 @@ namespace BRIVIRIO.LANLARELSeries
                 return;
             }
 
+            btnMultiView.Enabled = true;
             var CheckSlot = new BoardValidater(VideoWallConfiguratorObject.UnitIDs.ToList(), ProductModelSettingQueryCreator);
 
             int outputNumber = VideoWallConfiguratorObject.Unit.ProductModel.Output();
@@ -698,7 +699,7 @@ namespace BRIVIRIO.LANLARELSeries
             this.numVertical = new System.Windows.Forms.NumericUpDown();
             this.numHorizontal = new System.Windows.Forms.NumericUpDown();
             this.chkApplySizeAndPosition = new System.Windows.Forms.CheckBox();
-            this.transparentLabel1 = new BRIVIRIO.TransparentLabel();
+            this.transparentLabel1 = new BRIVIRIO.LANLARELSeries.TransparentLabel();
             this.fdX2SeriesDisplayViewPanel1 = new FDX2SeriesDisplayViewPanel();
             this.label5 = new System.Windows.Forms.Label();
             this.cmbInput = new System.Windows.Forms.ComboBox();

@@ -41,7 +41,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			// The model is fixed to FDX2K30. The wall type is read from s[0] and the position from
 			// s[1].
-			return VideoWallTypeAndPositionCommand.CreateSendCommand( ProductModel.FDX2K30, ( VideoWallType )
+			return VideoWallTypeAndPositionCommand.CreateSendCommand( ProductModel.FDX_S16, ( VideoWallType )
 				s[ 0 ], ( VideoWallPosition )s[ 1 ] );
 		};
 

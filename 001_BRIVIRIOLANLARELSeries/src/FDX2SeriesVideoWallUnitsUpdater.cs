@@ -1,5 +1,5 @@
 using BRIVIRIO.IO;
-using BRIVIRIOAsidePath = BRIVIRIOAsideApplicationFramework.BRIVIRIOAsidePath;
+using BRIVIRIOAsidePath = BRIVIRIO.BRIVIRIOAsidePath;
 using System.Linq;
 
 namespace BRIVIRIO.LANLARELSeries

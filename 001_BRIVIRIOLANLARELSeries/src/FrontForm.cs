@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
-using BRIVIRIO.LANLARELSeries.Utility;
 
 namespace BRIVIRIO.LANLARELSeries
 {
@@ -211,15 +210,15 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadOutputLevelToAudioControls()
         {
             // The lookup key is the selection's product-ID part, then a comma, then the
-            // Audio/OutputLevel path for index 1. If there is no match, the panel keeps its
-            // current value.
+            // Audio/OutputLevel path for index 1. If there is no match, or the level has not been
+            // read yet (null), the panel keeps its current value.
             string pre = this.SelectIDs.ToProductIDsPartInLANLARELSeries() +
                 "," +
                 BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Audio.ToID(), AudioMenu.OutputLevel.ToID(), 1.ToString());
 
             object value = null;
 
-            if (this.VideoWallConfiguratorObject.ProductModelUnits.TryGetMatchValue(pre, out value))
+            if (this.VideoWallConfiguratorObject.ProductModelUnits.TryGetMatchValue(pre, out value) && value != null)
             {
                 var level = (int)value;
 
@@ -231,7 +230,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             string pre = this.SelectIDs.ToProductIDsPartInLANLARELSeries() +
                 "," +
-                BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Audio.ToID(), AudioMenu.Mute.ToID(), 1.ToString());
+                BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Audio.ToID(), AudioMenu.OutputMute.ToID(), 1.ToString());
 
             object value = null;
 
@@ -321,7 +320,7 @@ namespace BRIVIRIO.LANLARELSeries
             var path = this.GetResolutionPath(first);
             var resolution = (FDXResolution)this.GetProductModelUnit(first).GetValue(path);
             // If the unit reports an Unknown resolution, the model's default type is used instead.
-            var type = ((Resolution)resolution).Type != ResolutionType.Unknown ? ((Resolution)resolution).Type : first.Model.DefaultTypeInAuto();
+            var type = ((Resolution)resolution).Type != ResolutionType.Auto ? ((Resolution)resolution).Type : first.Model.DefaultTypeInAuto();
 
             // Converts slider units to dots with integer truncation. For example, with a scale of
             // 100 and 1920 horizontal dots, a value of 50 gives 50 * 1920 / 100 = 960.
@@ -333,7 +332,7 @@ namespace BRIVIRIO.LANLARELSeries
             var first = this.SelectIDs.First();
             var path = this.GetResolutionPath(first);
             var resolution = (FDXResolution)this.GetProductModelUnit(first).GetValue(path);
-            var type = ((Resolution)resolution).Type != ResolutionType.Unknown ? ((Resolution)resolution).Type : first.Model.DefaultTypeInAuto();
+            var type = ((Resolution)resolution).Type != ResolutionType.Auto ? ((Resolution)resolution).Type : first.Model.DefaultTypeInAuto();
 
             return value * type.GetVertical() / GetScale();
         }
@@ -343,7 +342,7 @@ namespace BRIVIRIO.LANLARELSeries
             var first = this.SelectIDs.First();
             var path = this.GetResolutionPath(first);
             var resolution = (FDXResolution)this.GetProductModelUnit(first).GetValue(path);
-            var type = ((Resolution)resolution).Type != ResolutionType.Unknown ? ((Resolution)resolution).Type : first.Model.DefaultTypeInAuto();
+            var type = ((Resolution)resolution).Type != ResolutionType.Auto ? ((Resolution)resolution).Type : first.Model.DefaultTypeInAuto();
             int scale = this.GetScale();
             int dot = type.GetHorizontal();
 
@@ -357,7 +356,7 @@ namespace BRIVIRIO.LANLARELSeries
             var first = this.SelectIDs.First();
             var path = this.GetResolutionPath(first);
             var resolution = (FDXResolution)this.GetProductModelUnit(first).GetValue(path);
-            var type = ((Resolution)resolution).Type != ResolutionType.Unknown ? ((Resolution)resolution).Type : first.Model.DefaultTypeInAuto();
+            var type = ((Resolution)resolution).Type != ResolutionType.Auto ? ((Resolution)resolution).Type : first.Model.DefaultTypeInAuto();
 
             return value * GetScale() / type.GetVertical();
         }
@@ -397,7 +396,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (this.VideoWallConfiguratorObject is LANLARELSeriesMultiObject)
             {
-                return OutputTimingMenu.Resolution.ToPath(multiDisplayUnitID.ID, 1);
+                return OutputTimingMenu.OutputResolution.ToPath(multiDisplayUnitID.ID, 1);
             }
             else if(this.VideoWallConfiguratorObject is FDX2SeriesObject)
             {

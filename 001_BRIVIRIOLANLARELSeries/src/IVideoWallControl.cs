@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using BRIVIRIO.WallPanel;
 
 namespace BRIVIRIO.LANLARELSeries
 {

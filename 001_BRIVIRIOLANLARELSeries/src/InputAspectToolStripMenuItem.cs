@@ -1,4 +1,3 @@
-using BRIVIRIO.AsideApplicationFramework;
 using System;
 using System.Linq;
 
@@ -57,12 +56,12 @@ namespace BRIVIRIO.LANLARELSeries
         {
             string path = this.MultiDisplayUnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(new string[]
             {
-                    ProductModelMenu.INPUT_TIMING.ToID(),
-                    InputTimingMenu.INPUT_ASPECT_RATIO.ToID(),
+                    ProductModelMenu.InputTiming.ToID(),
+                    InputTimingMenu.InputAspect.ToID(),
                     1.ToString()
             });
             object obj = null;
-            if (!this.ProductModelUnits.TryGetMatchValue(path, ref obj))
+            if (!this.ProductModelUnits.TryGetMatchValue(path, out obj))
             {
                 return;
             }
@@ -83,7 +82,7 @@ namespace BRIVIRIO.LANLARELSeries
             string path = BRIVIRIOAsidePath.CreatePath(new object[]
             {
                     this.MultiDisplayUnitIDs[0].ID,
-                    InputTimingMenu.INPUT_ASPECT_RATIO,
+                    InputTimingMenu.InputAspect,
                     1
             });
             int checkTargetIndex = (int)this.ProductModelUnits[this.MultiDisplayUnitIDs[0].ID].GetValue(path);

@@ -35,7 +35,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 // Each unit gets its own store path, built from its ID, the menu item and the
                 // fixed index 1.
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.Position, 1), data);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputPosition, 1), data);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -56,7 +56,7 @@ namespace BRIVIRIO.LANLARELSeries
             VideoSize data = new VideoSize(horizontalSize, verticalSize);
             foreach (MultiDisplayUnitID id in this.UnitIDs)
             {
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.Size, 1), data);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputSize, 1), data);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -71,7 +71,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (MultiDisplayUnitID id in this.UnitIDs)
             {
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.Aspect, 1), aspect);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputAspect, 1), aspect);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -87,7 +87,7 @@ namespace BRIVIRIO.LANLARELSeries
             RGBColor data = new RGBColor(red, green, blue);
             foreach (MultiDisplayUnitID id in this.UnitIDs)
             {
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.Contrast, 1), data);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputContrast, 1), data);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -102,7 +102,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (MultiDisplayUnitID id in this.UnitIDs)
             {
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.Brightness, 1), bringhtness);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputBrightness, 1), bringhtness);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -122,7 +122,7 @@ namespace BRIVIRIO.LANLARELSeries
             foreach (MultiDisplayUnitID id in this.UnitIDs)
             {
                 // The store holds the scaled integer, not the double that was passed in.
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.Gamma, 1), intGamma);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputGamma, 1), intGamma);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -137,7 +137,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (MultiDisplayUnitID id in this.UnitIDs)
             {
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.Sharpness, 1), sharpness);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputSharpness, 1), sharpness);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -152,7 +152,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (MultiDisplayUnitID id in this.UnitIDs)
             {
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.Hue, 1), hue);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputHue, 1), hue);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -167,7 +167,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (MultiDisplayUnitID id in this.UnitIDs)
             {
-                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.Saturation, 1), saturation);
+                BRIVIRIOFlux.APIData apiData = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputSaturation, 1), saturation);
                 this.Dispatcher.Dispatch(apiData);
             }
 
@@ -238,7 +238,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             // The get command is always built for the LANLAREL040L7HQ model, whatever the models of the
             // units in the group.
-            string command = IO.InputStatusCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.InputStatusCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -247,7 +247,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.PositionInputCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.PositionInputCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -256,7 +256,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.SizeInputCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.SizeInputCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -265,7 +265,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.AspectCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.AspectCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -274,7 +274,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.InputContrastCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.InputContrastCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -283,7 +283,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.InputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.InputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -292,7 +292,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.InputGammaCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.InputGammaCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -301,7 +301,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.InputSharpnessCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.InputSharpnessCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -310,7 +310,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.InputHueCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.InputHueCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -319,7 +319,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode != ApplicationModeType.Synchronize)
                 return false;
 
-            string command = IO.InputSaturationCommand.CreateGetCommand(ProductModel.LANLAREL040L7HQ);
+            string command = IO.InputSaturationCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
 
@@ -332,7 +332,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Reads the locally stored signal state and sends nothing to the unit. The result is
             // only as fresh as the last status reply.
-            string path = BRIVIRIOAsidePath.CreatePath(productID, OthersMenu.InputSignal, 1);
+            string path = BRIVIRIOAsidePath.CreatePath(productID, OthersMenu.InputStatus, 1);
             // The productID must be a key in ProductModelUnits, and the stored value must cast to
             // InputSignal, otherwise this throws.
             object value = this.LANLARELSeriesObject.ProductModelUnits[productID].GetValue(path);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using HelperClasses;
 
 namespace BRIVIRIO.LANLARELSeries
 {
@@ -218,7 +217,7 @@ namespace BRIVIRIO.LANLARELSeries
             object outvalue = null;
             // The key is the product IDs of the selected units, a comma, then the menu path for
             // the GetGV command. When no value matches, the controls keep what they showed before.
-            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Canvas.ToID(), InputTimingMenu.Timing.ToID(), CommandType.GetGV.ToString());
+            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputPosition.ToID(), CommandType.GetGV.ToString());
             if (ProductModelUnits.TryGetMatchValue(path, out outvalue))
             {
                 var pos = (VideoPosition)outvalue;
@@ -232,7 +231,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadInputSize()
         {
             object outvalue = null;
-            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Canvas.ToID(), InputTimingMenu.Size.ToID(), CommandType.GetGV.ToString());
+            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputSize.ToID(), CommandType.GetGV.ToString());
             if (ProductModelUnits.TryGetMatchValue(path, out outvalue))
             {
                 var size = (VideoSize)outvalue;
@@ -245,7 +244,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadInputAspect()
         {
             object outvalue = null;
-            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Canvas.ToID(), InputTimingMenu.Aspect.ToID(), CommandType.GetGV.ToString());
+            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputAspect.ToID(), CommandType.GetGV.ToString());
             if (ProductModelUnits.TryGetMatchValue(path, out outvalue))
             {
                 // The stored value must be a boxed int, or the cast throws InvalidCastException.
@@ -258,7 +257,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadInputContrast()
         {
             object outvalue = null;
-            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Canvas.ToID(), InputTimingMenu.Contrast.ToID(), CommandType.GetGV.ToString());
+            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputContrast.ToID(), CommandType.GetGV.ToString());
             if (ProductModelUnits.TryGetMatchValue(path, out outvalue))
             {
                 var levelset = (RGBColor)outvalue;
@@ -272,7 +271,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadInputBrightness()
         {
             object outvalue = null;
-            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Canvas.ToID(), InputTimingMenu.Brightness.ToID(), CommandType.GetGV.ToString());
+            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputBrightness.ToID(), CommandType.GetGV.ToString());
             if (ProductModelUnits.TryGetMatchValue(path, out outvalue))
             {
                 var brightness = (int)outvalue;
@@ -284,7 +283,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadInputGamma()
         {
             object outvalue = null;
-            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Canvas.ToID(), InputTimingMenu.Gamma.ToID(), CommandType.GetGV.ToString());
+            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputGamma.ToID(), CommandType.GetGV.ToString());
             if (ProductModelUnits.TryGetMatchValue(path, out outvalue))
             {
                 var gamma = (int)outvalue;
@@ -297,7 +296,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadInputSharpness()
         {
             object outvalue = null;
-            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Canvas.ToID(), InputTimingMenu.Sharpness.ToID(), CommandType.GetGV.ToString());
+            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputSharpness.ToID(), CommandType.GetGV.ToString());
             if (ProductModelUnits.TryGetMatchValue(path, out outvalue))
             {
                 var sharpness = (int)outvalue;
@@ -309,7 +308,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadInputHue()
         {
             object outvalue = null;
-            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Canvas.ToID(), InputTimingMenu.Hue.ToID(), CommandType.GetGV.ToString());
+            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputHue.ToID(), CommandType.GetGV.ToString());
             if (ProductModelUnits.TryGetMatchValue(path, out outvalue))
             {
                 var value = (int)outvalue;
@@ -321,7 +320,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadInputSaturation()
         {
             object outvalue = null;
-            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.Canvas.ToID(), InputTimingMenu.Saturation.ToID(), CommandType.GetGV.ToString());
+            string path = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()}," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputSaturation.ToID(), CommandType.GetGV.ToString());
             if (ProductModelUnits.TryGetMatchValue(path, out outvalue))
             {
                 var value = (int)outvalue;

@@ -32,7 +32,7 @@ namespace BRIVIRIO.LANLARELSeries
             // is the output-mode command; both carry the same integer.
             foreach (var unitID in UnitIDs)
             {
-                var model_serise_OutputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputSettingMenu.HDMIOutputResolution,
+                var model_serise_OutputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputSettingMenu.OutputMode,
                    AsideAction.SET);
                 var data = new APIData(model_serise_OutputSettingMenu, outputModeValue);
                 Dispatcher.Dispatch(data);
@@ -51,7 +51,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 // The value goes into the output-mode entry of the store and is sent with the
                 // HDMI-mode command.
-                var model_serise_OutputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputSettingMenu.HDMIOutputMode,
+                var model_serise_OutputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputSettingMenu.OutputHDMIMode,
                    AsideAction.SET);
                 var data = new APIData(model_serise_OutputSettingMenu, hdmiMode);
                 Dispatcher.Dispatch(data);
@@ -66,7 +66,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (var unitID in UnitIDs)
             {
-                var model_serise_OutputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputSettingMenu.HDCPOutput,
+                var model_serise_OutputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputSettingMenu.OutputHDCPMode,
                    AsideAction.SET);
                 var data = new APIData(model_serise_OutputSettingMenu, hdcpOutput);
                 Dispatcher.Dispatch(data);
@@ -98,7 +98,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (var unitID in UnitIDs)
             {
-                var model_serise_OutputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputSettingMenu.HDMIDeepColor,
+                var model_serise_OutputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputSettingMenu.DeepColorOutput,
                    AsideAction.SET);
                 var data = new APIData(model_serise_OutputSettingMenu, deepColor);
                 Dispatcher.Dispatch(data);

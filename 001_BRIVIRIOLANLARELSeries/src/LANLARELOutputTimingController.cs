@@ -37,7 +37,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// <summary>
         /// 対象商品を設定・取得します。
         /// </summary>
-        public ProductModel Model { get; set; } = ProductModel.LANLAREL_NX_32B077;
+        public ProductModel Model { get; set; } = ProductModel.LANLAREL_01UHD;
 
         /// <summary>
         /// コンストラクタです。
@@ -151,7 +151,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 // デバイスに設定する。
                 VideoPosition outputPosition = new VideoPosition(horizontalPosititionValue, verticalPosititionValue);
-                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.Position, this.Number), outputPosition);
+                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.OutputPosition, this.Number), outputPosition);
 
                 this.Dispatcher.Dispatch(data);
             }
@@ -171,7 +171,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 // デバイスに設定する。
                 VideoSize outputSize = new VideoSize(horizontalSizeValue, verticalSizeValue);
-                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.Position, this.Number), outputSize);
+                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.OutputPosition, this.Number), outputSize);
 
                 this.Dispatcher.Dispatch(data);
             }
@@ -199,7 +199,7 @@ namespace BRIVIRIO.LANLARELSeries
                 APIData blankColorAPIData = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.BlankColor, this.Number), blankColorValue);
                 this.Dispatcher.Dispatch(blankColorAPIData);
 
-                APIData backgroundColorAPIData = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.BackgroundColor, this.Number), backgroundColorValue);
+                APIData backgroundColorAPIData = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.BackgoundColor, this.Number), backgroundColorValue);
                 this.Dispatcher.Dispatch(backgroundColorAPIData);
             }
 
@@ -225,7 +225,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 // The contrast is an RGBColor, so the three channels are passed as one value per
                 // unit.
-                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.Contrast, this.Number), outputContrast);
+                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.OutputContrast, this.Number), outputContrast);
 
                 this.Dispatcher.Dispatch(data);
             }
@@ -248,7 +248,7 @@ namespace BRIVIRIO.LANLARELSeries
             // デバイスに設定する。
             foreach (MultiDisplayUnitID unitID in UnitIDs)
             {
-                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.Brightness, this.Number), outputBrightness);
+                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.OutputBrightness, this.Number), outputBrightness);
 
                 this.Dispatcher.Dispatch(data);
             }
@@ -293,7 +293,7 @@ namespace BRIVIRIO.LANLARELSeries
             // デバイスに設定する。
             foreach (MultiDisplayUnitID unitID in UnitIDs)
             {
-                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.Rotate, this.Number), outputRotate);
+                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.OutputRotate, this.Number), outputRotate);
 
                 this.Dispatcher.Dispatch(data);
             }
@@ -319,7 +319,7 @@ namespace BRIVIRIO.LANLARELSeries
             foreach (MultiDisplayUnitID unitID in UnitIDs)
             {
                 // デバイスに設定する。
-                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.Mirror, this.Number), outputMirror);
+                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.OutputMirror, this.Number), outputMirror);
                 this.Dispatcher.Dispatch(data);
             }
 
@@ -342,7 +342,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 // デバイスに設定する。
                 int outputHDCP = isAuto ? 0 : 1;
-                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.HDCP, this.Number), outputHDCP);
+                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.HDCPOutput, this.Number), outputHDCP);
 
                 this.Dispatcher.Dispatch(data);
             }
@@ -417,7 +417,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // デバイスから値を再取得する。
-            string command = IO.OutputResolutionCommand.CreateGetCommand(ProductModel.LANLAREL_NX_32B077);
+            string command = IO.OutputResolutionCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
 
             // The result is true only when the send to the whole group reports success. Whether
             // each unit answered separately is not exposed here.
@@ -435,7 +435,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // デバイスから値を再取得する。
-            string command = IO.OutputAspectCommand.CreateGetCommand(ProductModel.LANLAREL_NX_32B077);
+            string command = IO.OutputAspectCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
 
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
@@ -451,7 +451,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // デバイスから値を再取得する。
-            string command = IO.TestPatternCommand.CreateGetCommand(ProductModel.LANLAREL_NX_32B077);
+            string command = IO.TestPatternCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
 
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
@@ -467,7 +467,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // デバイスから値を再取得する。
-            string command = IO.BlankColorAndBackgroundColorCommand.CreateGetCommand(ProductModel.LANLAREL_NX_32B077);
+            string command = IO.BlankColorAndBackgroundColorCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
 
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
@@ -483,7 +483,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // デバイスから値を再取得する。
-            string command = IO.OutputContrastCommand.CreateGetCommand(ProductModel.LANLAREL_NX_32B077);
+            string command = IO.OutputContrastCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
 
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
@@ -499,7 +499,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // デバイスから値を再取得する。
-            string command = IO.OutputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL_NX_32B077);
+            string command = IO.OutputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
 
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
@@ -515,7 +515,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // デバイスから値を再取得する。
-            string command = IO.OutputRotateCommand.CreateGetCommand(ProductModel.LANLAREL_NX_32B077);
+            string command = IO.OutputRotateCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
 
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }
@@ -531,7 +531,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // デバイスから値を再取得する。
-            string command = IO.OutputMirrorCommand.CreateGetCommand(ProductModel.LANLAREL_NX_32B077);
+            string command = IO.OutputMirrorCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
 
             return this.Clients.SendToUnits(this.UnitIDs.Select(s => s.ID), command).IsSuccess;
         }

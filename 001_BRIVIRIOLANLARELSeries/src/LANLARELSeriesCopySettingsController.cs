@@ -19,9 +19,9 @@ namespace BRIVIRIO.LANLARELSeries
         /// <param name="destinations"></param>
         public void Paste(MultiDisplayUnitID source, IEnumerable<MultiDisplayUnitID> destinations)
         {
-            // In debug mode the source unit first gets all its settings loaded, then the copy
-            // runs; in other modes only the copy runs.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Edit)
+            // When synchronized with the units, the source unit first gets all its settings
+            // loaded, then the copy runs; when editing locally only the copy runs.
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // The client is looked up by source.ID; a source with no matching client fails
                 // here before any copy.

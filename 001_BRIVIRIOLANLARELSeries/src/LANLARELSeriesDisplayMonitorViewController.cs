@@ -1,5 +1,4 @@
 using BRIVIRIO.IO;
-using BRIVIRIOAsideViewModelLibrary.Controllers;
 using BRIVIRIOFlux;
 using System;
 using System.Collections.Generic;
@@ -40,7 +39,7 @@ namespace BRIVIRIO.LANLARELSeries
             foreach (var id in unitIDs)
             {
                 // Dispatchを受けて状態を変える
-                var apiData = new APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.AspectRatio, 1), inputAspect);
+                var apiData = new APIData(BRIVIRIOAsidePath.CreatePath(id.ID, InputTimingMenu.InputAspect, 1), inputAspect);
                 LANLARELSeriesObject.Dispatcher.Dispatch(apiData);
             }
 
@@ -63,7 +62,7 @@ namespace BRIVIRIO.LANLARELSeries
             foreach (var id in unitIDs)
             {
                 // Dispatchを受けて状態を変える
-                var apiData = new APIData(BRIVIRIOAsidePath.CreatePath(id.ID, OutputTimingMenu.Type, 1), outputAspect);
+                var apiData = new APIData(BRIVIRIOAsidePath.CreatePath(id.ID, OutputTimingMenu.OutputAspect, 1), outputAspect);
                 LANLARELSeriesObject.Dispatcher.Dispatch(apiData);
             }
 

@@ -49,14 +49,14 @@ namespace BRIVIRIO.LANLARELSeries
         private void UpdateOutputLevel(MultiDisplayUnitID id, int volume)
         {
             // Level and mute are stored under different menus, both at index 1.
-            var audioControlPath = BRIVIRIOAsidePath.CreatePath(id.ID, AudioMenu.AudioControl, 1);
+            var audioControlPath = BRIVIRIOAsidePath.CreatePath(id.ID, AudioMenu.OutputLevel, 1);
             var audioControl = new APIData(audioControlPath, volume);
             Dispatcher.Dispatch(audioControl);
         }
 
         private void UpdateOutputMute(MultiDisplayUnitID id, int muteValue)
         {
-            var outputMutePath = BRIVIRIOAsidePath.CreatePath(id.ID, AudioMenu.AudioDisplay, 1);
+            var outputMutePath = BRIVIRIOAsidePath.CreatePath(id.ID, AudioMenu.OutputMute, 1);
             var outputMuteData = new APIData(outputMutePath, muteValue);
             Dispatcher.Dispatch(outputMuteData);
         }
@@ -112,7 +112,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             // One shared get command built for the LANLAREL model goes to every unit, unlike the FDX2
             // controller's per-channel commands.
-            var order = VideoWallZoomAndPositionCommand.CreateGetCommand(ProductModel.LANLAREL);
+            var order = VideoWallZoomAndPositionCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return Clients.SendToUnits(UnitIDs.Select(s => { return s.ID; }), order).IsSuccess;
         }
 
@@ -123,7 +123,7 @@ namespace BRIVIRIO.LANLARELSeries
                 return false;
             }
 
-            var order = OutputLevelCommand.CreateGetCommand(ProductModel.LANLAREL);
+            var order = OutputLevelCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return Clients.SendToUnits(UnitIDs.Select(s => { return s.ID; }), order).IsSuccess;
         }
 
@@ -134,7 +134,7 @@ namespace BRIVIRIO.LANLARELSeries
                 return false;
             }
 
-            var order = OutputMuteCommand.CreateGetCommand(ProductModel.LANLAREL);
+            var order = OutputMuteCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             return Clients.SendToUnits(UnitIDs.Select(s => { return s.ID; }), order).IsSuccess;
         }
     }

@@ -193,7 +193,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = ExternalSyncCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = ExternalSyncCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -208,7 +208,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = DetectTimeCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = DetectTimeCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -220,7 +220,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = HDCPEnableCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = HDCPEnableCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -232,7 +232,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = InputStatusCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = InputStatusCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }      
@@ -244,7 +244,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = PositionInputCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = PositionInputCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -256,7 +256,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = SizeInputCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = SizeInputCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -268,7 +268,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = AspectCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = AspectCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -280,7 +280,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = InputContrastCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = InputContrastCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -292,7 +292,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = InputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = InputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -304,7 +304,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = InputGammaCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = InputGammaCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -316,7 +316,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = InputSharpnessCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = InputSharpnessCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -328,7 +328,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = InputHueCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = InputHueCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -340,7 +340,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = InputSaturationCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = InputSaturationCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -353,7 +353,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // The stored input signal is read through a path built from the maintenance menu with
             // index 1.
-            string path = BRIVIRIOAsidePath.CreatePath(productID, OthersMenu.Maintenance, 1);
+            string path = BRIVIRIOAsidePath.CreatePath(productID, OthersMenu.InputStatus, 1);
             // The cast throws if the stored value is not an InputSignal, and the indexer needs
             // productID to be a known unit.
             return !InputSignal.IsNoSignal((InputSignal)this.LANLARELSeriesObject.ProductModelUnits[productID].GetValue(path));
@@ -370,7 +370,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = OutputModeCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = OutputModeCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -382,7 +382,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = HDMIModeCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = HDMIModeCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -394,7 +394,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = HDCPOutputCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = HDCPOutputCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -406,7 +406,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = HotPlugOffMaskCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = HotPlugOffMaskCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -418,7 +418,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = DeepColorCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = DeepColorCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -430,7 +430,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = OutputResolutionCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = OutputResolutionCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -442,7 +442,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = OutputAspectCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = OutputAspectCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -454,7 +454,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = TestPatternCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = TestPatternCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -466,7 +466,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = BlankColorAndBackgroundColorCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = BlankColorAndBackgroundColorCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -478,7 +478,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = OutputContrastCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = OutputContrastCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -490,7 +490,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = OutputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = OutputBrightnessCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -502,7 +502,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = OutputRotateCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = OutputRotateCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -514,7 +514,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = OutputMirrorCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = OutputMirrorCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -530,7 +530,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = OutputLipSyncCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = OutputLipSyncCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -542,7 +542,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = MultiAudioCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = MultiAudioCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -554,7 +554,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = TestToneCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = TestToneCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -570,7 +570,7 @@ namespace BRIVIRIO.LANLARELSeries
         {            
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = OperationLockCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = OperationLockCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -586,7 +586,7 @@ namespace BRIVIRIO.LANLARELSeries
         {            
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = EDIDDataCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = EDIDDataCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -598,7 +598,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = DeepColorInputCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = DeepColorInputCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -610,7 +610,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = SpeakerCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = SpeakerCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }
@@ -622,7 +622,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string command = AudioFormatCommand.CreateGetCommand(ProductModel.LANLAREL);
+                string command = AudioFormatCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 this.LANLARELSeriesObject.Clients.SendToUnit(ProductID, command);
             }
         }

@@ -32,7 +32,7 @@ namespace BRIVIRIO.LANLARELSeries
             // Control mode, so the value then lives only in the store.
             foreach (var unitID in UnitIDs)
             {
-                var model_serise_InputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, InputSettingMenu.DetectTime,
+                var model_serise_InputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, InputSettingMenu.InputVideoDetect,
                    AsideAction.SET);
                 var data = new APIData(model_serise_InputSettingMenu, inputDetect);
                 Dispatcher.Dispatch(data);
@@ -49,7 +49,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             foreach (var unitID in UnitIDs)
             {
-                var model_serise_InputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, InputSettingMenu.Hdcp,
+                var model_serise_InputSettingMenu = BRIVIRIOAsidePath.CreatePath(unitID.ID, InputSettingMenu.InputHDCPEnable,
                    AsideAction.SET);
                 var data = new APIData(model_serise_InputSettingMenu, hdcpEnable);
                 Dispatcher.Dispatch(data);

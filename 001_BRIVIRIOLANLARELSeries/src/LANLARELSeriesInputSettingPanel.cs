@@ -1,4 +1,3 @@
-using BRIVIRIO.MultiCommunication;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -142,9 +141,9 @@ public class LANLARELSeriesInputSettingPanel : UserControl
         object value = null;
 
         var path = this.UnitIDs.ToProductIDsPartInLANLARELSeries()
-            + "," + BRIVIRIOAsidePath.CreatePath(new[] { ProductModelMenu.InputSetting.ToID(), InputSettingMenu.InputDetect.ToID(), 1.ToString() });
+            + "," + BRIVIRIOAsidePath.CreatePath(new[] { ProductModelMenu.InputSetting.ToID(), InputSettingMenu.InputVideoDetect.ToID(), 1.ToString() });
 
-        if (this.ProductModelUnits.TryGetMatchValue(path, ref value))
+        if (this.ProductModelUnits.TryGetMatchValue(path, out value))
         {
             var count = (int)value;
             // A count of 0 means detection is off.
@@ -166,9 +165,9 @@ public class LANLARELSeriesInputSettingPanel : UserControl
         object value = null;
 
         var path = this.UnitIDs.ToProductIDsPartInLANLARELSeries()
-            + "," + BRIVIRIOAsidePath.CreatePath(new[] { ProductModelMenu.InputSetting.ToID(), InputSettingMenu.HDCPEnabled.ToID(), 1.ToString() });
+            + "," + BRIVIRIOAsidePath.CreatePath(new[] { ProductModelMenu.InputSetting.ToID(), InputSettingMenu.InputHDCPEnable.ToID(), 1.ToString() });
 
-        if (this.ProductModelUnits.TryGetMatchValue(path, ref value))
+        if (this.ProductModelUnits.TryGetMatchValue(path, out value))
         {
             var index = (int)value;
             // The index must exist in the list built by InitHDCPEnabled.

@@ -17,13 +17,13 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public void ApplyOutputResolutionToMonitor(MultiDisplayGroup group, string productID)
         {
-            string path = OutputTimingMenu.OUTPUT_RESOLUTION.ToPath(productID, 1);
+            string path = OutputTimingMenu.OutputResolution.ToPath(productID, 1);
 
             ProductModelUnit productModelUnit = LANLARELSeriesObject.ProductModelUnits[productID];
 
             Resolution resolution = (Resolution)productModelUnit.GetValue(path);
 
-            ResolutionType realResolution = (resolution.Type == ResolutionType.AUTO) ? productModelUnit.ProductModel.DefaultResolutionByAuto() : resolution.Type;
+            ResolutionType realResolution = (resolution.Type == ResolutionType.Auto) ? productModelUnit.ProductModel.DefaultResolutionByAuto() : resolution.Type;
 
             group.Monitors.Search(productID).Resolution = realResolution;
         }

@@ -27,6 +27,11 @@ namespace BRIVIRIO.LANLARELSeries
 
     public class LANLARELSeriesMultiObject : VideoWallConfiguratorObject
     {
+        /// <summary>
+        /// The model of the units last added; the LANLAREL commands are built for it.
+        /// </summary>
+        public static ProductModel CurrentProductModel { get; private set; } = ProductModel.LANLAREL_01UHD;
+
         public LANLARELSeriesMultiObject(SocketPool socketPool, SerialPortPool serialPortPool)
         {
             VideoWallPatterns = new MultiDisplayPatternGroup(16);
@@ -63,6 +68,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             ProductInformationGroup.Add(product);
+            CurrentProductModel = product.Verison.Model;
         }
 
         /// <summary>
@@ -244,11 +250,11 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void Copy(MultiDisplayUnitID source, IEnumerable<MultiDisplayUnitID> destinations)
         {
-            var boardVideoWallConfiguration = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.VIDEOWALL_CONFIG.ToID(), VideoWallMenu.BOARD_SETTING.ToID());
-            var videoWallConfiguration = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.VIDEOWALL_CONFIG.ToID(), VideoWallMenu.VIDEO_SETTING.ToID());
-            var ipAddressSetting = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.LAN.ToID(), LANMenu.NETWORK.ToID());
-            var portSetting = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.LAN.ToID(), LANMenu.PORT.ToID());
-            var systemControl = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.LAN.ToID(), LANMenu.SYSTEM.ToID());
+            var boardVideoWallConfiguration = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.VideoWall.ToID(), VideoWallMenu.VideoWallPosition.ToID());
+            var videoWallConfiguration = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.VideoWall.ToID(), VideoWallMenu.VideoPosition.ToID());
+            var ipAddressSetting = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.LAN.ToID(), LANMenu.IPAddress.ToID());
+            var portSetting = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.LAN.ToID(), LANMenu.ControlPort.ToID());
+            var systemControl = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.LAN.ToID(), LANMenu.SubnetMask.ToID());
             // These five menu paths are the wall, video, network, port and system settings that
             // are copied from the source to each destination.
             var paths = new List<string>()

@@ -5,12 +5,8 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using BRIVIRIOAsideApplicationFramework;
 using BRIVIRIOFlux;
-using BRIVIRIOAsideApplicationFramework.Extension;
 using BRIVIRIO.MultiViewLegacy;
-using BRIVIRIO.MultiViewLegacy.Output;
-using BRIVIRIO.MultiViewLegacy.Output.OutputTiming;
 
 namespace BRIVIRIO.LANLARELSeries
 {
@@ -523,7 +519,7 @@ namespace BRIVIRIO.LANLARELSeries
             StoreEventArgs args = (StoreEventArgs)e;
             // Every store change reaches every handler, so each one drops events whose SenderID is
             // not its own output path.
-            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.Resolution.ToID(), this.Number.ToString())) return;
+            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputResolution.ToID(), this.Number.ToString())) return;
             if (!(args.Value is FDXResolution)) throw new ArgumentException();
             FDXResolution value = (FDXResolution)args.Value;
 
@@ -534,7 +530,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (!(e is StoreEventArgs)) throw new ArgumentException();
             StoreEventArgs args = (StoreEventArgs)e;
-            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.OutputAspect.ToID(), this.Number.ToString())) return;
+            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputAspect.ToID(), this.Number.ToString())) return;
             if (!(args.Value is int)) throw new ArgumentException();
             int value = (int)args.Value;
 
@@ -545,7 +541,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (!(e is StoreEventArgs)) throw new ArgumentException();
             StoreEventArgs args = (StoreEventArgs)e;
-            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.TestPattern.ToID(), this.Number.ToString())) return;
+            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.TestPattern.ToID(), this.Number.ToString())) return;
             if (!(args.Value is int)) throw new ArgumentException();
             int value = (int)args.Value;
 
@@ -557,7 +553,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (!(e is StoreEventArgs)) throw new ArgumentException();
             StoreEventArgs args = (StoreEventArgs)e;
-            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.BlankColor.ToID(), this.Number.ToString())) return;
+            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.BlankColor.ToID(), this.Number.ToString())) return;
             if (!(args.Value is RGBColor)) throw new ArgumentException();
             RGBColor color = (RGBColor)args.Value;
 
@@ -570,7 +566,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (!(e is StoreEventArgs)) throw new ArgumentException();
             StoreEventArgs args = (StoreEventArgs)e;
-            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.BackgroundColor.ToID(), this.Number.ToString())) return;
+            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.BackgoundColor.ToID(), this.Number.ToString())) return;
             if (!(args.Value is RGBColor)) throw new ArgumentException();
             RGBColor color = (RGBColor)args.Value;
 
@@ -582,7 +578,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             if (!(e is StoreEventArgs)) throw new ArgumentException();
             StoreEventArgs args = (StoreEventArgs)e;
-            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.Contrast.ToID(), this.Number.ToString())) return;
+            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputContrast.ToID(), this.Number.ToString())) return;
             if (!(args.Value is RGBColor)) throw new ArgumentException();
             RGBColor color = (RGBColor)args.Value;
             // NumericUpDown throws ArgumentOutOfRangeException outside its bounds. The designer
@@ -596,7 +592,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (!(e is StoreEventArgs)) throw new ArgumentException();
             StoreEventArgs args = (StoreEventArgs)e;
-            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.Brightness.ToID(), this.Number.ToString())) return;
+            if (args.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputBrightness.ToID(), this.Number.ToString())) return;
             if (!(args.Value is int)) throw new ArgumentException();
             int value = (int)args.Value;
             // Brightness is bounded to 80–120 by the designer, so 79 or 121 throws
@@ -755,7 +751,7 @@ namespace BRIVIRIO.LANLARELSeries
             object valueObj = null;
             // The lookup key is the units' product-ID part, a comma, then the output path. Every
             // Load method builds its key the same way.
-            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.Resolution.ToID(), this.Number.ToString());
+            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputResolution.ToID(), this.Number.ToString());
             // If the lookup fails, the resolution, aspect and pattern boxes are cleared to -1. A
             // stored index outside the item list throws ArgumentOutOfRangeException.
             if (ProductModelUnits.TryGetMatchValue(productIDsPath, out valueObj))
@@ -772,7 +768,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadAspect()
         {
             object valueObj = null;
-            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.OutputAspect.ToID(), this.Number.ToString());
+            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputAspect.ToID(), this.Number.ToString());
             if (ProductModelUnits.TryGetMatchValue(productIDsPath, out valueObj))
             {
                 int value = (int)valueObj;
@@ -788,7 +784,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadTestPattern()
         {
             object valueObj = null;
-            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.TestPattern.ToID(), this.Number.ToString());
+            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.TestPattern.ToID(), this.Number.ToString());
             if (ProductModelUnits.TryGetMatchValue(productIDsPath, out valueObj))
             {
                 int value = (int)valueObj;
@@ -803,7 +799,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadBlankColor()
         {
             object valueObj = null;
-            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.BlankColor.ToID(), this.Number.ToString());
+            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.BlankColor.ToID(), this.Number.ToString());
             if (ProductModelUnits.TryGetMatchValue(productIDsPath, out valueObj))
             {
                 RGBColor value = (RGBColor)valueObj;
@@ -821,7 +817,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadBackgroundColor()
         {
             object valueObj = null;
-            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.BackgroundColor.ToID(), this.Number.ToString());
+            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.BackgoundColor.ToID(), this.Number.ToString());
             if (ProductModelUnits.TryGetMatchValue(productIDsPath, out valueObj))
             {
                 RGBColor value = (RGBColor)valueObj;
@@ -841,7 +837,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadContrast()
         {
             object valueObj = null;
-            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.Contrast.ToID(), this.Number.ToString());
+            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputContrast.ToID(), this.Number.ToString());
             if (ProductModelUnits.TryGetMatchValue(productIDsPath, out valueObj))
             {
                 RGBColor value = (RGBColor)valueObj;
@@ -855,7 +851,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadBrightness()
         {
             object valueObj = null;
-            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.Brightness.ToID(), this.Number.ToString());
+            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputBrightness.ToID(), this.Number.ToString());
             if (ProductModelUnits.TryGetMatchValue(productIDsPath, out valueObj))
             {
                 int value = (int)valueObj;
@@ -867,7 +863,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadRotate()
         {
             object valueObj = null;
-            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.OutputRotate.ToID(), this.Number.ToString());
+            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputRotate.ToID(), this.Number.ToString());
             if (ProductModelUnits.TryGetMatchValue(productIDsPath, out valueObj))
             {
                 int value = (int)valueObj;
@@ -878,12 +874,12 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadMirror()
         {
             object valueObj = null;
-            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputMenu.ToID(), OutputTimingMenu.OutputMirror.ToID(), this.Number.ToString());
+            string productIDsPath = UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.OutputMirror.ToID(), this.Number.ToString());
             if (ProductModelUnits.TryGetMatchValue(productIDsPath, out valueObj))
             {
                 Mirror value = (Mirror)valueObj;
-                // Only Mirror.ON checks the box. Any other stored value clears it.
-                this.chkOutputMirror.Checked = value == Mirror.ON ? true : false;
+                // Only Mirror.On checks the box. Any other stored value clears it.
+                this.chkOutputMirror.Checked = value == Mirror.On ? true : false;
             }
         }
 
@@ -922,7 +918,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private int IndexToValue()
         {
-            foreach (Resolution vr in ProductModel.LANLAREL900.GetResolutionValues("1.00"))
+            foreach (Resolution vr in ProductModel.LANLAREL_01UHD.GetResolutionValues("1.00"))
             {
                 // SelectedItem is null when nothing is selected, so ToString() would throw here.
                 if (cmbResolution.SelectedItem.ToString() != vr.Type.ToComboboxText()) continue;

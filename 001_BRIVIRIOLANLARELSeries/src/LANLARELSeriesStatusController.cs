@@ -35,9 +35,9 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                // The command is always built for ProductModel.D550F_PD, whatever the model of the
+                // The command is always built for ProductModel.LANLAREL_01UHD, whatever the model of the
                 // units passed in.
-                var command = InputStatusCommand.CreateGetCommand(ProductModel.D550F_PD);
+                var command = InputStatusCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 // The unit IDs are enumerated once per send; an empty sequence is passed through
                 // as is and success is decided only by IsSuccess.
                 if (!Clients.SendToUnits(unitIDs.Select(s => s.ID), command).IsSuccess)
@@ -52,7 +52,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                var command = OutputStatusCommand.CreateGetCommand(ProductModel.D550F_PD);
+                var command = OutputStatusCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
 
                 if (!Clients.SendToUnits(unitIDs.Select(s => s.ID), command).IsSuccess)
                 {
@@ -68,7 +68,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                var command = TemperatureCommand.CreateGetCommand(ProductModel.D550F_PD);
+                var command = TemperatureCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 if (!Clients.SendToUnits(unitIDs.Select(s => s.ID), command).IsSuccess)
                 {
                     throw new IOException();
@@ -80,7 +80,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                var command = FanStatusCommand.CreateGetCommand(ProductModel.D550F_PD);
+                var command = FanStatusCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 if (!Clients.SendToUnits(unitIDs.Select(s => s.ID), command).IsSuccess)
                 {
                     throw new IOException();
@@ -92,7 +92,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                var command = PowerVoltageCommand.CreateGetCommand(ProductModel.D550F_PD);
+                var command = PowerVoltageCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
                 if (!Clients.SendToUnits(unitIDs.Select(s => s.ID), command).IsSuccess)
                 {
                     throw new IOException();

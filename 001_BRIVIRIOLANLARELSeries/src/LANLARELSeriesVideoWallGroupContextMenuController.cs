@@ -1,5 +1,3 @@
-using BRIVIRIO.AsideApplicationFramework;
-using BRIVIRIO.LANLARELSeries.Formats;
 using BRIVIRIO.IO;
 using BRIVIRIOFlux;
 using System;
@@ -54,7 +52,7 @@ namespace BRIVIRIO.LANLARELSeries
                 string path = BRIVIRIOAsidePath.CreatePath(new object[]
                 {
                     multiDisplayUnitID.ID,
-                    InputTimingMenu.INPUT_ASPECT_RATIO,
+                    InputTimingMenu.InputAspect,
                     1
                 });
                 APIData data = new APIData(path, inputAspect);
@@ -63,7 +61,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string message = AspectCommand.CreateSetCommand(inputAspect);
-                LANLARELSeriesClients clients = this.LANLARELSeriesObject.Clients;
+                ProductModelClientGroup clients = this.LANLARELSeriesObject.Clients;
                 IEnumerable<string> source = from s in this.ContextMenuStrip.MultiDisplayUnitIDs
                                              select s.ID;
                 clients.SendToUnits(source.ToArray<string>(), message);
@@ -80,7 +78,7 @@ namespace BRIVIRIO.LANLARELSeries
                 string path = BRIVIRIOAsidePath.CreatePath(new object[]
                 {
                     multiDisplayUnitID.ID,
-                    OutputTimingMenu.MONITOR_ASPECT,
+                    OutputTimingMenu.OutputAspect,
                     1
                 });
                 APIData data = new APIData(path, outputAspect);
@@ -89,7 +87,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 string message = OutputAspectCommand.CreateSendCommand(outputAspect);
-                LANLARELSeriesClients clients = this.LANLARELSeriesObject.Clients;
+                ProductModelClientGroup clients = this.LANLARELSeriesObject.Clients;
                 IEnumerable<string> source = from s in this.ContextMenuStrip.MultiDisplayUnitIDs
                                              select s.ID;
                 clients.SendToUnits(source.ToArray<string>(), message);
@@ -133,7 +131,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void UpdateAspectMode(int aspectMode)
         {
-            this.Group.AspectMode = ((aspectMode == 0) ? VideoWallAspectMode.Keep : VideoWallAspectMode.Full);
+            this.Group.AspectMode = ((aspectMode == 0) ? VideoWallAspectMode.KeepAspect : VideoWallAspectMode.Full);
         }
     }
 }

@@ -482,7 +482,7 @@ namespace BRIVIRIO.LANLARELSeries
                 var y = Group.Vertical;
 
                 // Reflect the mounting state of the group explicitly
-                chkVerticalMounting.Checked = (Group.Monitors.MountingAngle == Rotate.CCW90);
+                chkVerticalMounting.Checked = (Group.Monitors.MountingAngle == Rotate.Deg90);
 
                 // Apply setting when checked
                 chkOneDisplayOneVideoOutput.Checked = Group.OneDisplayOneVideoOutputMode;
@@ -532,8 +532,8 @@ namespace BRIVIRIO.LANLARELSeries
             object value = null;
 
             // The key is the group's product ids part, a comma, then the menu path.
-            string path = Group.UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.ExternalSync.ToID(), VideoWallMenu.ExternalSync.ToID());
-            if (LANLARELSeriesObject.ProductModelUnits.TryGetMatchValue(path, ref value))
+            string path = Group.UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.VideoWall.ToID(), VideoWallMenu.ExternalSync.ToID());
+            if (LANLARELSeriesObject.ProductModelUnits.TryGetMatchValue(path, out value))
             {
                 // A match holding null falls back to 1, the same value used when nothing matches.
                 // A stored value that is not a boxed int throws InvalidCastException.
@@ -554,7 +554,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             object value = null;
             string path = Group.UnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.TestPattern.ToID(), "1");
-            if (LANLARELSeriesObject.ProductModelUnits.TryGetMatchValue(path, ref value))
+            if (LANLARELSeriesObject.ProductModelUnits.TryGetMatchValue(path, out value))
             {
                 // A null value and a missing match both fall back to index 0.
                 int index = value != null ? (int)value : 0;
@@ -575,10 +575,12 @@ namespace BRIVIRIO.LANLARELSeries
 
             switch (type)
             {
-                // Only Unlink and Reset refresh the monitor list; other menu items are ignored
-                // here.
-                case VideoWallContextMenu.Unlink:
-                case VideoWallContextMenu.Reset:
+                // Items that change links or the aspects shown refresh the monitor panel; other
+                // menu items are ignored here.
+                case VideoWallContextMenu.Clear:
+                case VideoWallContextMenu.AutoLink:
+                case VideoWallContextMenu.InputAspect:
+                case VideoWallContextMenu.OutputAspect:
                     LoadDisplayMonitorPanel();
                     break;
             }
@@ -640,13 +642,13 @@ namespace BRIVIRIO.LANLARELSeries
 
             if (chkVerticalMounting.Checked)
             {
-                // UpdateControls treats CCW90 as vertical mounting, so these two angles must stay
+                // UpdateControls treats Deg90 as vertical mounting, so these two angles must stay
                 // in step with it.
-                Group.Monitors.Rotate(Rotate.CCW90);
+                Group.Monitors.Rotate(Rotate.Deg90);
             }
             else
             {
-                Group.Monitors.Rotate(Rotate.None);
+                Group.Monitors.Rotate(Rotate.Deg0);
             }
 
             CenteringVideoWallPictureBox();

@@ -1,5 +1,5 @@
 using BRIVIRIO.IO;
-using BRIVIRIOAsidePath = BRIVIRIOAsideApplicationFramework.BRIVIRIOAsidePath;
+using BRIVIRIOAsidePath = BRIVIRIO.BRIVIRIOAsidePath;
 using System;
 
 namespace BRIVIRIO.LANLARELSeries
@@ -73,7 +73,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void DispatchExternalSync(string productID, int externalSync)
         {
-            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, VideoWallMenu.EXTERNAL_SYNC), externalSync);
+            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, VideoWallMenu.ExternalSync), externalSync);
             Dispatcher.Dispatch(data);
         }
 
@@ -87,7 +87,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void UpdateMonitorMounting(string productID, MultiDisplayGroup group, bool isVerticalMounting)
         {
-            var mounthing = isVerticalMounting ? Rotate.YES : Rotate.NO;
+            var mounthing = isVerticalMounting ? Rotate.Deg90 : Rotate.Deg0;
             group.Monitors.Rotate(mounthing);
             DispatchMonitorMounting(productID, isVerticalMounting);
             SendMonitorMounting(productID, mounthing);
@@ -95,8 +95,8 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void DispatchMonitorMounting(string productID, bool isVerticalMounting)
         {
-            var mounthing = isVerticalMounting ? Rotate.YES : Rotate.NO;
-            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, OutputTimingMenu.VIDEO_LAYOUT, 1), mounthing);
+            var mounthing = isVerticalMounting ? Rotate.Deg90 : Rotate.Deg0;
+            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, OutputTimingMenu.OutputRotate, 1), mounthing);
             Dispatcher.Dispatch(data);
         }
 
@@ -116,7 +116,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void DispatchTestPattern(string productID, int testPattern)
         {
-            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, OutputTimingMenu.TESTPATTERN, 1), testPattern);
+            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, OutputTimingMenu.TestPattern, 1), testPattern);
             Dispatcher.Dispatch(data);
         }
 
@@ -130,13 +130,13 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void UpdateVideoWallType(string productID, VideoWallType type)
         {
-            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, VideoWallMenu.TYPE), type);
+            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, VideoWallMenu.VideoWallType), type);
             Dispatcher.Dispatch(data);
         }
 
         private void UpdateVideoWallPosition(string productID, VideoWallPosition position)
         {
-            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, VideoWallMenu.POSITION), position);
+            var data = new BRIVIRIOFlux.APIData(BRIVIRIOAsidePath.CreatePath(productID, VideoWallMenu.VideoWallPosition), position);
             Dispatcher.Dispatch(data);
         }
 
@@ -147,7 +147,7 @@ namespace BRIVIRIO.LANLARELSeries
                 return;
             }
 
-            string command = VideoWallTypeAndPositionCommand.CreateSendCommand(ProductModel.LANLAREL_SERVER, type, position);
+            string command = VideoWallTypeAndPositionCommand.CreateSendCommand(ProductModel.LANLAREL_01UHD, type, position);
 
             if (LANLARELSeriesObject.Clients.SendToUnit(productID, command).IsSuccess == false)
             {
@@ -160,7 +160,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             MultiDisplayMonitor monitor = group.Monitors.Search(id.ID);
 
-            var path = BRIVIRIOAsidePath.CreatePath(new[] { id.ID, ProductModelMenu.LANLAREL_SERVER.ToID(), VideoWallMenu.OUTPUT.ToID() });
+            var path = BRIVIRIOAsidePath.CreatePath(new[] { id.ID, ProductModelMenu.VideoWall.ToID(), VideoWallMenu.VideoSize.ToID() });
 
             var size = new VideoSize(1000 * type.Horizontal, 1000 * type.Vertical);
             var position = VideoPosition.Empty;
@@ -193,7 +193,7 @@ namespace BRIVIRIO.LANLARELSeries
                 return;
             }
 
-            string command = ExternalSyncCommand.CreateSendCommand(ProductModel.LANLAREL_SERVER, externalSync);
+            string command = ExternalSyncCommand.CreateSendCommand(ProductModel.LANLAREL_01UHD, externalSync);
 
             if (LANLARELSeriesObject.Clients.SendToUnits(group.MonitorIDs, command).IsSuccess == false)
             {
@@ -238,7 +238,7 @@ namespace BRIVIRIO.LANLARELSeries
                 return;
             }
 
-            string command = ExternalSyncCommand.CreateSendCommand(ProductModel.LANLAREL_SERVER, externalSync);
+            string command = ExternalSyncCommand.CreateSendCommand(ProductModel.LANLAREL_01UHD, externalSync);
 
             if (LANLARELSeriesObject.Clients[productID].SendToUnit(command).IsSuccess == false)
             {

@@ -5,7 +5,6 @@ namespace BRIVIRIO.LANLARELSeries
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using BRIVIRIO.MultiViewLegacyProperty;
     using System.IO;
     using System.Security;
     using Properties = LANLAREL_Series_Multi.Properties;
@@ -64,7 +63,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // 拡張子チェック
-            if (!FileHelper.IsSpecificExtension(this.txtPatternListFile.Text, ExtensionType.Text))
+            if (!FileHelper.IsSpecificExtension(this.txtPatternListFile.Text, ExtensionType.Txt))
             {
                 MessageBox.Show(
                     Properties.Resources.IllegalValue,

@@ -222,7 +222,7 @@ namespace BRIVIRIO.LANLARELSeries
 		private XlsxFileObject ReadUnitFile(LANLARELSeriesUnitFileIDGroup UnitFileIDs, string ipAddress)
 		{
 			XlsxReader xr = new XlsxReader();
-			LANLARELSeriesUnitFileID unitFileID = UnitFileIDs.Search(ipAddress);
+			UnitFileInfo unitFileID = UnitFileIDs.Search(ipAddress);
 			string unitFileName = unitFileID.FileName;
 			return xr.Read(unitFileName);
 		}

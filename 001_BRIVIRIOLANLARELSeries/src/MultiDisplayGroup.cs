@@ -44,7 +44,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public int Vertical => Monitors.VerticalCount;
 
-        public bool VerticalMounting => Monitors.MountingAngle == Rotate.Rotate_90;
+        public bool VerticalMounting => Monitors.MountingAngle == Rotate.Deg90;
 
         public List<string> MonitorIDs => Monitors.IDs;
 

@@ -183,8 +183,8 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public VideoSize GetBaseSizeAddedBezel(VideoSize size)
         {
-            int width = (MountingAngle == Rotate.Rotate90Degrees) ? size.Vertical : size.Horizontal;
-            int height = (MountingAngle == Rotate.Rotate90Degrees) ? size.Horizontal : size.Vertical;
+            int width = (MountingAngle == Rotate.Deg90) ? size.Vertical : size.Horizontal;
+            int height = (MountingAngle == Rotate.Deg90) ? size.Horizontal : size.Vertical;
             if (Parent.HorizontalCount != 1)
             {
                 int i = 2;
@@ -211,8 +211,8 @@ namespace BRIVIRIO.LANLARELSeries
         }
         public VideoSize GetBaseSizeRemovedBezel(VideoSize size)
         {
-            int width = (MountingAngle == Rotate.Rotate90Degrees) ? size.Vertical : size.Horizontal;
-            int height = (MountingAngle == Rotate.Rotate90Degrees) ? size.Horizontal : size.Vertical;
+            int width = (MountingAngle == Rotate.Deg90) ? size.Vertical : size.Horizontal;
+            int height = (MountingAngle == Rotate.Deg90) ? size.Horizontal : size.Vertical;
             if (Parent.HorizontalCount != 1)
             {
                 int i = 2;
@@ -285,19 +285,19 @@ namespace BRIVIRIO.LANLARELSeries
             }
             switch (MountingAngle)
             {
-                case Rotate.None:
+                case Rotate.Deg0:
                     horizontal -= (Position.Horizontal - 1) * scale;
                     vertical -= (Position.Vertical - 1) * scale;
                     break;
-                case Rotate.Rotate90Degrees:
+                case Rotate.Deg90:
                     horizontal -= (Position.Vertical - 1) * scale;
                     vertical -= (Position.Horizontal - 1) * scale;
                     break;
-                case Rotate.Rotate180Degrees:
+                case Rotate.Deg180:
                     horizontal -= (Parent.HorizontalCount - Position.Horizontal) * scale;
                     vertical -= (Parent.VerticalCount - Position.Vertical) * scale;
                     break;
-                case Rotate.Rotate270Degrees:
+                case Rotate.Deg270:
                     horizontal -= (Parent.VerticalCount - Position.Vertical) * scale;
                     vertical -= (Position.Horizontal - 1) * scale;
                     break;

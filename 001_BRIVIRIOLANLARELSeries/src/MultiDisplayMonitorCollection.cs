@@ -55,9 +55,7 @@ namespace BRIVIRIO.LANLARELSeries
                         if (monitor.Tag != null)
                         {
                             MultiDisplayUnitID multiDisplayUnitID = monitor.Tag;
-                            // This position is 0-based, unlike the 1-based positions the screens
-                            // themselves carry.
-                            VideoWallPosition position = new VideoWallPosition(h, v);
+                            VideoWallPosition position = monitor.Position;
                             result.Add(new MultiDisplayMonitorPosition(multiDisplayUnitID, position));
                         }
                     }
@@ -94,11 +92,11 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 switch (MountingAngle)
                 {
-                    case global::BRIVIRIO.LANLARELSeries.Rotate.None:
-                    case global::BRIVIRIO.LANLARELSeries.Rotate.Rotate180Degrees:
+                    case global::BRIVIRIO.Rotate.Deg0:
+                    case global::BRIVIRIO.Rotate.Deg180:
                         return new VideoWallType(HorizontalCount, VerticalCount);
-                    case global::BRIVIRIO.LANLARELSeries.Rotate.Rotate90Degrees:
-                    case global::BRIVIRIO.LANLARELSeries.Rotate.Rotate270Degrees:
+                    case global::BRIVIRIO.Rotate.Deg90:
+                    case global::BRIVIRIO.Rotate.Deg270:
                         return new VideoWallType(VerticalCount, HorizontalCount);
                     default:
                         throw new NotImplementedException();
@@ -140,9 +138,9 @@ namespace BRIVIRIO.LANLARELSeries
             Parent = parent;
         }
         /// <summary>
-        /// The new grid is built from fresh screens, so all tags, sizes and bezels are lost;
-        /// listeners get a Reset before SizeChanged. Bezels are reset before the handlers are
-        /// attached so the reset raises no per-screen events.
+        /// The new grid is built from fresh screens, so all tags, sizes and bezels are lost, while
+        /// the mounting angle is kept; listeners get a Reset before SizeChanged. Bezels are reset
+        /// before the handlers are attached so the reset raises no per-screen events.
         /// </summary>
         public void Resize(int horizontalCount, int verticalCount)
         {
@@ -432,6 +430,7 @@ namespace BRIVIRIO.LANLARELSeries
                     int h = i - 1;
                     int v = j - 1;
                     newMonitors[h, v] = new MultiDisplayMonitor(i, j);
+                    newMonitors[h, v].MountingAngle = MountingAngle;
                     newMonitors[h, v].Subscribe(this);
                 }
             }

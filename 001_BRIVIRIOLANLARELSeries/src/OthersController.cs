@@ -1,5 +1,4 @@
 using BRIVIRIO.IO;
-using BRIVIRIOAsideApplicationFramework;
 using BRIVIRIOFlux;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,7 +47,7 @@ namespace BRIVIRIO.LANLARELSeries
             foreach (MultiDisplayUnitID s in UnitIDs)
             {
                 // ストアにデータを送る。
-                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(s.ID, OthersMenu.OperationButton), lockValue);
+                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(s.ID, OthersMenu.OperationLock), lockValue);
                 // The lock value is stored for every unit whether or not the application is in
                 // remote mode.
                 Dispatcher.Dispatch(data);
@@ -99,7 +98,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // UnitAllを渡し、操作ロック状態取得コマンドを作る。
-            var sendCommand = BRIVIRIO.IO.OperationLockCommand.CreateGetCommand(ProductModel.UnitAll);
+            var sendCommand = BRIVIRIO.IO.OperationLockCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             // The result is true only as far as IsSuccess of the combined send reports it.
             var sender = Clients.SendToUnits(UnitIDs.Select(s => s.ID), sendCommand);
             return sender.IsSuccess;

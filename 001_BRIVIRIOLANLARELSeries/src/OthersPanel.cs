@@ -117,7 +117,7 @@ namespace BRIVIRIO.LANLARELSeries
             string productidspartindfsseries = this.UnitIDs.ToProductIDsPartInLANLARELSeries();
             string path = BRIVIRIOAsidePath.CreatePath(
                 ProductModelMenu.Others.ToID(),
-                OthersMenu.Lock.ToID());
+                OthersMenu.OperationLock.ToID());
 
             // The lookup key is the unit-ID part, a comma, then the Others/Lock path.
             string key = productidspartindfsseries + "," + path;

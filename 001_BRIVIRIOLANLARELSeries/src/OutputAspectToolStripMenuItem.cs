@@ -1,4 +1,3 @@
-using BRIVIRIO.AsideApplicationFramework;
 using System;
 using System.Linq;
 
@@ -55,12 +54,12 @@ namespace BRIVIRIO.LANLARELSeries
         {
             string path = this.MultiDisplayUnitIDs.ToProductIDsPartInLANLARELSeries() + "," + BRIVIRIOAsidePath.CreatePath(new string[]
             {
-                    ProductModelMenu.OUTPUT_TIMING.ToID(),
-                    OutputTimingMenu.MONITOR_ASPECT.ToID(),
+                    ProductModelMenu.OutputTiming.ToID(),
+                    OutputTimingMenu.OutputAspect.ToID(),
                     1.ToString()
             });
             object obj = null;
-            if (!this.ProductModelUnits.TryGetMatchValue(path, ref obj))
+            if (!this.ProductModelUnits.TryGetMatchValue(path, out obj))
             {
                 return;
             }
@@ -81,7 +80,7 @@ namespace BRIVIRIO.LANLARELSeries
             string path = BRIVIRIOAsidePath.CreatePath(new object[]
             {
                     this.MultiDisplayUnitIDs[0].ID,
-                    OutputTimingMenu.MONITOR_ASPECT,
+                    OutputTimingMenu.OutputAspect,
                     1
             });
             int checkTargetIndex = (int)this.ProductModelUnits[this.MultiDisplayUnitIDs[0].ID].GetValue(path);

@@ -166,7 +166,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadHDMI()
         {
             object value = null;
-            var absoluteHMIMode = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()},{BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputSetting.ToID(), OutputSettingMenu.HDMIMode.ToID(), 1.ToString())}";
+            var absoluteHMIMode = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()},{BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputSetting.ToID(), OutputSettingMenu.OutputHDMIMode.ToID(), 1.ToString())}";
             var getResult = ProductModelUnits.TryGetMatchValue(absoluteHMIMode, out value);
             
             if (getResult)
@@ -183,7 +183,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadOutputHDCP()
         {
             object value = null;
-            var absoluteHDCPMode = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()},{BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputSetting.ToID(), OutputSettingMenu.OutputHDCP.ToID(), 1.ToString())}";
+            var absoluteHDCPMode = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()},{BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputSetting.ToID(), OutputSettingMenu.OutputHDCPMode.ToID(), 1.ToString())}";
             var getResult = ProductModelUnits.TryGetMatchValue(absoluteHDCPMode, out value);
 
             if (getResult)
@@ -228,7 +228,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void LoadDeepColor()
         {
             object value = null;
-            var absoluteDeepColor = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()},{BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputSetting.ToID(), OutputSettingMenu.DeepColor.ToID(), 1.ToString())}";
+            var absoluteDeepColor = $"{UnitIDs.ToProductIDsPartInLANLARELSeries()},{BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputSetting.ToID(), OutputSettingMenu.DeepColorOutput.ToID(), 1.ToString())}";
             var getResult = ProductModelUnits.TryGetMatchValue(absoluteDeepColor, out value);
 
             if (getResult)

@@ -70,7 +70,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
                 // The name query uses UnitAll and one command sent to all selected units.
-                string sendCommand = PresetMemoryNameCommand.CreateGetCommand(ProductModel.UnitAll, number);
+                string sendCommand = PresetMemoryNameCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD, number);
                 Clients.SendToUnits(UnitIDs.Select(s => s.ID), sendCommand);
             }
         }

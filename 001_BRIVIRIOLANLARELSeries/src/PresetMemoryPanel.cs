@@ -73,7 +73,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void GetStatus()
         {
-            for (int index = 1; index <= ProductModel.MKC_95.PresetMemory() - 1; index++)
+            for (int index = 1; index <= ProductModel.LANLAREL_01UHD.PresetMemory() - 1; index++)
             {
                 this.Controller.GetPresetMemoryName(index);
             }
@@ -85,7 +85,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             // The slot count comes from the MKC_95 model for every unit. Slots are numbered from
             // 1.
-            for (int index = 1; index <= ProductModel.MKC_95.PresetMemory(); index++)
+            for (int index = 1; index <= ProductModel.LANLAREL_01UHD.PresetMemory(); index++)
             {
                 object value = null;
 
@@ -93,7 +93,7 @@ namespace BRIVIRIO.LANLARELSeries
 
                 string path = BRIVIRIOAsidePath.CreatePath(
                     ProductModelMenu.PresetMemory.ToID(),
-                    PresetMemoryMenu.PresetMemoryName.ToID(),
+                    PresetMemoryMenu.PresetMemory.ToID(),
                     index.ToString());
 
                 string key = productidspartindfsseries + "," + path;

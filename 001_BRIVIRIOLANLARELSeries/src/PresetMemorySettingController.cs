@@ -39,7 +39,7 @@ namespace BRIVIRIO.LANLARELSeries
                 return null;
             }
 
-            string sendCommand = PresetMemoryDataCommand.CreateGetCommand(ProductModel.UnitAll, number);
+            string sendCommand = PresetMemoryDataCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD, number);
             // Only the first selected unit is asked; First throws if no unit is selected.
             var reciever = Clients.SendToUnit(UnitIDs.Select(s => s.ID).First(), sendCommand);
             if (!reciever.IsSuccess)

@@ -1,4 +1,3 @@
-using BRIVIRIO.LANLARELSeries.MultiDisplayUnit;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -24,7 +24,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// under. Change both strings together.
         /// </summary>
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"OUTPUT_SETTINGS,HOTPLUG_MASK" };
-        static Func<object[], string> InitFunc { get; set; } = s => HotPlugOffMaskCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => HotPlugOffMaskCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     class FDX2SeriesInputAspectProductModelSettingQuery : ProductModelSettingQuery
     {
@@ -59,7 +59,7 @@ namespace BRIVIRIO.LANLARELSeries
         public override bool UpdateValueAllFromUnit(string productID) => UpdateValueFromUnit(productID, 1);
         static string InitKey { get; set; } = $"INPUT_SETTINGS,NO_INPUT_MONITORING";
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"INPUT_SETTINGS,NO_INPUT_MONITORING" };
-        static Func<object[], string> InitFunc { get; set; } = s => DetectTimeCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => DetectTimeCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     class FDX2SeriesHDCPInputModeProductModelSettingQuery : ProductModelSettingQuery
     {
@@ -71,7 +71,7 @@ namespace BRIVIRIO.LANLARELSeries
         public override bool UpdateValueAllFromUnit(string productID) => UpdateValueFromUnit(productID, 1);
         static string InitKey { get; set; } = $"INPUT_SETTINGS,HDCP_INPUT_MODE";
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"INPUT_SETTINGS,HDCP_INPUT_MODE" };
-        static Func<object[], string> InitFunc { get; set; } = s => HDCPEnableCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => HDCPEnableCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     #endregion
     #region FDX系列共通
@@ -110,7 +110,7 @@ namespace BRIVIRIO.LANLARELSeries
         public override bool UpdateValueAllFromUnit(string productID) => UpdateValueFromUnit(productID, 1);
         static string InitKey { get; set; } = $"INPUT_SETTINGS,SDI_INPUT_MODE";
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"INPUT_SETTINGS,SDI_INPUT_MODE" };
-        static Func<object[], string> InitFunc { get; set; } = s => SDIInputModeCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => SDIInputModeCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     class FDX2SeriesStartPositionProductModelSettingQuery : ProductModelSettingQuery
     {
@@ -287,7 +287,7 @@ namespace BRIVIRIO.LANLARELSeries
         public override bool UpdateValueAllFromUnit(string productID) => UpdateValueFromUnit(productID, 1);
         static string InitKey { get; set; } = $"OUTPUT_AUDIO_SETTINGS,OUTPUT_MUTE";
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"OUTPUT_AUDIO_SETTINGS,OUTPUT_MUTE" };
-        static Func<object[], string> InitFunc { get; set; } = s => OutputMuteCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => OutputMuteCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     class FDX2SeriesOutputLipSyncProductModelSettingQuery : ProductModelSettingQuery
     {
@@ -300,7 +300,7 @@ namespace BRIVIRIO.LANLARELSeries
         public override bool UpdateValueAllFromUnit(string productID) => UpdateValueFromUnit(productID, 1);
         static string InitKey { get; set; } = $"OUTPUT_AUDIO_SETTINGS,OUTPUT_LIP_SYNC";
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"OUTPUT_AUDIO_SETTINGS,OUTPUT_LIP_SYNC" };
-        static Func<object[], string> InitFunc { get; set; } = s => OutputLipSyncCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => OutputLipSyncCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     class FDX2SeriesEmbeddedAudioProductModelSettingQuery : ProductModelSettingQuery
     {
@@ -320,7 +320,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// The channel in s[0] must be a boxed int, because the cast fails on any other type. The
         /// per-output loop always passes int values.
         /// </summary>
-        static Func<object[], string> InitFunc { get; set; } = s => EmbeddedAudioCommand.CreateGetCommand(ProductModel.FDX2SERIES, (int)s[0]);
+        static Func<object[], string> InitFunc { get; set; } = s => EmbeddedAudioCommand.CreateGetCommand(ProductModel.FDX_S16, (int)s[0]);
     }
     class FDX2SeriesSDIFormatConvProductModelSettingQuery : ProductModelSettingQuery
     {
@@ -342,7 +342,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         static string InitKey { get; set; } = $"OUTPUT_SETTINGS,SDI_COLOR_SPACE_CONV.";
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"OUTPUT_SETTINGS,SDI_COLOR_SPACE_CONV." };
-        static Func<object[], string> InitFunc { get; set; } = s => SDIColorSpaceConvCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => SDIColorSpaceConvCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     class FDX2SeriesSDIOutputAudioGroupProductModelSettingQuery : ProductModelSettingQuery
     {
@@ -378,7 +378,7 @@ namespace BRIVIRIO.LANLARELSeries
         }
         static string InitKey { get; set; } = $"OUTPUT_AUDIO_SETTINGS,AUDIO_OUT_SELECT";
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"OUTPUT_AUDIO_SETTINGS,AUDIO_OUT_SELECT" };
-        static Func<object[], string> InitFunc { get; set; } = s => AudioOutSelectCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => AudioOutSelectCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     class FDX2SeriesAudioStableWaitProductModelSettingQuery : ProductModelSettingQuery
     {
@@ -396,7 +396,7 @@ namespace BRIVIRIO.LANLARELSeries
         }
         static string InitKey { get; set; } = $"INPUT_AUDIO_SETTINGS,AUDIO_STABLE_WAIT";
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"INPUT_AUDIO_SETTINGS,AUDIO_STABLE_WAIT" };
-        static Func<object[], string> InitFunc { get; set; } = s => AudioStableWaitCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => AudioStableWaitCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     #endregion
     class FDX2SeriesSDIOutputModeProductModelSettingQuery : ProductModelSettingQuery
@@ -415,7 +415,7 @@ namespace BRIVIRIO.LANLARELSeries
         }
         static string InitKey { get; set; } = $"OUTPUT_SETTINGS,SDI_OUTPUT_MODE";
         static List<string> InitMenuPathes { get; set; } = new List<string> { $"OUTPUT_SETTINGS,SDI_OUTPUT_MODE" };
-        static Func<object[], string> InitFunc { get; set; } = s => SDIOutputModeCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => SDIOutputModeCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
     /// <summary>
     /// Reads output lip sync once per audio channel. The channel count depends on the installed
@@ -448,18 +448,18 @@ namespace BRIVIRIO.LANLARELSeries
             // The board type is read from slot "1" of the BOARD,AUDIO_BOARD setting. This assumes
             // that setting was fetched before this query runs.
             var path = BRIVIRIOAsidePath.CreatePath(productID, "BOARD,AUDIO_BOARD", "1");
-            // The stored value is cast straight to AudioBoardType, so the board setting must
+            // The stored value is cast straight to AudioBoardSize, so the board setting must
             // already be held for this unit as that enum. A missing value or one of another type
             // fails here before any lip sync query is sent.
-            var boardType = (AudioBoardType)p.GetValue(path);
+            var boardType = (AudioBoardSize)p.GetValue(path);
             // Maps the installed audio board to the number of audio channels read: 4, 12 or 32.
-            // NO_USE maps to 0, which makes the caller's loop run zero times and report success.
-            // Any other board type throws ArgumentException, so a new AudioBoardType value must be
+            // NONE maps to 0, which makes the caller's loop run zero times and report success.
+            // Any other board type throws ArgumentException, so a new AudioBoardSize value must be
             // added here before units with that board can be read.
-            if (boardType == AudioBoardType._8ch_HDMI_PCM) return 4;
-            else if (boardType == AudioBoardType._8ch_HDMI_PCM_Dolby) return 12;
-            else if (boardType == AudioBoardType._16ch_SDI) return 32;
-            else if (boardType == AudioBoardType.NO_USE) return 0;
+            if (boardType == AudioBoardSize.MINI) return 4;
+            else if (boardType == AudioBoardSize.STANDARD) return 12;
+            else if (boardType == AudioBoardSize.MICRO) return 32;
+            else if (boardType == AudioBoardSize.NONE) return 0;
             else throw new ArgumentException(); // ここは来ないはず
         }
         static string InitKey { get; set; } = $"AUDIO_BOARD,OUTPUT_LIP_SYNC";
@@ -469,6 +469,6 @@ namespace BRIVIRIO.LANLARELSeries
         /// are stored under the AUDIO_BOARD key, once per audio channel. The channel in s[0] is not
         /// passed to the command.
         /// </summary>
-        static Func<object[], string> InitFunc { get; set; } = s => OutputLipSyncCommand.CreateGetCommand(ProductModel.FDX2SERIES);
+        static Func<object[], string> InitFunc { get; set; } = s => OutputLipSyncCommand.CreateGetCommand(ProductModel.FDX_S16);
     }
 }

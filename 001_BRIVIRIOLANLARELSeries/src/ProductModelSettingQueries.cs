@@ -36,7 +36,7 @@ namespace BRIVIRIO.LANLARELSeries
             var key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[0], number.ToString());
             // The first lookup only decides whether to continue. If it succeeds, the value it
             // wrote is overwritten by the second lookup, so callers receive the size entry.
-            var result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            var result = ProductModelUnits.TryGetMatchValue(key, out value);
             // If the position entry is missing, the method returns false without trying the size
             // path.
             if (result == false)
@@ -45,7 +45,7 @@ namespace BRIVIRIO.LANLARELSeries
             // The size path is checked second, so true is returned only when both entries exist
             // for this unit set and number.
             key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[1], number.ToString());
-            result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            result = ProductModelUnits.TryGetMatchValue(key, out value);
             return result;
         }
 
@@ -135,13 +135,13 @@ namespace BRIVIRIO.LANLARELSeries
             var key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[0], number.ToString());
             // As in the other two-path queries, this lookup only gates the second one, and its
             // value is replaced when the second succeeds.
-            var result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            var result = ProductModelUnits.TryGetMatchValue(key, out value);
             if (result == false)
                 return false;
 
             // The value returned comes from the size path when both entries exist.
             key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[1], number.ToString());
-            result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            result = ProductModelUnits.TryGetMatchValue(key, out value);
             return result;
         }
 
@@ -227,13 +227,13 @@ namespace BRIVIRIO.LANLARELSeries
             var key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[0], number.ToString());
             // Only the size lookup's success matters here. Its value is overwritten by the
             // position lookup that follows.
-            var result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            var result = ProductModelUnits.TryGetMatchValue(key, out value);
             if (result == false)
                 return false;
 
             // The value returned to the caller is the window position entry.
             key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[1], number.ToString());
-            result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            result = ProductModelUnits.TryGetMatchValue(key, out value);
             return result;
         }
 
@@ -319,12 +319,12 @@ namespace BRIVIRIO.LANLARELSeries
             // must exist before the position entry is read.
             var key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[0], number.ToString());
             // A successful size lookup is overwritten by the position lookup.
-            var result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            var result = ProductModelUnits.TryGetMatchValue(key, out value);
             if (result == false)
                 return false;
 
             key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[1], number.ToString());
-            result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            result = ProductModelUnits.TryGetMatchValue(key, out value);
             // True means both the size and the position entries were found.
             return result;
         }
@@ -536,13 +536,13 @@ namespace BRIVIRIO.LANLARELSeries
             // TryGetValue. The first path is VIDEO_WALL_TYPE.
             var key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[0], number.ToString());
             // The type lookup only gates the position lookup, which then replaces the value.
-            var result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            var result = ProductModelUnits.TryGetMatchValue(key, out value);
             if (result == false)
                 return false;
 
             // The caller receives the VIDEO_WALL_POSITION entry when both entries exist.
             key = unitIDs.ToProductIDsPartInFDX2Series() + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[1], number.ToString());
-            result = ProductModelUnits.TryGetMatchValue(key, ref value);
+            result = ProductModelUnits.TryGetMatchValue(key, out value);
             return result;
         }
 

@@ -53,7 +53,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			var productIds = unitIDs.ToProductIDsPartInFDX2Series();
 			var path = productIds + "," + BRIVIRIOAsidePath.CreatePath(MenuPathes[0], number.ToString());
-			return ProductModelUnits.TryGetMatchValue(path, ref value);
+			return ProductModelUnits.TryGetMatchValue(path, out value);
 		}
 
 		/// <summary>
@@ -94,7 +94,7 @@ namespace BRIVIRIO.LANLARELSeries
 
 		/// <summary>
 		/// Sends the get command built from number. The cached value is not changed here. The call
-		/// returns false without sending anything unless the application is in Multi mode.
+		/// returns false without sending anything unless the application is in Synchronize mode.
 		/// </summary>
 		public bool UpdateValueFromUnit(string productID, int number = 1)
 		{

@@ -634,6 +634,6 @@ namespace BRIVIRIO.LANLARELSeries
         /// <summary>
         /// 初期状態で使用される値の配列を取得または設定します。
         /// </summary>
-        private static object[] InitDefaultValues { get; set; } = new object[] { 0, 0 };
+        private static object[] InitDefaultValues { get; set; } = new object[] { VideoSize.Empty };
     }
 }

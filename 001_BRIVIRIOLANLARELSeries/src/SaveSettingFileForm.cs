@@ -10,7 +10,6 @@ namespace BRIVIRIO.LANLARELSeries
     using System.Runtime.InteropServices;
     using System.Security;
     using System.Windows.Forms;
-    using BRIVIRIO.MultiViewLegacyProperty;
     using BRIVIRIO.MultiViewLegacy;
     using Properties = LANLAREL_Series_Multi.Properties;
 

@@ -7,7 +7,7 @@ namespace BRIVIRIO.LANLARELSeries
     /// <summary>
     /// Holds one setting per unit ID; adding again replaces the older setting.
     /// </summary>
-    public class SeemingVideoWallSettingGroup
+    public partial class SeemingVideoWallSettingGroup
     {
         private Dictionary<string, SeemingVideoWallSetting> dictionary = new Dictionary<string, SeemingVideoWallSetting>();
 

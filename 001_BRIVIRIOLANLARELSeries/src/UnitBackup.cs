@@ -21,8 +21,8 @@ namespace BRIVIRIO.LANLARELSeries
                 return;
             }
             var fileName = fileObject.FilePath;
-            ProductModel model = fileObject.ID.ProductID();
-            // Picks the client for the unit's product model from the group.
+            var model = fileObject.ID.ProductID();
+            // Picks the client for the unit's product ID from the group.
             BackupClient client = new BackupClient(this.Clients[model]);
             var results = client.ExecutionBackup(fileObject.ID, countAction);
             this.SaveBackupFile(fileName, results);

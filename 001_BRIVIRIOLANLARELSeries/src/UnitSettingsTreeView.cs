@@ -42,7 +42,7 @@ namespace BRIVIRIO.LANLARELSeries
             inputTimingMenuItem.Tag = ProductModelMenu.InputTiming;
             inputSettingMenuItem.Tag = ProductModelMenu.InputSetting;
             audioMenuItem.Tag = ProductModelMenu.Audio;
-            edidMenuItem.Tag = ProductModelMenu.Edid;
+            edidMenuItem.Tag = ProductModelMenu.EDID;
             presetMemoryMenuItem.Tag = ProductModelMenu.PresetMemory;
             videoWallMenuItem.Tag = ProductModelMenu.VideoWall;
             othersMenuItem.Tag = ProductModelMenu.Others;

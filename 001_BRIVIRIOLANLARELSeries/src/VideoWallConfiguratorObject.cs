@@ -1,4 +1,3 @@
-using BRIVIRIO.MultiDisplayLegacy;
 using BRIVIRIOFlux;
 using System;
 using System.Collections.Generic;
@@ -6,7 +5,7 @@ using System.Windows.Forms;
 
 namespace BRIVIRIO.LANLARELSeries
 {
-    public class VideoWallConfiguratorObject
+    public abstract class VideoWallConfiguratorObject
     {
         /// <summary>
         /// パターン名称
@@ -84,6 +83,30 @@ namespace BRIVIRIO.LANLARELSeries
             }
             return units;
         }
+        #endregion
+
+        #region 機器とIDの管理
+
+        public abstract void AddProductInfo(ProductInformation product);
+
+        public abstract void AddUnitID(ProductInformation product, string productID);
+
+        public abstract MultiDisplayUnitID GetID(string productID);
+
+        public abstract bool Contains(string ipAddress);
+
+        public abstract IEnumerable<MultiDisplayUnitID> GetIDs(string groupName);
+
+        public abstract IEnumerable<MultiDisplayUnitID> SearchSameGroupIDs(string productID);
+
+        public abstract void WriteToUnitAll();
+
+        public abstract MessageResult WriteBackupDataToUnit(string ipAddress, string restoreCommand);
+
+        public abstract MessageResult WriteRebootToUnit(string ipAddress, string restoreCommand);
+
+        public abstract IVideoWallMenuQueryService GetMenuQuery();
+
         #endregion
 
         /// <summary>

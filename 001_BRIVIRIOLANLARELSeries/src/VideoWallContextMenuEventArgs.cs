@@ -12,6 +12,10 @@ namespace BRIVIRIO.LANLARELSeries
 
         public object Value { get; private set; }
 
+        public VideoWallContextMenuEventArgs(VideoWallContextMenu type) : this(type, null)
+        {
+        }
+
         public VideoWallContextMenuEventArgs(VideoWallContextMenu type, object value)
         {
             Type = type;

@@ -82,7 +82,7 @@ namespace BRIVIRIO.LANLARELSeries
             // passes values through; any other mode throws NotImplementedException.
             switch (AspectMode)
             {
-                case VideoWallAspectMode.Keep:
+                case VideoWallAspectMode.KeepAspect:
                     {
                         var monitor = Group.Monitors.Search(unitID.ID);
                         return VideoWallCreatorRectanglePositionConverter.TransformToVideoWallPosition(
@@ -103,7 +103,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             switch (AspectMode)
             {
-                case VideoWallAspectMode.Keep:
+                case VideoWallAspectMode.KeepAspect:
                     {
                         var monitor = Group.Monitors.Search(unitID.ID);
                         return VideoWallCreatorRectangleSizeConverter.AjustedFullAspectSize(videoSize, monitor.MountingAngle, Group, Query.GetOutputResolution(unitID));
@@ -198,7 +198,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             switch (AspectMode)
             {
-                case VideoWallAspectMode.Keep:
+                case VideoWallAspectMode.KeepAspect:
                     {
                         var monitor = Group.Monitors.Search(unitID.ID);
                         // The bezel-adjusted size is used only to place the position; the size
@@ -222,7 +222,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             switch (AspectMode)
             {
-                case VideoWallAspectMode.Keep:
+                case VideoWallAspectMode.KeepAspect:
                     {
                         var monitor = Group.Monitors.Search(unitID.ID);
                         return VideoWallCreatorRectangleSizeConverter.AjustKeepAspectSize(videoSize, monitor.MountingAngle, Group, Query.GetOutputResolution(unitID));
@@ -262,70 +262,14 @@ namespace BRIVIRIO.LANLARELSeries
         }
     }
 
-    /// <summary>
-    /// Holds one unit's position and size as the user sees them, before any keep-aspect conversion.
-    /// </summary>
-    public class SeemingVideoWallSetting
+    public partial class SeemingVideoWallSettingGroup
     {
-        public MultiDisplayUnitID ID { get; private set; }
-        public VideoPosition Position { get; private set; }
-        public VideoSize Size { get; private set; }
-
-        public SeemingVideoWallSetting(MultiDisplayUnitID id, VideoPosition position, VideoSize size)
-        {
-            ID = id;
-            Position = position;
-            Size = size;
-        }
-    }
-
-    /// <summary>
-    /// List keyed by product ID string; Update keeps at most one entry per ID, while Add does not
-    /// check for duplicates.
-    /// </summary>
-    public class SeemingVideoWallSettingGroup
-    {
-        private List<SeemingVideoWallSetting> SeemingSettings { get; set; }
-
-        public SeemingVideoWallSettingGroup()
-        {
-            SeemingSettings = new List<SeemingVideoWallSetting>();
-        }
-
-        public void Add(SeemingVideoWallSetting seemingSetting)
-        {
-            SeemingSettings.Add(seemingSetting);
-        }
-
+        /// <summary>
+        /// Add already replaces the older setting of the same unit, and inserts one for a new unit.
+        /// </summary>
         public void Update(SeemingVideoWallSetting seemingSetting)
         {
-            // A missing entry is reported by exception, so the catch turns Update into an insert
-            // for new units.
-            try
-            {
-                var old = Search(seemingSetting.ID.ID);
-                SeemingSettings.Remove(old);
-                SeemingSettings.Add(seemingSetting);
-            }
-            catch (KeyNotFoundException)
-            {
-                SeemingSettings.Add(seemingSetting);
-            }
-        }
-
-        public SeemingVideoWallSetting Search(string id)
-        {
-            foreach (var seemingSetting in SeemingSettings)
-            {
-                // Linear scan returning the first match; an earlier duplicate added with Add hides
-                // any later entry with the same ID.
-                if (seemingSetting.ID.ID == id)
-                {
-                    return seemingSetting;
-                }
-            }
-
-            throw new KeyNotFoundException();
+            Add(seemingSetting);
         }
     }
 }

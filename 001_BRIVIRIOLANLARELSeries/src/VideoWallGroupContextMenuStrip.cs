@@ -1,4 +1,3 @@
-using BRIVIRIO.ExtendedControls;
 using BRIVIRIO.MultiView;
 using System;
 using System.ComponentModel;

@@ -115,10 +115,9 @@ namespace BRIVIRIO.LANLARELSeries
 
             foreach (int targetOutput in targetOutputs)
             {
-                int targetWindowNumber = targetOutput + (sourceWindowNumber - sourceOutput);
                 // The change goes through WindowPriorityUpdater rather than a plain updater, so
                 // the combination panel passed in the constructor is involved in each change.
-                this.WindowPriorityUpdater.ChangeWindowPriority(targetWindowNumber, sourcePriority, windowPriority.Priority);
+                this.WindowPriorityUpdater.ChangeWindowPriority(targetOutput, sourcePriority, windowPriority.Priority);
             }
         }
 

@@ -14,7 +14,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         protected SeemingVideoWallSettingGroup SeemingVideoWalSettings { get; set; }
 
-        private BRIVIRIO.IO.IVideoPositionAndVideoSizeCommand2 Command { get; set; }
+        private IVideoPositionAndVideoSizeCommand2 Command { get; set; }
 
         protected VideoWallQueryService VideoWallQueryService { get; set; }
 
@@ -72,8 +72,9 @@ namespace BRIVIRIO.LANLARELSeries
                 VideoPosition position = this.CaluculateSeemingPosition(id, this.Command.MinimumVideoPosition);
                 list.Add(position);
             }
-            var horizontal = list.Select(s => s.Horizontal).Min();
-            var vertical = list.Select(s => s.Vertical).Min();
+            // A lower limit takes the largest per-unit minimum, so the limit holds for every unit.
+            var horizontal = list.Select(s => s.Horizontal).Max();
+            var vertical = list.Select(s => s.Vertical).Max();
             return new VideoPosition(horizontal, vertical);
         }
 
@@ -303,15 +304,15 @@ namespace BRIVIRIO.LANLARELSeries
             return new VideoSize(horizontal, vertical);
         }
 
-        private BRIVIRIO.IO.IVideoPositionAndVideoSizeCommand2 GetCommand2(VideoWallConfiguratorObject videoWallConfiguratorObject)
+        private IVideoPositionAndVideoSizeCommand2 GetCommand2(VideoWallConfiguratorObject videoWallConfiguratorObject)
         {
             if (videoWallConfiguratorObject is LANLARELSeriesMultiObject)
             {
-                return new IO.LANLARELSeriesVideoPositionAndVideoSizeCommand2(videoWallConfiguratorObject);
+                return new LANLARELSeriesVideoPositionAndVideoSizeCommand2(videoWallConfiguratorObject);
             }
             if(videoWallConfiguratorObject is FDX2SeriesObject)
             {
-                return new IO.FDX2SeriesVideoPositionAndVideoSizeCommand2(videoWallConfiguratorObject);
+                return new FDX2SeriesVideoPositionAndVideoSizeCommand2(videoWallConfiguratorObject);
             }
 
             // Throws for any product other than the two series handled above.

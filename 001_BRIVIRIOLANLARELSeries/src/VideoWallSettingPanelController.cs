@@ -1,5 +1,4 @@
 using BRIVIRIO.IO;
-using BRIVIRIOAsideApplicationFramework;
 using BRIVIRIOFlux;
 using System.Collections.Generic;
 using System.IO;
@@ -61,7 +60,7 @@ namespace BRIVIRIO.LANLARELSeries
             // リモート操作モードならコマンドを送る。
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                string sendCommand = ExternalSyncCommand.CreateSendCommand(ProductModel.UnitAll, externalSync);
+                string sendCommand = ExternalSyncCommand.CreateSendCommand(ProductModel.LANLAREL_01UHD, externalSync);
                 // This send goes through the client for this one unit and passes null as the
                 // second argument.
                 MessageResult result = Clients[productID].SendToUnit(sendCommand, null);
@@ -97,7 +96,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
 
             // UnitAllで外部同期出力方式取得コマンドを取得する。
-            string sendCommand = ExternalSyncCommand.CreateGetCommand(ProductModel.UnitAll);
+            string sendCommand = ExternalSyncCommand.CreateGetCommand(ProductModel.LANLAREL_01UHD);
             var sender = Clients.SendToUnits(UnitIDs.Select(s => s.ID), sendCommand);
             return sender.IsSuccess;
         }

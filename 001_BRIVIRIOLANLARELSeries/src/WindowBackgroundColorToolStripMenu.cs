@@ -1,6 +1,5 @@
 using BRIVIRIO.LANLARELSeries;
 using BRIVIRIO.MultiView.Controls;
-using BRIVIRIO.MultiView.ExtendForWindow;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using BRIVIRIO.LANLARELSeries.Command.Utility.Update;
 using BRIVIRIO.MultiView.Controls;
 using System;
 using System.Windows.Forms;

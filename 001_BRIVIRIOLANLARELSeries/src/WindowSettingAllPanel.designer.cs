@@ -1,4 +1,3 @@
-using BRIVIRIO.LANLARELSeries.Command.Utility.Update;
 using System;
 
 namespace BRIVIRIO.LANLARELSeries

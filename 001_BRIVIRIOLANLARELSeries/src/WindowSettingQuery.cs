@@ -169,7 +169,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             // An extended-setting resolution has no fixed size in its type, so full HD width is
             // assumed.
-            if (settingValue.Type == ResolutionType.ExtendedSetting)
+            if (settingValue.Type == ResolutionType.Invalid)
             {
                 return 1920;
             }
@@ -186,7 +186,7 @@ namespace BRIVIRIO.LANLARELSeries
             var settingValue = (FDXResolution)query.GetValue(this.FDX2SeriesObject.ProductID, outputNumber, 0);
 
             // Extended settings are assumed to be 1080 lines high, matching the 1920 width.
-            if (settingValue.Type == ResolutionType.ExtendedSetting)
+            if (settingValue.Type == ResolutionType.Invalid)
             {
                 return 1080;
             }

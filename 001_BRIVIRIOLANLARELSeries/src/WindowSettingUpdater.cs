@@ -59,7 +59,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// <param name="sort">Sets the integer array value of window priority. Window zero value means no info.</param>
         public void UpdateWindowPriority(int[] sort)
         {
-            var updater = this.UpdaterCreator.GetUpdater("MULTI_WINDOW,WINDOW_PRIORTY");
+            var updater = this.UpdaterCreator.GetUpdater("MULTI_WINDOW,WINDOW_PRIORITY");
             var priorities = new List<WindowPriority>();
 
             // The window numbers are 1-based, and the priority comes from the matching array slot.

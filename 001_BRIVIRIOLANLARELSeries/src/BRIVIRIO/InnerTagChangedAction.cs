@@ -1,4 +1,3 @@
-using BRIVIRIO.WallPanel;
 
 namespace BRIVIRIO
 {

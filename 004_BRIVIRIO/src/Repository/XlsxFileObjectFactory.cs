@@ -28,6 +28,8 @@ namespace BRIVIRIO.Repository
                 case ProductModel.FDX_S32:
                 case ProductModel.FDX_S08U:
                 case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
 
                     fileObject = FDX2SeriesXlsxFileObjectFactory.Create(unit);
                     break;
