@@ -168,6 +168,9 @@ namespace BRIVIRIO.LANLARELSeries
             this.UnitIDs.Clear();
             this.MultiDisplayGroups.Clear();
             this.Clients.Clear();
+            // Without its clients the unit is no longer reachable, so the object reads as not
+            // connected until ChangeConnection succeeds again.
+            this.IsConnected = false;
         }
 
         /// <summary>

@@ -471,16 +471,17 @@ namespace Units
         }
 
         /// <summary>
-        /// @GSS,kind: the board fitted in each slot. Input and output slots hold 4-channel HDMI
-        /// boards (1, or 101 on the U models), except output slot 1, which holds a multi-window
-        /// board (106); audio slots hold 12-channel boards (2).
+        /// @GSS,kind: the board fitted in each slot. Input slots hold 4-channel HDMI boards (1, or
+        /// 101 on the U models); output slot 1 holds a multi-window board (106) and the other output
+        /// slots scan-converter boards (5, or 105 on the U models); audio slots hold 12-channel
+        /// boards (2).
         /// </summary>
         private string SlotBoards(string[] args)
         {
             if (args.Length != 1) throw new FormatException();
             var kind = Int(args[0]);
             if (kind < 0 || kind > 2) throw new FormatException();
-            var board = kind == 2 ? 2 : Model.ID.EndsWith("U") ? 101 : 1;
+            var board = kind == 2 ? 2 : (Model.ID.EndsWith("U") ? 100 : 0) + (kind == 1 ? 5 : 1);
             return Join("@GSS", kind, Enumerable.Range(1, Boards(kind)).Select(slot => (kind == 1 && slot == 1 ? 106 : board).ToString()));
         }
 
