@@ -18,9 +18,9 @@ namespace BRIVIRIO.LANLARELSeries
         /// <param name="destinations"></param>
         public void Paste(MultiDisplayUnitID source, IEnumerable<MultiDisplayUnitID> destinations)
         {
-            // In debug mode the source unit first gets all its settings loaded, then the copy
-            // runs; in other modes only the copy runs.
-            if (ApplicationMode.CurrentMode == ApplicationModeType.Edit)
+            // In the emulate mode the source unit first gets all its settings loaded, then the copy
+            // runs; otherwise only the copy runs (a connection has already read the whole unit).
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
             {
                 // The client is looked up by source.ProductID(); a source with no matching client
                 // fails here before any copy.

@@ -41,7 +41,7 @@ namespace BRIVIRIO.LANLARELSeries {
 
         /// <summary>
         /// Returns a new instance on every call, so callers may hold it without sharing state: a
-        /// 1x1 wall, input 0, resolution index 0, black background, brightness 100, contrast 100
+        /// 1x1 wall, input 0, automatic resolution, black background, brightness 100, contrast 100
         /// per channel and gamma 10.
         /// </summary>
         public static FDX2SeriesVideoWallCommonParameter Default {
@@ -49,7 +49,7 @@ namespace BRIVIRIO.LANLARELSeries {
                 return new FDX2SeriesVideoWallCommonParameter(
                     new VideoWallType(1, 1),
                     0,
-                    FDXResolution.CreateInFDX2Series(0),
+                    FDX2Resolution.CreateInFDX2Series(27, true),
                     0,
                     0,
                     new RGBColor(0 ,0 ,0 ),
