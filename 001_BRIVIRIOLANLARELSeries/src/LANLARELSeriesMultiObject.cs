@@ -256,7 +256,7 @@ namespace BRIVIRIO.LANLARELSeries
             var portSetting = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.LAN.ToID(), LANMenu.ControlPort.ToID());
             var systemControl = BRIVIRIOAsidePath.CreatePath(ProductModelMenu.LAN.ToID(), LANMenu.SubnetMask.ToID());
             // These five menu paths are the wall, video, network, port and system settings that
-            // are copied from the source to each destination.
+            // are left out of the copy: each destination keeps its own.
             var paths = new List<string>()
             {
                 boardVideoWallConfiguration,

@@ -95,8 +95,8 @@ namespace BRIVIRIO.Command
         /// <param name="brivirioCommand"></param>
         public ReceivedBRIVIRIOCommandResult ResponseInFDX2Series(string brivirioCommand)
         {
-            // An FDX2 reply is exactly four parameters in fixed order: baud rate, parity, data
-            // count and stop bit.
+            // An FDX2 reply is exactly four parameters in the order @SCT sends them: baud rate,
+            // data bits (0-1, held in parity below), parity (0-2, held in dataCount) and stop bit.
             string[] data = new string[256];
             int len = StringFormat.ConvertCommandToParameters(brivirioCommand, ref data);
 
@@ -114,7 +114,7 @@ namespace BRIVIRIO.Command
             if (4 < baudRate)
                 return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
 
-            // The parity value must be 0 or 1.
+            // The data bits value must be 0 or 1.
             if (!int.TryParse(data[1], out int parity))
                 return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
 
@@ -124,7 +124,7 @@ namespace BRIVIRIO.Command
             if (1 < parity)
                 return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
 
-            // The data count value must be between 0 and 2.
+            // The parity value must be between 0 and 2.
             if (!int.TryParse(data[2], out int dataCount))
                 return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
 

@@ -15,7 +15,7 @@ namespace BRIVIRIO.IO
         /// <returns></returns>
         public static string Create(ProductModelUnit unit)
         {
-            var path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, OutputSettingMenu.DeepColorOutput, 1);
+            var path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, OutputSettingMenu.OutputHDCPMode, 1);
             // The value is unboxed to int and sent with no number field.
             var value = (int)unit.GetValue(path);
 

@@ -162,7 +162,7 @@ namespace BRIVIRIO.IO
             this.Client.SendToUnit(EDIDDataCommand.CreateGetCommand(this.Model));
 
             // ディープカラー入力
-            this.Client.SendToUnit(DeepColorCommand.CreateGetCommand(this.Model));
+            this.Client.SendToUnit(DeepColorInputCommand.CreateGetCommand(this.Model));
 
             // スピーカー設定、入力用
             this.Client.SendToUnit(SpeakerCommand.CreateGetCommand(this.Model));
