@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 
 namespace BRIVIRIO.Tests
 {
@@ -27,6 +28,8 @@ namespace BRIVIRIO.Tests
                     throw new InvalidOperationException("the stand-in units did not start: " + string.Join(" ", units));
                 }
             }
+            // The units log every exchange: the rest is read away, so a long one never fills the pipe.
+            Task.Run(() => process.StandardOutput.ReadToEnd());
         }
 
         public void Dispose()

@@ -106,44 +106,49 @@ namespace BRIVIRIO
                 return 0;
             };
 
-            if (text == Properties.Resources.CH1And2Stereo)
+            if (text == Properties.Resources.DownMix)
             {
                 return 1;
+            }
+
+            if (text == Properties.Resources.CH1And2Stereo)
+            {
+                return 2;
             };
 
             if (text == Properties.Resources.CH3And4Stereo)
             {
-                return 2;
+                return 3;
             }
 
             if (text == Properties.Resources.CH5And6Stereo)
             {
-                return 3;
+                return 4;
             };
 
             if (text == Properties.Resources.CH7And8Stereo)
             {
-                return 4;
+                return 5;
             }
 
             if (text == Properties.Resources.CH1And2Mono)
             {
-                return 5;
+                return 6;
             }
 
             if (text == Properties.Resources.CH3And4Mono)
             {
-                return 6;
+                return 7;
             }
 
             if (text == Properties.Resources.CH5And6Mono)
             {
-                return 7;
+                return 8;
             }
 
             if (text == Properties.Resources.CH7And8Mono)
             {
-                return 8;
+                return 9;
             }
 
             throw new ArgumentException();

@@ -122,9 +122,10 @@ namespace BRIVIRIO.Repository
 
             // Unlike the channel sheets, this sheet starts its values in column 0, and these paths
             // take no channel number.
+            // The factory writes the text of ExternalSyncFactory.ConvertToString, so it is read back
+            // with ExternalSyncFactory.Parse.
             var externalSyncText = values[1, 0].ToString();
-            int exetrnalSync;
-            int.TryParse(externalSyncText, out exetrnalSync);
+            int exetrnalSync = ExternalSyncFactory.Parse(externalSyncText);
             var externalSyncData = new APIData(externalSyncPath, exetrnalSync);
             dispatcher.Dispatch(externalSyncData);
 
