@@ -21,10 +21,11 @@ namespace BRIVIRIO.LANLARELSeries
         private static Func<object[], string> InitFunc { get; set; } = (s) =>
              HotPlugOffMaskCommand.CreateSendCommand((int)s[0], (int)s[1]);
         /// <summary>
-        /// When no value has been set, the hot-plug mask defaults to the boxed int 0.
+        /// When no value has been set, the hot-plug mask defaults to the boxed int 1 (mask off), the
+        /// unit's own default; the unit takes 1 to 15.
         /// </summary>
         private static object[] InitDefaultValues { get; set; } = new object[] {
-            0
+            1
         };
     }
 }

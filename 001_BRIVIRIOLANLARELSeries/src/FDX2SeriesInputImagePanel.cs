@@ -78,6 +78,9 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void SetInputAspect(object sedner, EventArgs e)
         {
+            Controller.SetInputAspect(Number, this.cmbInputAspect.SelectedIndex);
+
+            // The combo then shows the stored value, which stays the old one when the unit refused.
             object valueMatched = null;
             var query = ProductModelSettingQueryCreator.GetQuery("INPUT_IMAGE,INPUT_ASPECT");
             if (!query.TryGetMatchValue(UnitIDs, Number, ref valueMatched)) return;

@@ -243,13 +243,14 @@ namespace BRIVIRIO.LANLARELSeries
 		}
 
 		/// <summary>
-		/// The four values are sent in this order as one common setting, on output channel 1.
+		/// The four values are sent in this order as one common setting (one RS232CParameter, the
+		/// value the store holds), on output channel 1.
 		/// </summary>
 		public void SetRS232CSettings(int baudrate, int length, int parity, int stop)
 		{
 			UpdaterCreator
 				.GetUpdater("COM_PORT,PARAMETERS")
-				.FDX2SeriesCommonSettingUpdate(UnitIDs.First(), baudrate, length, parity, stop);
+				.FDX2SeriesCommonSettingUpdate(UnitIDs.First(), new RS232CParameter(baudrate, length, parity, stop));
 		}
 
 		/// <summary>

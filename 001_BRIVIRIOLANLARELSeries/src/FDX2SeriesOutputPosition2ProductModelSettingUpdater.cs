@@ -19,10 +19,10 @@ namespace BRIVIRIO.LANLARELSeries
         static List<string> InitMenuPathes { set; get; } = new List<string>() {
             "OUTPUT_IMAGE,IMAGE_POSITION" };
         /// <summary>
-        /// Expects a VideoSize at index 0 and a VideoPosition at index 1; only the command class
-        /// differs from the other position updater.
+        /// Expects the output number at index 0, then a VideoSize and a VideoPosition; only the
+        /// command class differs from the other position updater.
         /// </summary>
-        static Func<object[], string> InitFunc { set; get; } = s => VideoWallZoomAndPositionCommand2.CreateSetCommand((VideoSize)s[0], (VideoPosition)s[1])
+        static Func<object[], string> InitFunc { set; get; } = s => VideoWallZoomAndPositionCommand2.CreateSetCommand((int)s[0], (VideoSize)s[1], (VideoPosition)s[2])
                                                 ;
         /// <summary>
         /// The defaults match InitFunc's order: size 100 by 100, then position 0, 0.

@@ -19,10 +19,10 @@ namespace BRIVIRIO.LANLARELSeries
         static List<string> InitMenuPathes { set; get; } = new List<string>() {
             "OUTPUT_IMAGE,IMAGE_POSITION" };
         /// <summary>
-        /// Expects a VideoSize at index 0 and a VideoPosition at index 1, in that order; swapping
-        /// them throws InvalidCastException.
+        /// Expects the output number at index 0, then a VideoSize and a VideoPosition, in that order;
+        /// swapping them throws InvalidCastException.
         /// </summary>
-        static Func<object[], string> InitFunc { set; get; } = s => VideoWallZoomAndPositionCommand.CreateSetCommand((VideoSize)s[0], (VideoPosition)s[1])
+        static Func<object[], string> InitFunc { set; get; } = s => VideoWallZoomAndPositionCommand.CreateSetCommand((int)s[0], (VideoSize)s[1], (VideoPosition)s[2])
                                                 ;
         static object[] InitDefaultValues { set; get; } = new object[] { new VideoSize(100, 100) , new VideoPosition(0 , 0) };
     }

@@ -37,7 +37,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			get;
 			set;
-		} = s => VideoWallZoomAndPositionCommand2.CreateSetCommand( ( VideoSize )s[ 0 ], ( VideoPosition )s[ 1 ] );
+		} = s => VideoWallZoomAndPositionCommand2.CreateSetCommand( ( int )s[ 0 ], ( VideoSize )s[ 1 ], ( VideoPosition )s[ 2 ] );
 
 		/// <summary>
 		/// デフォルト値を初期化します。

@@ -171,7 +171,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             // インデックス入力チャンネルに更新コマンド送信
             this.UpdaterCreator.GetUpdater("CROSS_POINT,VIDEO")
-                .Update(this.FDX2SeriesObject.ProductID, this.WindowNumber, indexInput);
+                .Update(this.FDX2SeriesObject.ProductID, indexInput, this.WindowNumber);
 
             // WindowPictureBoxes.SelectedWindowがnullだった場合処理を行わない
             if (this.WindowPictureBoxes.SelectedWindow == null)

@@ -9,7 +9,7 @@ namespace BRIVIRIO.IO
         
         public static string Create(string path, int number, ProductModelUnit unit)
         {
-            var value = (int)unit.GetValue(path);
+            var value = ((BitmapPosition)unit.GetValue(path))[0];
 
             return CreateSendCommand(number, value);
         }
@@ -22,17 +22,14 @@ namespace BRIVIRIO.IO
         #endregion
 
         #region 個別のビットマップのビットマップ表示位置
-        /// <summary>
-        /// The per-bitmap position is stored as a BitmapAspect-typed value.
-        /// </summary>
         public static string Create(string path, int output, int bitmapNumber, ProductModelUnit unit)
         {
-            var value = (BitmapAspect)unit.GetValue(path);
+            var value = (BitmapPosition)unit.GetValue(path);
 
             return CreateSendCommand(output, bitmapNumber, value);
         }
 
-        public static string CreateSendCommand(int output, int bitmapNumber, BitmapAspect value)
+        public static string CreateSendCommand(int output, int bitmapNumber, BitmapPosition value)
         {
             // bitmapNumber is 1-based, so bitmap 1 reads value[0].
             var bitmapPosition = value[bitmapNumber - 1];
