@@ -71,7 +71,6 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void UpdateAllVideoSyncMode()
         {
-            var query = QueryCreator.GetQuery("OUTPUT_IMAGE,VIDEO_WALL_TYPE");
             var updater = UpdaterCreator.GetUpdater("OUTPUT_IMAGE,VIDEO_SYNC_MODE");
             var productModel = VideoWallConfiguratorObject.Unit.ProductModel;
             var productID = VideoWallConfiguratorObject.ProductID;
@@ -97,9 +96,7 @@ namespace BRIVIRIO.LANLARELSeries
 
                 for (int channel = slotBoard; channel <= slotBoard + 3; channel ++)
                 {
-                    // Every channel takes its wall position from the unit-1 entry of the wall type
-                    // setting.
-                    var videoWallPosition = (VideoWallPosition)query.GetValue(productID, channel, 1);
+                    var videoWallPosition = GetVideoWallPosition(productID, channel);
 
                     if (videoWallPosition.Horizontal == 1 && videoWallPosition.Vertical == 1)
                     {
@@ -122,7 +119,6 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void UpdateAllVieoSyncProcessing()
         {
-            var query = QueryCreator.GetQuery("OUTPUT_IMAGE,VIDEO_WALL_TYPE");
             var updater = UpdaterCreator.GetUpdater("OUTPUT_IMAGE,VIDEO_SYNC_PROCESSING");
             var productModel = VideoWallConfiguratorObject.Unit.ProductModel;
             var productID = VideoWallConfiguratorObject.ProductID;
@@ -140,11 +136,23 @@ namespace BRIVIRIO.LANLARELSeries
 
                 for (int channel = slotBoard; channel <= slotBoard + 3; channel++)
                 {
-                    var videoWallPosition = (VideoWallPosition)query.GetValue(productID, channel, 1);
+                    var videoWallPosition = GetVideoWallPosition(productID, channel);
                     var needVideoSyncReceptionServer = GetNeedVideoSyncProeecessing(videoWallPosition);
                     updater.Update(productID, channel, new object[] { needVideoSyncReceptionServer });
                 }
             }
+        }
+
+        /// <summary>
+        /// The channel's place in the wall as the groups hold it, (0, 0) outside every group, as
+        /// FDX2SeriesVideoWallUnitsUpdater sends it to the unit. The groups are read and not the
+        /// stored wall type: a group change runs AutoUpdate before the units get the new wall.
+        /// </summary>
+        private VideoWallPosition GetVideoWallPosition(string productID, int channel)
+        {
+            var id = FDX2SeriesPath.CreatePath(productID, channel);
+            var groups = VideoWallConfiguratorObject.MultiDisplayGroups;
+            return groups.Contains(id) ? groups.Search(id).Monitors.Search(id).Position : new VideoWallPosition(0, 0);
         }
 
         private int GetNeedVideoSyncMode(bool isContainVideoSyncBaseChannel, int outputBoardNumber, int videoSyncBaseChannel, bool isContainVideoSyncChannel)

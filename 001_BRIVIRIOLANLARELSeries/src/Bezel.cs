@@ -47,9 +47,10 @@ namespace BRIVIRIO.LANLARELSeries
         /// Converts the Left or Right border into per-mille of the monitor and subtracts it, so the
         /// position moves outward by the border. Dot divides by the horizontal resolution,
         /// MiliMeter by Width. Example: Dot, Left 10 on a 1920-wide resolution gives 10*1000/1920 =
-        /// 5 (integer division), so 300 becomes 295.
+        /// 5 (integer division), so 300 becomes 295. Every method here counts a whole monitor as
+        /// scale: 1000, or the scale of the caller's rectangles (ProductRectangleScale).
         /// </summary>
-        public int AddHorizontalPosition(MultiDisplayMonitor monitor, int horizontalPosition, bool isLeft = true)
+        public int AddHorizontalPosition(MultiDisplayMonitor monitor, int horizontalPosition, bool isLeft = true, int scale = 1000)
         {
             int newPosition = horizontalPosition;
             if (IsUsed==false) return newPosition;
@@ -62,11 +63,11 @@ namespace BRIVIRIO.LANLARELSeries
                     // Integer division truncates toward zero, so a border smaller than one
                     // thousandth of the monitor adds nothing. A zero resolution or width throws
                     // DivideByZeroException.
-                    value = targetValue * 1000 / horizontal;
+                    value = targetValue * scale / horizontal;
                     newPosition -= value;
                     break;
                 case BezelType.MiliMeter:
-                    value = 1000 * targetValue / monitor.Width;
+                    value = scale * targetValue / monitor.Width;
                     newPosition -= value;
                     break;
                 default:
@@ -81,7 +82,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// resolution or Height. Example: MiliMeter, Top 10, Height 550 gives 10000/550 = 18, so
         /// 400 becomes 382.
         /// </summary>
-        public int AddVerticalPosition(MultiDisplayMonitor monitor, int verticalPosition, bool isTop = true)
+        public int AddVerticalPosition(MultiDisplayMonitor monitor, int verticalPosition, bool isTop = true, int scale = 1000)
         {
             int newPosition = verticalPosition;
             if (IsUsed == false) return newPosition;
@@ -90,11 +91,11 @@ namespace BRIVIRIO.LANLARELSeries
             switch (Type)
             {
                 case BezelType.Dot:
-                    value = targetValue * 1000 / monitor.Resolution.GetVertical();
+                    value = targetValue * scale / monitor.Resolution.GetVertical();
                     newPosition -= value;
                     break;
                 case BezelType.MiliMeter:
-                    value = 1000 * targetValue / monitor.Height;
+                    value = scale * targetValue / monitor.Height;
                     newPosition -= value;
                     break;
                 default:
@@ -106,7 +107,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// Grows a per-mille width by one side's border. It is called once per side, so a full
         /// border takes two calls, isLeft true and false.
         /// </summary>
-        public int AddWidth(MultiDisplayMonitor monitor, int width, bool isLeft = true)
+        public int AddWidth(MultiDisplayMonitor monitor, int width, bool isLeft = true, int scale = 1000)
         {
             int newWidth = width;
             if (IsUsed == false) return newWidth;
@@ -115,11 +116,11 @@ namespace BRIVIRIO.LANLARELSeries
             switch (Type)
             {
                 case BezelType.Dot:
-                    value = (positionAtFront * 1000) / monitor.Resolution.GetHorizontal();
+                    value = (positionAtFront * scale) / monitor.Resolution.GetHorizontal();
                     newWidth += value;
                     break;
                 case BezelType.MiliMeter:
-                    value = (positionAtFront * 1000) / monitor.Width;
+                    value = (positionAtFront * scale) / monitor.Width;
                     newWidth += value;
                     break;
                 default:
@@ -130,7 +131,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// <summary>
         /// Grows a per-mille height by the Top or Bottom border, one side per call.
         /// </summary>
-        public int AddHeight(MultiDisplayMonitor monitor, int height, bool isTop = true)
+        public int AddHeight(MultiDisplayMonitor monitor, int height, bool isTop = true, int scale = 1000)
         {
             int newHeight = height;
             if (IsUsed == false) return newHeight;
@@ -139,11 +140,11 @@ namespace BRIVIRIO.LANLARELSeries
             switch (Type)
             {
                 case BezelType.Dot:
-                    value = (vertical * 1000) / monitor.Resolution.GetVertical();
+                    value = (vertical * scale) / monitor.Resolution.GetVertical();
                     newHeight += value;
                     break;
                 case BezelType.MiliMeter:
-                    value = (vertical * 1000) / monitor.Height;
+                    value = (vertical * scale) / monitor.Height;
                     newHeight += value;
                     break;
                 default:
@@ -156,7 +157,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// Inverse of AddHorizontalPosition. Both use the same truncated value, so adding then
         /// removing returns the starting number exactly.
         /// </summary>
-        public int RemoveHorizontalPosition(MultiDisplayMonitor monitor, int horizontalPosition, bool isLeft = true)
+        public int RemoveHorizontalPosition(MultiDisplayMonitor monitor, int horizontalPosition, bool isLeft = true, int scale = 1000)
         {
             int newPosition = horizontalPosition;
             if (IsUsed == false) return newPosition;
@@ -166,11 +167,11 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 case BezelType.Dot:
                     int horizontal = monitor.Resolution.GetHorizontal();
-                    value = horizontalValue * 1000 / horizontal;
+                    value = horizontalValue * scale / horizontal;
                     newPosition += value;
                     break;
                 case BezelType.MiliMeter:
-                    value = 1000 * horizontalValue / monitor.Width;
+                    value = scale * horizontalValue / monitor.Width;
                     newPosition += value;
                     break;
                 default:
@@ -178,7 +179,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
             return newPosition;
         }
-        public int RemoveVerticalPosition(MultiDisplayMonitor monitor, int verticalPosition, bool isTop = true)
+        public int RemoveVerticalPosition(MultiDisplayMonitor monitor, int verticalPosition, bool isTop = true, int scale = 1000)
         {
             int newPosition = verticalPosition;
             if (IsUsed == false) return newPosition;
@@ -187,11 +188,11 @@ namespace BRIVIRIO.LANLARELSeries
             switch (Type)
             {
                 case BezelType.Dot:
-                    value = verticalValue * 1000 / monitor.Resolution.GetVertical();
+                    value = verticalValue * scale / monitor.Resolution.GetVertical();
                     newPosition += value;
                     break;
                 case BezelType.MiliMeter:
-                    value = 1000 * verticalValue / monitor.Height;
+                    value = scale * verticalValue / monitor.Height;
                     newPosition += value;
                     break;
                 default:
@@ -203,7 +204,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// <summary>
         /// Inverse of AddWidth; subtracting the same truncated value gives back the original width.
         /// </summary>
-        public int RemoveWidth(MultiDisplayMonitor monitor, int width, bool isLeft = true)
+        public int RemoveWidth(MultiDisplayMonitor monitor, int width, bool isLeft = true, int scale = 1000)
         {
             int newWidth = width;
             if (IsUsed == false) return newWidth;
@@ -213,11 +214,11 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 case BezelType.Dot:
                     int horizontal = monitor.Resolution.GetHorizontal();
-                    value = horizontalValue * 1000 / horizontal;
+                    value = horizontalValue * scale / horizontal;
                     newWidth -= value;
                     break;
                 case BezelType.MiliMeter:
-                    value = horizontalValue * 1000 / monitor.Width;
+                    value = horizontalValue * scale / monitor.Width;
                     newWidth -= value;
                     break;
                 default:
@@ -226,7 +227,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
             return newWidth;
         }
-        public int RemoveHeight(MultiDisplayMonitor monitor, int height, bool isTop = true)
+        public int RemoveHeight(MultiDisplayMonitor monitor, int height, bool isTop = true, int scale = 1000)
         {
             int newHeight = height;
             if (IsUsed == false) return newHeight;
@@ -235,11 +236,11 @@ namespace BRIVIRIO.LANLARELSeries
             switch (Type)
             {
                 case BezelType.Dot:
-                    value = verticalValue * 1000 / monitor.Resolution.GetVertical();
+                    value = verticalValue * scale / monitor.Resolution.GetVertical();
                     newHeight -= value;
                     break;
                 case BezelType.MiliMeter:
-                    value = verticalValue * 1000 / monitor.Height;
+                    value = verticalValue * scale / monitor.Height;
                     newHeight -= value;
                     break;
                 default:

@@ -440,7 +440,8 @@ namespace BRIVIRIO.LANLARELSeries
         /// <summary>
         /// The index is a position in the same list that InitResolutionComboBox filled, so the two
         /// lists must come from the same source. Auto is not in that list and maps to its first
-        /// entry, index 0. A resolution not found in the list throws.
+        /// entry, index 0, as does a resolution the list lacks (an unlinked FDX2 monitor keeps the
+        /// 1080p 60 of DisplayMonitor, which the FDX2 list has not).
         /// </summary>
         private int GetIndex()
         {
@@ -461,7 +462,7 @@ namespace BRIVIRIO.LANLARELSeries
                 }
                 index++;
             }
-            throw new KeyNotFoundException();
+            return 0;
         }
 
         private List<Resolution> GetResolutionValuesExceptAuto()

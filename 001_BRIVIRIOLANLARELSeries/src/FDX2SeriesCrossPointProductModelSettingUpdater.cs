@@ -18,8 +18,11 @@ namespace BRIVIRIO.LANLARELSeries
         private static List<string> InitMenuPathes { get; set; } = new List<string> {
             "CROSS_POINT,VIDEO"
         };
+        /// <summary>
+        /// s holds the input (the number) and then the output; the unit takes the output first.
+        /// </summary>
         private static Func<object[], string> InitFunc { get; set; } = (s) =>
-             CrossPointCommand.CreateSendCommand((int)s[0], (int)s[1]);
+             CrossPointCommand.CreateSendCommand((int)s[1], (int)s[0]);
         private static object[] InitDefaultValues { get; set; } = new object[] {
             0
         };

@@ -81,21 +81,21 @@ namespace BRIVIRIO.LANLARELSeries
         public VideoPosition TransformPositionAsVideoWallToActuallyPosition(VideoPosition position, int scale = 1000)
         {
             var offset = GetOffsetByMonitorPosition(scale);
-            var transformedAsMonitorPosition = TransformPositionAsVideoWallToPositionInMonitor(position);
+            var transformedAsMonitorPosition = TransformPositionAsVideoWallToPositionInMonitor(position, scale);
             var horizontal = offset.Horizontal + transformedAsMonitorPosition.Horizontal;
             var vertical = offset.Vertical + transformedAsMonitorPosition.Vertical;
             return new VideoPosition(horizontal, vertical);
         }
-        private VideoPosition TransformPositionAsVideoWallToPositionInMonitor(VideoPosition position)
+        private VideoPosition TransformPositionAsVideoWallToPositionInMonitor(VideoPosition position, int scale)
         {
-            return AddBezelToPosition(position).Rotation(MountingAngle);
+            return AddBezelToPosition(position, scale).Rotation(MountingAngle);
         }
         /// <summary>
         /// Walks every seam between screens left of and above this one, letting both bezels of each
         /// seam widen the coordinate; column 1 and row 1 have no seam before them and are left
         /// unchanged.
         /// </summary>
-        private VideoPosition AddBezelToPosition(VideoPosition position)
+        private VideoPosition AddBezelToPosition(VideoPosition position, int scale)
         {
             int horizontal = position.Horizontal;
             int vertical = position.Vertical;
@@ -106,8 +106,8 @@ namespace BRIVIRIO.LANLARELSeries
                 {
                     Bezel prevBezel = Parent[i - 1, Position.Vertical].Bezel;
                     Bezel bezel = Parent[i, Position.Vertical].Bezel;
-                    horizontal = prevBezel.AddHorizontalPosition(this, horizontal, false);
-                    horizontal = bezel.AddHorizontalPosition(this, horizontal, true);
+                    horizontal = prevBezel.AddHorizontalPosition(this, horizontal, false, scale);
+                    horizontal = bezel.AddHorizontalPosition(this, horizontal, true, scale);
                 }
             }
             if (Position.Vertical != 1)
@@ -117,8 +117,8 @@ namespace BRIVIRIO.LANLARELSeries
                 {
                     Bezel topBezel = Parent[Position.Horizontal, i - 1].Bezel;
                     Bezel bottomBezel = Parent[Position.Horizontal, i].Bezel;
-                    vertical = topBezel.AddVerticalPosition(this, vertical, false);
-                    vertical = bottomBezel.AddVerticalPosition(this, vertical, true);
+                    vertical = topBezel.AddVerticalPosition(this, vertical, false, scale);
+                    vertical = bottomBezel.AddVerticalPosition(this, vertical, true, scale);
                 }
             }
             return new VideoPosition(horizontal, vertical);
@@ -133,14 +133,14 @@ namespace BRIVIRIO.LANLARELSeries
             int horizontal = position.Horizontal - offset.Horizontal;
             int vertical = position.Vertical - offset.Vertical;
             var positionAsMonitor = new VideoPosition(horizontal, vertical);
-            return TransformPositionInMonitorToPositionAsVideoWall(positionAsMonitor);
+            return TransformPositionInMonitorToPositionAsVideoWall(positionAsMonitor, scale);
         }
-        private VideoPosition TransformPositionInMonitorToPositionAsVideoWall(VideoPosition position)
+        private VideoPosition TransformPositionInMonitorToPositionAsVideoWall(VideoPosition position, int scale)
         {
             var reversedRotatedPositon = position.ReverseRotation(MountingAngle);
-            return RemoveBezelToPosition(reversedRotatedPositon);
+            return RemoveBezelToPosition(reversedRotatedPositon, scale);
         }
-        private VideoPosition RemoveBezelToPosition(VideoPosition position)
+        private VideoPosition RemoveBezelToPosition(VideoPosition position, int scale)
         {
             int horizontal = position.Horizontal;
             int vertical = position.Vertical;
@@ -151,8 +151,8 @@ namespace BRIVIRIO.LANLARELSeries
                 {
                     Bezel prevBezel = Parent[i - 1, Position.Vertical].Bezel;
                     Bezel bezel = Parent[i, Position.Vertical].Bezel;
-                    horizontal = prevBezel.RemoveHorizontalPosition(this, horizontal, false);
-                    horizontal = bezel.RemoveHorizontalPosition(this, horizontal, true);
+                    horizontal = prevBezel.RemoveHorizontalPosition(this, horizontal, false, scale);
+                    horizontal = bezel.RemoveHorizontalPosition(this, horizontal, true, scale);
                 }
             }
             if (Position.Vertical != 1)
@@ -162,8 +162,8 @@ namespace BRIVIRIO.LANLARELSeries
                 {
                     Bezel topBezel = Parent[Position.Horizontal, i - 1].Bezel;
                     Bezel bottomBezel = Parent[Position.Horizontal, i].Bezel;
-                    vertical = topBezel.RemoveVerticalPosition(this, vertical, false);
-                    vertical = bottomBezel.RemoveVerticalPosition(this, vertical, true);
+                    vertical = topBezel.RemoveVerticalPosition(this, vertical, false, scale);
+                    vertical = bottomBezel.RemoveVerticalPosition(this, vertical, true, scale);
                 }
             }
             return new VideoPosition(horizontal, vertical);
@@ -179,9 +179,10 @@ namespace BRIVIRIO.LANLARELSeries
         /// <summary>
         /// Unlike the position methods, these loop over every seam in the whole row and column, not
         /// just those before this screen, so the result covers the full wall. With a 90-degree
-        /// mount the input width and height are swapped first; 270 is not swapped here.
+        /// mount the input width and height are swapped first; 270 is not swapped here. scale is
+        /// the size of one whole screen, as in the position methods.
         /// </summary>
-        public VideoSize GetBaseSizeAddedBezel(VideoSize size)
+        public VideoSize GetBaseSizeAddedBezel(VideoSize size, int scale = 1000)
         {
             int width = (MountingAngle == Rotate.Deg90) ? size.Vertical : size.Horizontal;
             int height = (MountingAngle == Rotate.Deg90) ? size.Horizontal : size.Vertical;
@@ -192,8 +193,8 @@ namespace BRIVIRIO.LANLARELSeries
                 {
                     Bezel prevBezel = Parent[i - 1, Position.Vertical].Bezel;
                     Bezel bezel = Parent[i, Position.Vertical].Bezel;
-                    width = prevBezel.AddWidth(this, width, false);
-                    width = bezel.AddWidth(this, width, true);
+                    width = prevBezel.AddWidth(this, width, false, scale);
+                    width = bezel.AddWidth(this, width, true, scale);
                 }
             }
             if (Parent.VerticalCount != 1)
@@ -203,13 +204,13 @@ namespace BRIVIRIO.LANLARELSeries
                 {
                     Bezel topBezel = Parent[Position.Horizontal, i - 1].Bezel;
                     Bezel bottomBezel = Parent[Position.Horizontal, i].Bezel;
-                    height = topBezel.AddHeight(this, height, false);
-                    height = bottomBezel.AddHeight(this, height, true);
+                    height = topBezel.AddHeight(this, height, false, scale);
+                    height = bottomBezel.AddHeight(this, height, true, scale);
                 }
             }
             return new VideoSize(width, height);
         }
-        public VideoSize GetBaseSizeRemovedBezel(VideoSize size)
+        public VideoSize GetBaseSizeRemovedBezel(VideoSize size, int scale = 1000)
         {
             int width = (MountingAngle == Rotate.Deg90) ? size.Vertical : size.Horizontal;
             int height = (MountingAngle == Rotate.Deg90) ? size.Horizontal : size.Vertical;
@@ -220,8 +221,8 @@ namespace BRIVIRIO.LANLARELSeries
                 {
                     Bezel prevBezel = Parent[i - 1, Position.Vertical].Bezel;
                     Bezel bezel = Parent[i, Position.Vertical].Bezel;
-                    width = prevBezel.RemoveWidth(this, width, false);
-                    width = bezel.RemoveWidth(this, width, true);
+                    width = prevBezel.RemoveWidth(this, width, false, scale);
+                    width = bezel.RemoveWidth(this, width, true, scale);
                 }
             }
             if (Parent.VerticalCount != 1)
@@ -231,8 +232,8 @@ namespace BRIVIRIO.LANLARELSeries
                 {
                     Bezel topBezel = Parent[Position.Horizontal, i - 1].Bezel;
                     Bezel bottomBezel = Parent[Position.Horizontal, i].Bezel;
-                    height = topBezel.RemoveHeight(this, height, false);
-                    height = bottomBezel.RemoveHeight(this, height, true);
+                    height = topBezel.RemoveHeight(this, height, false, scale);
+                    height = bottomBezel.RemoveHeight(this, height, true, scale);
                 }
             }
             return new VideoSize(width, height);

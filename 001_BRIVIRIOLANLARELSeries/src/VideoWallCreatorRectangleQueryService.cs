@@ -55,7 +55,7 @@ namespace BRIVIRIO.LANLARELSeries
                         // The full-aspect size with bezels is the size the updater placed the
                         // position with.
                         var monitor = this.Group.Monitors.Search(unitID.ID);
-                        var size = monitor.GetBaseSizeAddedBezel(GetVideoWallSize(unitID, aspectMode));
+                        var size = monitor.GetBaseSizeAddedBezel(GetVideoWallSize(unitID, aspectMode), this.VideoWallQueryService.Scale);
                         return VideoWallCreatorRectanglePositionConverter.TransformToVideoWallPosition(
                             position,
                             this.Group,

@@ -203,7 +203,7 @@ namespace BRIVIRIO.LANLARELSeries
                         var monitor = Group.Monitors.Search(unitID.ID);
                         // The bezel-adjusted size is used only to place the position; the size
                         // sent to the unit is worked out on its own.
-                        var videoWallOutputSizeWithBezelAdjust = monitor.GetBaseSizeAddedBezel(videoSize);
+                        var videoWallOutputSizeWithBezelAdjust = monitor.GetBaseSizeAddedBezel(videoSize, VideoWallRectangleUpdater.Scale);
                         return VideoWallCreatorRectanglePositionConverter.TransformAdjustedPositionForKeepAspect(
                             videoPosition,
                             Group,

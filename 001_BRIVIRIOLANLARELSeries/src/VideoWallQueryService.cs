@@ -13,7 +13,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private IVideoWallMenuQueryService MenuQuery { get; set; }
 
-        private int Scale { get; set; }
+        public int Scale { get; private set; }
 
         public VideoWallQueryService(MultiDisplayGroup group, VideoWallConfiguratorObject videoWallConfiguratorObject)
         {
@@ -35,7 +35,7 @@ namespace BRIVIRIO.LANLARELSeries
         public VideoSize GetVideoWallSize(MultiDisplayUnitID unitID)
         {
             var size = this.MenuQuery.GetVideoHVSize(unitID);
-            return this.Group.Monitors.Search(unitID.ID).GetBaseSizeRemovedBezel(size);
+            return this.Group.Monitors.Search(unitID.ID).GetBaseSizeRemovedBezel(size, this.Scale);
         }
     }
 }

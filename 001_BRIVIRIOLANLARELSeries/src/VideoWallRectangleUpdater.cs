@@ -256,7 +256,7 @@ namespace BRIVIRIO.LANLARELSeries
         // bezelを取り除く
         private VideoSize CaluculateSeemingSize(MultiDisplayUnitID unitID, VideoSize outputSize)
         {
-            return this.Group.Monitors.Search(unitID.ID).GetBaseSizeRemovedBezel(outputSize);
+            return this.Group.Monitors.Search(unitID.ID).GetBaseSizeRemovedBezel(outputSize, Scale);
         }
 
         private VideoPosition GetActuallyPosition(MultiDisplayUnitID unitID, VideoPosition outputPosition)
@@ -266,7 +266,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         private VideoSize GetActuallySize(MultiDisplayUnitID unitID, VideoSize outputSize)
         {
-            return this.Group.Monitors.Search(unitID.ID).GetBaseSizeAddedBezel(outputSize);
+            return this.Group.Monitors.Search(unitID.ID).GetBaseSizeAddedBezel(outputSize, Scale);
         }
 
         /// <summary>
