@@ -186,7 +186,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (!VideoWallGroupValidater.ValidateNotContainsOutputChannelsOfLowChannelNumberAsH1V1Channel()
                 || !VideoWallGroupValidater.ValidateNotContainsOutputChannelsInSameSlotBoardByVariousVideoWall())
             {
-                MessageBox.Show(LANLAREL_Series_Multi.Properties.Resources.Error2, LANLAREL_Series_Multi.Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Check the input and output pattern.", LANLAREL_Series_Multi.Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
