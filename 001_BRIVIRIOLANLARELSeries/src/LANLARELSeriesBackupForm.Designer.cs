@@ -136,7 +136,7 @@ namespace BRIVIRIO.LANLARELSeries
         private System.Windows.Forms.TextBox txtFolder;
         private System.Windows.Forms.Button btnFolder;
         private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Button btnBackup;
+        protected System.Windows.Forms.Button btnBackup;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
     }

@@ -6,15 +6,21 @@ namespace BRIVIRIO.LANLARELSeries
 {
     /// <summary>
     /// Reads the backup memory of every unit of every group into a folder: one file per unit, one
-    /// management file per group and one for the pattern.
+    /// management file per group and one for the pattern. FDX2SeriesBackupForm does the same for the
+    /// connected FDX2 unit.
     /// </summary>
     public partial class LANLARELSeriesBackupForm : Form
     {
         #region Properties
 
-        private LANLARELSeriesMultiObject LANLARELSeriesObject { get; set; }
+        protected VideoWallConfiguratorObject VideoWallConfiguratorObject { get; set; }
 
-        private VideoWallPatternBackupFileObject PatternBackupFileObject { get; set; }
+        protected VideoWallPatternBackupFileObject PatternBackupFileObject { get; set; }
+
+        /// <summary>
+        /// The model whose backup memory types set the progress maximum.
+        /// </summary>
+        protected virtual ProductModel ProductModel => LANLARELSeriesMultiObject.CurrentProductModel;
 
         #endregion
 
@@ -44,7 +50,7 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public void Subscribe(LANLARELSeriesMultiObject lanlarelSeriesObject)
         {
-            LANLARELSeriesObject = lanlarelSeriesObject;
+            VideoWallConfiguratorObject = lanlarelSeriesObject;
             PatternBackupFileObject = VideoWallPatternBackupFileObject.Create(lanlarelSeriesObject.PatternName, lanlarelSeriesObject.MultiDisplayGroups);
             btnBackup.Enabled = PatternBackupFileObject.IsNeedBackup;
         }
@@ -75,12 +81,12 @@ namespace BRIVIRIO.LANLARELSeries
             btnBackup.Enabled = false;
             ChangeTextStatusStrip(LANLAREL_Series_Multi.Properties.Resources.PleaseWait);
             progressBar1.Value = 0;
-            progressBar1.Maximum = PatternBackupFileObject.BackupFileObjecCount * (LANLARELSeriesMultiObject.CurrentProductModel.BackupMemoryTypeCount() + 1);
+            progressBar1.Maximum = PatternBackupFileObject.BackupFileObjecCount * (ProductModel.BackupMemoryTypeCount() + 1);
 
             try
             {
                 PatternBackupFileObject.ChangeFolderPath(txtFolder.Text);
-                new VideoWallPatternBackup(LANLARELSeriesObject.Clients).SavePatternFolderFiles(PatternBackupFileObject, txtFolder.Text, Progress);
+                new VideoWallPatternBackup(VideoWallConfiguratorObject.Clients).SavePatternFolderFiles(PatternBackupFileObject, txtFolder.Text, Progress);
                 MessageBox.Show(LANLAREL_Series_Multi.Properties.Resources.CompleteWriteFile, LANLAREL_Series_Multi.Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (IOException)

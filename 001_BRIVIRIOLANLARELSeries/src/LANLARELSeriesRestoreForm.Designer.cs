@@ -140,7 +140,7 @@ namespace BRIVIRIO.LANLARELSeries
         private System.Windows.Forms.TextBox txtFile;
         private System.Windows.Forms.Button btnFile;
         private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Button btnRestore;
+        protected System.Windows.Forms.Button btnRestore;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
     }

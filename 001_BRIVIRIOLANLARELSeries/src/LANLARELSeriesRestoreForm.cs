@@ -8,13 +8,14 @@ using System.Windows.Forms;
 namespace BRIVIRIO.LANLARELSeries
 {
     /// <summary>
-    /// Writes a backup (a pattern, group or unit backup file) back to its units, record by record.
+    /// Writes a backup (a pattern, group or unit backup file) back to its units, record by record;
+    /// the last record is sent as the reboot. FDX2SeriesRestoreForm does the same for the FDX2 unit.
     /// </summary>
     public partial class LANLARELSeriesRestoreForm : Form
     {
         #region Properties
 
-        private LANLARELSeriesMultiObject LANLARELSeriesObject { get; set; }
+        private VideoWallConfiguratorObject VideoWallConfiguratorObject { get; set; }
 
         #endregion
 
@@ -38,9 +39,9 @@ namespace BRIVIRIO.LANLARELSeries
             }
         }
 
-        public void Subscribe(LANLARELSeriesMultiObject lanlarelSeriesObject)
+        public void Subscribe(VideoWallConfiguratorObject videoWallConfiguratorObject)
         {
-            LANLARELSeriesObject = lanlarelSeriesObject;
+            VideoWallConfiguratorObject = videoWallConfiguratorObject;
         }
 
         #endregion
@@ -111,8 +112,8 @@ namespace BRIVIRIO.LANLARELSeries
             for (int i = 0; i < records.Count; i++)
             {
                 var result = i < records.Count - 1
-                    ? LANLARELSeriesObject.WriteBackupDataToUnit(ipAddress, records[i])
-                    : LANLARELSeriesObject.WriteRebootToUnit(ipAddress, records[i]);
+                    ? VideoWallConfiguratorObject.WriteBackupDataToUnit(ipAddress, records[i])
+                    : VideoWallConfiguratorObject.WriteRebootToUnit(ipAddress, records[i]);
                 if (!result.IsSuccess)
                 {
                     return false;

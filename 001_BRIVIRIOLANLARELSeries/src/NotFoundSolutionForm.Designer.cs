@@ -78,7 +78,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         #endregion
 
-        private System.Windows.Forms.Label label1;
+        protected System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnReadFile;
     }

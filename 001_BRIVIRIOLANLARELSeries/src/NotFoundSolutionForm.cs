@@ -6,11 +6,12 @@ namespace BRIVIRIO.LANLARELSeries
     /// <summary>
     /// Start-up dialog shown when no pattern list is available: the user creates a new one or reads
     /// a pattern list file. The dialog has no close box, so one of the two is always chosen.
+    /// NotFoundVideoWallPatternForm is the same dialog for a video wall pattern.
     /// </summary>
     public partial class NotFoundSolutionForm : Form
     {
         #region Variables
-        private NotFoundSolutionDialogResult Result { get; set; }
+        protected NotFoundSolutionDialogResult Result { get; set; }
         #endregion
 
         #region Constructor

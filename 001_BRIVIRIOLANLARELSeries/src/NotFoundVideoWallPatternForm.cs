@@ -1,47 +1,27 @@
-using System;
-using System.Windows.Forms;
-
 namespace BRIVIRIO.LANLARELSeries
 {
     /// <summary>
     /// Start-up dialog shown when no video wall pattern is available: the user creates a new one or
     /// reads a pattern file. The dialog has no close box, so one of the two is always chosen.
     /// </summary>
-    public partial class NotFoundVideoWallPatternForm : Form
+    public class NotFoundVideoWallPatternForm : NotFoundSolutionForm
     {
-        #region Variables
-        private NotFoundVideoWallPatternDialogResult Result { get; set; }
-        #endregion
-
         #region Constructor
         public NotFoundVideoWallPatternForm()
         {
-            InitializeComponent();
+            this.label1.Text = "No video wall pattern is set. Create a new pattern or read a pattern file.";
+            this.Name = nameof(NotFoundVideoWallPatternForm);
         }
         #endregion
 
         #region Method
-        public static NotFoundVideoWallPatternDialogResult ShowDialog2()
+        public static new NotFoundVideoWallPatternDialogResult ShowDialog2()
         {
             using (var form = new NotFoundVideoWallPatternForm())
             {
                 form.ShowDialog();
-                return form.Result;
+                return form.Result == NotFoundSolutionDialogResult.New ? NotFoundVideoWallPatternDialogResult.New : NotFoundVideoWallPatternDialogResult.ReadFile;
             }
-        }
-        #endregion
-
-        #region event
-        private void btnNew_Click(object sender, EventArgs e)
-        {
-            this.Result = NotFoundVideoWallPatternDialogResult.New;
-            Close();
-        }
-
-        private void btnReadFile_Click(object sender, EventArgs e)
-        {
-            this.Result = NotFoundVideoWallPatternDialogResult.ReadFile;
-            Close();
         }
         #endregion
     }
