@@ -59,12 +59,8 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public void UpdateStatus()
         {
-            // Monitors are indexed from 1; cells without a unit are left out.
             var positions = LANLARELSeriesObject.MultiDisplayGroups
-                .SelectMany(g => Enumerable.Range(1, g.Horizontal)
-                    .SelectMany(h => Enumerable.Range(1, g.Vertical)
-                    .Select(v => new { Group = g.Name, g.Monitors[h, v].Tag, Position = new VideoWallPosition(h, v) })))
-                .Where(p => p.Tag != null)
+                .SelectMany(g => g.Monitors.MultiDisplayMonitorPositions.Select(p => new { Group = g.Name, Tag = p.ID, p.Position }))
                 .ToList();
 
             Cursor = Cursors.WaitCursor;
