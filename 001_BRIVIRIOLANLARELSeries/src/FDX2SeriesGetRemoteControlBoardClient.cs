@@ -1,22 +1,16 @@
-using System.Linq;
-
 namespace BRIVIRIO.LANLARELSeries
 {
     public class FDX2SeriesGetRemoteControlBoardClient
     {
+        private FDX2SeriesObject FDX2SeriesObject { get; set; }
         private string ProductID { get; set; }
-        private string Version { get; set; } = "1.00";
         private ProductModelSettingQueryCreator QueryCreator { get; set; }
 
         public FDX2SeriesGetRemoteControlBoardClient(FDX2SeriesObject fDX2SeriesObject, string productID)
         {
+            FDX2SeriesObject = fDX2SeriesObject;
             ProductID = productID;
             QueryCreator = new ProductModelSettingQueryCreator(fDX2SeriesObject);
-
-            if (fDX2SeriesObject.ProductModelUnits.Count() < 1)
-                return;
-
-            Version = fDX2SeriesObject.ProductModelUnits.First().Version;
         }
 
         /// <summary>
@@ -55,17 +49,11 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetAudioBoard()
         {
-            if (!IsAudioBoardUsed())
+            if (!FDX2SeriesObject.IsAudioBoardUsed())
                 return true;
 
             return QueryCreator.GetQuery("BOARD,AUDIO_BOARD")
                                .UpdateValueAllFromUnit(ProductID);
         }
-
-        /// <summary>
-        /// The audio slot is read only above version 1.02, as the audio board settings are.
-        /// </summary>
-        private bool IsAudioBoardUsed()
-            => VersionHelper.ConvertValue(Version) > 1.02;
     }
 }

@@ -178,8 +178,8 @@ namespace BRIVIRIO.LANLARELSeries
         }
 
         /// <summary>
-        /// The layout must pass the same checks as automatic sync: every group fully linked, no
-        /// output on a board below that of its H1V1 output, and no board shared by two groups.
+        /// The layout must pass the checks of automatic sync: no output on a board below that of
+        /// its H1V1 output, and no board shared by two groups.
         /// </summary>
         private void btnAuto_Click(object sender, EventArgs e)
         {
