@@ -1,9 +1,9 @@
-using System.Linq;
 using System.Windows.Forms;
 using BRIVIRIO.Controls;
 using BRIVIRIO.FLUX;
 using BRIVIRIOFlux;
 using Xunit;
+using static BRIVIRIO.Tests.Shared;
 
 namespace BRIVIRIO.Tests
 {
@@ -12,8 +12,6 @@ namespace BRIVIRIO.Tests
     /// </summary>
     public class ControlsTests
     {
-        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
-
         [Fact]
         public void FdxPanelValueGoesThroughItsStoreAndComesBackTruncated()
         {

@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using BRIVIRIO.IO;
 using BRIVIRIO.LANLARELSeries;
 using Xunit;
+using static BRIVIRIO.Tests.Shared;
+using static BRIVIRIO.Tests.StandInUnits;
 
 namespace BRIVIRIO.Tests
 {
@@ -19,52 +20,7 @@ namespace BRIVIRIO.Tests
     {
         const string A = "127.0.0.30", Silent = "127.0.0.39";
 
-        /// <summary>
-        /// One line to the unit and its reply, past the program.
-        /// </summary>
-        static string Raw(string command)
-        {
-            using (var client = new TcpClient(A, 1100))
-            {
-                var stream = client.GetStream();
-                var bytes = System.Text.Encoding.ASCII.GetBytes(command + "\r\n");
-                stream.Write(bytes, 0, bytes.Length);
-                return new StreamReader(stream).ReadLine();
-            }
-        }
-
-        static void InMode(ApplicationModeType mode, Action action)
-        {
-            var origin = ApplicationMode.CurrentMode;
-            ApplicationMode.SetCurrentMode(mode);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                ApplicationMode.SetCurrentMode(origin);
-            }
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
-
-        /// <summary>
-        /// The object as the program builds it, with the page tree of the page file.
-        /// </summary>
-        static FDX2SeriesObject NewObject() => new FDX2SeriesInitializer(SocketPool.GetSocketPool("fconn"), SerialPortPool.GetSocketPool("fconn")).AppObject;
-
-        /// <summary>
-        /// Connects to the unit as the connect dialog does, then reads it as the main window does
-        /// (online the whole unit is read).
-        /// </summary>
-        static FDX2SeriesObject Connect(FDX2SeriesObject obj)
-        {
-            obj.Client.CurrentConnection = ConnectionType.LAN;
-            Assert.True(obj.ChangeConnection(new LANConnectionSettings(A, 1100), obj.Client.RSConnectionSettings));
-            obj.StartRemoteControl();
-            return obj;
-        }
+        static string Raw(string command) => Ask(A, command);
 
         /// <summary>
         /// The main window of the object, opened before the object connects as in the program, and
@@ -110,7 +66,7 @@ namespace BRIVIRIO.Tests
                 {
                     Raw("@SOB,3,110");
                     Raw("@SSW,2,5");
-                    var obj = NewObject();
+                    var obj = NewFDX2Object();
                     WithMainForm(obj, (main, panel) =>
                     {
                         Assert.False(Find<Button>(panel, "btnUnitSetting").Enabled);
@@ -145,7 +101,7 @@ namespace BRIVIRIO.Tests
             {
                 using (new StandInUnits(A + "=FDX-S16"))
                 {
-                    var obj = NewObject();
+                    var obj = NewFDX2Object();
                     obj.Client.CurrentConnection = ConnectionType.LAN;
                     Assert.False(obj.ChangeConnection(new LANConnectionSettings(Silent, 1100), obj.Client.RSConnectionSettings));
                     // The RS-232C choice goes to the serial port (none here), not to the unit on LAN.
@@ -165,10 +121,10 @@ namespace BRIVIRIO.Tests
             {
                 using (new StandInUnits(A + "=FDX-S16"))
                 {
-                    var obj = NewObject();
+                    var obj = NewFDX2Object();
                     WithMainForm(obj, (main, panel) =>
                     {
-                        Connect(obj);
+                        Connect(obj, A);
                         LayOut(obj, panel);
 
                         Assert.Equal(new[] { 3, 2, 3 }, new[] { 1, 2, 5 }.Select(Crosspoint));
@@ -187,10 +143,10 @@ namespace BRIVIRIO.Tests
         {
             using (new StandInUnits(A + "=FDX-S16"))
             {
-                var obj = NewObject();
+                var obj = NewFDX2Object();
                 WithMainForm(obj, (main, panel) =>
                 {
-                    InMode(ApplicationModeType.Synchronize, () => Connect(obj));
+                    InMode(ApplicationModeType.Synchronize, () => Connect(obj, A));
                     InMode(ApplicationModeType.Edit, () => LayOut(obj, panel));
 
                     Assert.Equal(3, new ProductModelSettingQueryCreator(obj).GetQuery("CROSS_POINT,VIDEO").GetValue(obj.ProductID, 5));
@@ -207,10 +163,10 @@ namespace BRIVIRIO.Tests
             {
                 using (new StandInUnits(A + "=FDX-S16"))
                 {
-                    var obj = NewObject();
+                    var obj = NewFDX2Object();
                     WithMainForm(obj, (main, panel) =>
                     {
-                        Connect(obj);
+                        Connect(obj, A);
                         LayOut(obj, panel);
                         using (var form = new FDX2SeriesVideoWallCommonSettingsForm())
                         {
@@ -235,7 +191,7 @@ namespace BRIVIRIO.Tests
                 {
                     Raw("@SMK,1,5");
                     Raw("@SDC,1,2");
-                    var obj = Connect(NewObject());
+                    var obj = Connect(NewFDX2Object(), A);
                     var ids = obj.UnitIDs.ToList();
 
                     using (var page = new FDX2SeriesInputImagePanel())
@@ -280,10 +236,10 @@ namespace BRIVIRIO.Tests
             {
                 using (new StandInUnits(A + "=FDX-S16"))
                 {
-                    var obj = NewObject();
+                    var obj = NewFDX2Object();
                     WithMainForm(obj, (main, panel) =>
                     {
-                        Connect(obj);
+                        Connect(obj, A);
                         LayOut(obj, panel);
                         var front = new FDX2SeriesFrontController(new[] { obj.UnitIDs[0], obj.UnitIDs[4] }, obj, VideoWallCreatorRectangleManager.Create(obj));
                         // The position is the wall's: output 5 lies one display to the right.
@@ -315,10 +271,10 @@ namespace BRIVIRIO.Tests
                 {
                     using (new StandInUnits(A + "=FDX-S16"))
                     {
-                        var obj = NewObject();
+                        var obj = NewFDX2Object();
                         WithMainForm(obj, (main, panel) =>
                         {
-                            Connect(obj);
+                            Connect(obj, A);
                             LayOut(obj, panel);
                             new VideoWallPatternController(obj).SavePresetMemory(2, "Wall B");
                         });
@@ -341,15 +297,19 @@ namespace BRIVIRIO.Tests
         {
             InMode(ApplicationModeType.Synchronize, () =>
             {
-                var gets = new[] { "@GSW", "@GVW,5", "@GSD,5", "@GOB,4", "@GCM,3" };
+                var gets = new[] { "@GSW", "@GVW,5", "@GSD,5", "@GOB,4", "@GCM,3", "@GIM", "@GZP,2" };
                 FDX2SeriesObject obj = null;
                 Dictionary<string, string> held = null;
                 using (new StandInUnits(A + "=FDX-S16"))
                 {
                     Raw("@SOB,4,90");
                     Raw("@ECM,3,2,2,2,2,2,2,2,2,2,2,2,2,2,2,2,2");
-                    obj = NewObject();
-                    WithMainForm(obj, (main, panel) => LayOut(Connect(obj), panel));
+                    // The sync mode is held per board of four outputs, the bitmap position per
+                    // bitmap of an output.
+                    Raw("@SIM,2,3");
+                    foreach (var bitmap in Enumerable.Range(1, 4)) Raw($"@SZP,2,{bitmap},{bitmap}");
+                    obj = NewFDX2Object();
+                    WithMainForm(obj, (main, panel) => LayOut(Connect(obj, A), panel));
                     held = gets.ToDictionary(g => g, Raw);
                 }
                 using (new StandInUnits(A + "=FDX-S16"))

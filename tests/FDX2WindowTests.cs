@@ -1,13 +1,12 @@
 using System;
-using System.IO;
-using System.IO.Ports;
 using System.Linq;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using BRIVIRIO.IO;
 using BRIVIRIO.LANLARELSeries;
 using BRIVIRIO.MultiView.Controls;
 using Xunit;
+using static BRIVIRIO.Tests.Shared;
+using static BRIVIRIO.Tests.StandInUnits;
 
 namespace BRIVIRIO.Tests
 {
@@ -19,46 +18,6 @@ namespace BRIVIRIO.Tests
     public class FDX2WindowTests
     {
         #region Helpers
-
-        /// <summary>
-        /// Connects as the connect dialog does and reads the whole unit as the main window does.
-        /// </summary>
-        static FDX2SeriesObject Connect(string host)
-        {
-            var obj = new FDX2SeriesInitializer(SocketPool.GetSocketPool("FDX2WindowTests"), SerialPortPool.GetSocketPool("FDX2WindowTests")).AppObject;
-            obj.Client.CurrentConnection = ConnectionType.LAN;
-            Assert.True(obj.ChangeConnection(new LANConnectionSettings(host, 1100), new RSConnectionSettings(1, 9600, 8, Parity.None, StopBits.One)));
-            obj.StartRemoteControl();
-            return obj;
-        }
-
-        static void Synchronized(Action action)
-        {
-            var mode = ApplicationMode.CurrentMode;
-            ApplicationMode.SetCurrentMode(ApplicationModeType.Synchronize);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                ApplicationMode.SetCurrentMode(mode);
-            }
-        }
-
-        /// <summary>
-        /// What the unit holds now, asked as another client would.
-        /// </summary>
-        static string Ask(string host, string command)
-        {
-            using (var client = new TcpClient(host, 1100))
-            {
-                var stream = client.GetStream();
-                var bytes = System.Text.Encoding.ASCII.GetBytes(command + "\r\n");
-                stream.Write(bytes, 0, bytes.Length);
-                return new StreamReader(stream).ReadLine();
-            }
-        }
 
         /// <summary>
         /// Links cells {h, v, output} of the object's 2x2 group in the order given; after each link
@@ -86,11 +45,6 @@ namespace BRIVIRIO.Tests
             return group;
         }
 
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         #endregion
 
         [Fact]
@@ -99,9 +53,9 @@ namespace BRIVIRIO.Tests
             const string host = "127.0.0.41";
             using (new StandInUnits(host + "=FDX-S16"))
             {
-                Synchronized(() =>
+                InMode(ApplicationModeType.Synchronize, () =>
                 {
-                    var obj = Connect(host);
+                    var obj = Connect(NewFDX2Object(), host);
                     var group = Wall(obj, new[] { 1, 1, 5 }, new[] { 2, 1, 6 }, new[] { 1, 2, 7 }, new[] { 2, 2, 8 });
                     Assert.Equal("@GSD,5,20000,20000,0,0", Ask(host, "@GSD,5"));
 
@@ -156,7 +110,7 @@ namespace BRIVIRIO.Tests
             try
             {
                 Program.ProductMode = ProductMode.FDX2Series;
-                var obj = new FDX2SeriesInitializer(SocketPool.GetSocketPool("FDX2WindowTests"), SerialPortPool.GetSocketPool("FDX2WindowTests")).AppObject;
+                var obj = NewFDX2Object();
                 obj.MultiDisplayGroups.Add();
                 var group = obj.MultiDisplayGroups[0];
                 using (var form = new BezelForm())
@@ -177,11 +131,9 @@ namespace BRIVIRIO.Tests
             const string host = "127.0.0.42";
             using (new StandInUnits(host + "=FDX-S16"))
             {
-                var mode = ApplicationMode.CurrentMode;
-                try
+                InMode(ApplicationModeType.Synchronize, () =>
                 {
-                    ApplicationMode.SetCurrentMode(ApplicationModeType.Synchronize);
-                    var obj = Connect(host);
+                    var obj = Connect(NewFDX2Object(), host);
                     var updaters = new ProductModelSettingUpdaterCreator(obj);
                     // Output 5 gets its own values, as the unit settings pages set them.
                     updaters.GetUpdater("OUTPUT_IMAGE,TEST_PATTERN").Update(obj.ProductID, 5, 3);
@@ -203,11 +155,7 @@ namespace BRIVIRIO.Tests
                     controller.Paste(obj.UnitIDs[4], new[] { obj.UnitIDs[6] });
                     Assert.Equal(3, new ProductModelSettingQueryCreator(obj).GetQuery("OUTPUT_IMAGE,TEST_PATTERN").GetValue(obj.ProductID, 7));
                     Assert.Equal("@GTP,7,0", Ask(host, "@GTP,7"));
-                }
-                finally
-                {
-                    ApplicationMode.SetCurrentMode(mode);
-                }
+                });
             }
         }
 
@@ -217,9 +165,9 @@ namespace BRIVIRIO.Tests
             const string host = "127.0.0.43";
             using (new StandInUnits(host + "=FDX-S16"))
             {
-                Synchronized(() =>
+                InMode(ApplicationModeType.Synchronize, () =>
                 {
-                    var obj = Connect(host);
+                    var obj = Connect(NewFDX2Object(), host);
                     var auto = new AutoVideoSyncUpdater(obj);
                     auto.RunAuto(true);
                     // H1V1 last: the sync follows the link before the unit is sent the new wall.
@@ -253,9 +201,9 @@ namespace BRIVIRIO.Tests
             const string host = "127.0.0.44";
             using (new StandInUnits(host + "=FDX-S16U"))
             {
-                Synchronized(() =>
+                InMode(ApplicationModeType.Synchronize, () =>
                 {
-                    var obj = Connect(host);
+                    var obj = Connect(NewFDX2Object(), host);
                     using (var form = new FDX2SeriesVideoSyncForm())
                     {
                         form.Subscribe(obj);
@@ -285,9 +233,9 @@ namespace BRIVIRIO.Tests
             const string host = "127.0.0.45";
             using (new StandInUnits(host + "=FDX-S16"))
             {
-                Synchronized(() =>
+                InMode(ApplicationModeType.Synchronize, () =>
                 {
-                    var obj = Connect(host);
+                    var obj = Connect(NewFDX2Object(), host);
                     using (var panel = new CombinationVideoPanel())
                     {
                         panel.Subscribe(obj);
@@ -333,11 +281,9 @@ namespace BRIVIRIO.Tests
             const string host = "127.0.0.46";
             using (new StandInUnits(host + "=FDX-S16"))
             {
-                var mode = ApplicationMode.CurrentMode;
-                try
+                InMode(ApplicationModeType.Synchronize, () =>
                 {
-                    ApplicationMode.SetCurrentMode(ApplicationModeType.Synchronize);
-                    var obj = Connect(host);
+                    var obj = Connect(NewFDX2Object(), host);
                     using (var form = new FDX2SeriesStatusForm())
                     {
                         form.Subscribe(obj);
@@ -363,11 +309,7 @@ namespace BRIVIRIO.Tests
                         Assert.True(form.UpdateStatus());
                         Assert.Equal(45, Find<ListView>(form, "lvwStatus").Items.Count);
                     }
-                }
-                finally
-                {
-                    ApplicationMode.SetCurrentMode(mode);
-                }
+                });
             }
         }
     }

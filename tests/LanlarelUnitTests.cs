@@ -2,13 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using BRIVIRIO.Command;
 using BRIVIRIO.IO;
 using BRIVIRIO.LANLARELSeries;
 using BRIVIRIOFlux;
 using Xunit;
+using static BRIVIRIO.Tests.Shared;
+using static BRIVIRIO.Tests.StandInUnits;
 
 namespace BRIVIRIO.Tests
 {
@@ -42,76 +43,17 @@ namespace BRIVIRIO.Tests
             "@GDI", "@GSP", "@GAF", "@GSL", "@GAM", "@GLO", "@GMD", "@GAT", "@GLM",
         };
 
-        /// <summary>
-        /// One line to a unit and its reply, past the program.
-        /// </summary>
-        static string Raw(string address, string command)
-        {
-            using (var client = new TcpClient(address, 1100))
-            {
-                var stream = client.GetStream();
-                var bytes = System.Text.Encoding.ASCII.GetBytes(command + "\r\n");
-                stream.Write(bytes, 0, bytes.Length);
-                return new StreamReader(stream).ReadLine();
-            }
-        }
-
-        static Dictionary<string, string> State(string address, IEnumerable<string> gets) => gets.ToDictionary(g => g, g => Raw(address, g));
-
         static void SeedUnit(string address)
         {
             foreach (var set in Seed)
             {
-                Raw(address, set);
+                Ask(address, set);
             }
-        }
-
-        /// <summary>
-        /// Adds the units as the add dialog does in the current mode and links them on one wall of
-        /// n x 1, as Auto Link does; online each linked unit is read as linking reads it: all but
-        /// the front settings (level, mute), which the front form reads.
-        /// </summary>
-        static LANLARELSeriesMultiObject Open(params string[] addresses)
-        {
-            var obj = new LANLARELSeriesMultiObject(SocketPool.GetSocketPool("lunit"), SerialPortPool.GetSocketPool("lunit"));
-            var add = new AddIPAddressController();
-            add.Subscribe(obj);
-            foreach (var address in addresses)
-            {
-                add.AddIPAddress(ProductModel.LANLAREL_01UHD, address, 1100);
-            }
-            obj.MultiDisplayGroups.Add();
-            var group = obj.MultiDisplayGroups.First();
-            group.Monitors.Resize(addresses.Length, 1);
-            var ids = new List<MultiDisplayUnitID>();
-            foreach (var info in obj.ProductInformationGroup)
-            {
-                var id = Guid.NewGuid().ToString("N");
-                obj.AddUnitID(info, id);
-                ids.Add(obj.UnitIDs.Search(id));
-            }
-            group.Monitors.LinkTags(ids);
-            ids.ForEach(id => new LANLARELSeriesGetRemoteControlStartStatusClient(obj, id.ID).GetStatusFromUnit());
-            return obj;
         }
 
         static MultiDisplayUnitID ID(LANLARELSeriesMultiObject obj, string address) => obj.UnitIDs.First(s => s.IPAddress == address);
 
         static T Find<T>(Control parent, string panel, string name) where T : Control => (T)parent.Controls.Find(panel, true)[0].Controls.Find(name, true)[0];
-
-        static void InMode(ApplicationModeType mode, Action action)
-        {
-            var origin = ApplicationMode.CurrentMode;
-            ApplicationMode.SetCurrentMode(mode);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                ApplicationMode.SetCurrentMode(origin);
-            }
-        }
 
         [Fact]
         public void UnitSettingsDialogShowsTheUnitsValuesAndSendsEachChange()
@@ -141,7 +83,7 @@ namespace BRIVIRIO.Tests
                     Find<ComboBox>(form, "outputSettingPanel", "cmbOutputHDCP").SelectedIndex = 1;
                     Find<ComboBox>(form, "edidPanel", "cmbDeepColor1").SelectedIndex = 0;
                     Find<CheckBox>(form, "othersPanel", "chkLock").Checked = false;
-                    Assert.Equal(new[] { "@GOB,111", "@GEN,1", "@GDI,0", "@GLM,0" }, new[] { "@GOB", "@GEN", "@GDI", "@GLM" }.Select(g => Raw(A, g)));
+                    Assert.Equal(new[] { "@GOB,111", "@GEN,1", "@GDI,0", "@GLM,0" }, new[] { "@GOB", "@GEN", "@GDI", "@GLM" }.Select(g => Ask(A, g)));
                 }
             });
         }
@@ -156,8 +98,8 @@ namespace BRIVIRIO.Tests
                     SeedUnit(A);
                     var obj = Open(A, B, C);
                     // Changed on the source after linking: the copy reads the source first.
-                    Raw(A, "@SDI,0");
-                    Raw(A, "@SOB,95");
+                    Ask(A, "@SDI,0");
+                    Ask(A, "@SOB,95");
                     var untouched = State(C, Gets);
                     var wall = State(B, new[] { "@GVW", "@GMR", "@GLM" });
 
@@ -216,7 +158,7 @@ namespace BRIVIRIO.Tests
                         var obj = Open(A, B);
                         new VideoWallPatternController(obj).SavePresetMemory(3, "Wall A");
 
-                        Assert.Equal(new[] { "@GPN,3,3", "@GPN,3,3" }, new[] { A, B }.Select(a => Raw(a, "@GPN,3")));
+                        Assert.Equal(new[] { "@GPN,3,3", "@GPN,3,3" }, new[] { A, B }.Select(a => Ask(a, "@GPN,3")));
                         Assert.Equal("Wall A", obj.VideoWallPatterns[2].Name);
                         Assert.Contains("[Pattern],Wall A,[SavePresetMemoryTarget],3,LANLAREL-01UHD,[LAN],127.0.0.20,1100", File.ReadAllText(list));
                     }
@@ -247,7 +189,7 @@ namespace BRIVIRIO.Tests
                 {
                     obj.WriteToUnitAll();
                     Assert.Equal(seeded.Where(s => s.Key != "@GSL" && s.Key != "@GAM"), State(A, Gets.Except(new[] { "@GSL", "@GAM" })));
-                    Assert.Equal("@GVW,1,1,1,1", Raw(A, "@GVW"));
+                    Assert.Equal("@GVW,1,1,1,1", Ask(A, "@GVW"));
                 }
             });
         }
@@ -268,8 +210,8 @@ namespace BRIVIRIO.Tests
 
                     var path = OutputTimingMenu.OutputBrightness.ToPath(ID(obj, B).ID, 1);
                     Assert.Equal(111, obj.ProductModelUnits[ID(obj, B).ID].GetValue(path));
-                    Assert.Equal("@GOB,100", Raw(A, "@GOB"));
-                    Assert.Equal("@GOB,100", Raw(B, "@GOB"));
+                    Assert.Equal("@GOB,100", Ask(A, "@GOB"));
+                    Assert.Equal("@GOB,100", Ask(B, "@GOB"));
                 }
             });
         }

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using BRIVIRIO.IO;
 using BRIVIRIO.LANLARELSeries;
 using Xunit;
+using static BRIVIRIO.Tests.Shared;
+using static BRIVIRIO.Tests.StandInUnits;
 using Resources = LANLAREL_Series_Multi.Properties.Resources;
 
 namespace BRIVIRIO.Tests
@@ -21,8 +21,6 @@ namespace BRIVIRIO.Tests
     public class LanlarelWallTests
     {
         #region Helpers
-        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
-
         static MainForm Open(ApplicationModeType mode, out LANLARELSeriesMultiObject obj)
         {
             ApplicationMode.SetCurrentMode(mode);
@@ -114,19 +112,6 @@ namespace BRIVIRIO.Tests
         }
 
         static object Stored(LANLARELSeriesMultiObject obj, MultiDisplayUnitID id, string path) => obj.ProductModelUnits[id.ID].GetValue(id.ID + "," + path);
-
-        /// <summary>
-        /// Asks a stand-in unit directly, on a connection of its own.
-        /// </summary>
-        static string Ask(string address, string command)
-        {
-            using (var client = new TcpClient(address, 1100))
-            {
-                var writer = new StreamWriter(client.GetStream()) { NewLine = "\r\n", AutoFlush = true };
-                writer.WriteLine(command);
-                return new StreamReader(client.GetStream()).ReadLine();
-            }
-        }
         #endregion
 
         [Fact]

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Ports;
 using System.Linq;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using BRIVIRIO.IO;
 using BRIVIRIO.LANLARELSeries;
@@ -11,6 +9,8 @@ using BRIVIRIO.Repository;
 using BRIVIRIO.Xlsx;
 using BRIVIRIOFlux;
 using Xunit;
+using static BRIVIRIO.Tests.Shared;
+using static BRIVIRIO.Tests.StandInUnits;
 using Resources = LANLAREL_Series_Multi.Properties.Resources;
 
 namespace BRIVIRIO.Tests
@@ -37,20 +37,6 @@ namespace BRIVIRIO.Tests
             Directory.Delete(folder, true);
         }
 
-        /// <summary>
-        /// Sends one line to a stand-in unit, as its own front panel would, and returns the reply.
-        /// </summary>
-        private static string Raw(string address, string command)
-        {
-            using (var client = new TcpClient(address, 1100))
-            {
-                var stream = client.GetStream();
-                var bytes = System.Text.Encoding.ASCII.GetBytes(command + "\r\n");
-                stream.Write(bytes, 0, bytes.Length);
-                return new StreamReader(stream).ReadLine();
-            }
-        }
-
         private static readonly string[] LANLARELGets =
         {
             "@GES", "@GVW", "@GMR", "@GOT", "@GUM", "@GOC", "@GOB", "@GBC", "@GTP", "@GWR", "@GWM", "@GDM", "@GEN",
@@ -69,36 +55,9 @@ namespace BRIVIRIO.Tests
             "@SAM,1", "@SLO,4", "@SMD,2", "@SAT,1,3", "@SLM,1",
         };
 
-        private static Dictionary<string, string> State(string address, IEnumerable<string> gets) => gets.ToDictionary(g => g, g => Raw(address, g));
-
-        /// <summary>
-        /// Adds the units as the add dialog does and links them on one wall of n x 1 named "Wall".
-        /// </summary>
-        private static LANLARELSeriesMultiObject Open(params string[] addresses)
-        {
-            var obj = new LANLARELSeriesMultiObject(SocketPool.GetSocketPool("files"), SerialPortPool.GetSocketPool("files"));
-            var add = new AddIPAddressController();
-            add.Subscribe(obj);
-            foreach (var address in addresses)
-            {
-                add.AddIPAddress(ProductModel.LANLAREL_01UHD, address, 1100);
-            }
-            obj.MultiDisplayGroups.Add();
-            obj.MultiDisplayGroups.First().Monitors.Resize(addresses.Length, 1);
-            foreach (var info in obj.ProductInformationGroup)
-            {
-                obj.AddUnitID(info, Guid.NewGuid().ToString("N"));
-            }
-            obj.MultiDisplayGroups.First().Monitors.LinkTags(obj.UnitIDs.ToList());
-            obj.PatternName = "Wall";
-            return obj;
-        }
-
         private static FDX2SeriesObject Connect(string address)
         {
-            var obj = new FDX2SeriesInitializer(SocketPool.GetSocketPool("files"), SerialPortPool.GetSocketPool("files")).AppObject;
-            obj.Client.CurrentConnection = ConnectionType.LAN;
-            Assert.True(obj.ChangeConnection(new LANConnectionSettings(address, 1100), new RSConnectionSettings(1, 9600, 8, Parity.None, StopBits.One)));
+            var obj = Shared.Connect(NewFDX2Object(), address);
             obj.MultiDisplayGroups.Add();
             obj.PatternName = "FWall";
             return obj;
@@ -132,13 +91,9 @@ namespace BRIVIRIO.Tests
             {
                 foreach (var set in LANLARELSets)
                 {
-                    Raw("127.0.0.50", set);
+                    Ask("127.0.0.50", set);
                 }
                 var saved = Open("127.0.0.50", "127.0.0.51");
-                foreach (var id in saved.UnitIDs)
-                {
-                    new LANLARELSeriesGetRemoteControlStartStatusClient(saved, id.ID).GetStatusFromUnit();
-                }
                 Assert.Equal(Message(Resources.CompleteWriteFile), Save(saved, Dialogs.Answer(DialogResult.OK)).Last());
 
                 var group = saved.MultiDisplayGroups.First();
@@ -201,7 +156,7 @@ namespace BRIVIRIO.Tests
             {
                 foreach (var set in LANLARELSets)
                 {
-                    Raw("127.0.0.53", set);
+                    Ask("127.0.0.53", set);
                 }
                 var before = new[] { State("127.0.0.53", LANLARELGets), State("127.0.0.54", LANLARELGets) };
                 var obj = Open("127.0.0.53", "127.0.0.54");
@@ -219,8 +174,8 @@ namespace BRIVIRIO.Tests
 
                 foreach (var set in new[] { "@SOB,50", "@SES,0", "@SIB,100", "@SLO,0" })
                 {
-                    Raw("127.0.0.53", set);
-                    Raw("127.0.0.54", set);
+                    Ask("127.0.0.53", set);
+                    Ask("127.0.0.54", set);
                 }
                 shown = Dialogs.Run(() => LANLARELSeriesRestoreForm.ShowDialog(obj), Press(nameof(LANLARELSeriesRestoreForm), "btnRestore", ("txtFile", folder + "\\Wall.txt")),
                     Dialogs.Answer(DialogResult.Yes), Dialogs.Answer(DialogResult.OK));
@@ -236,8 +191,8 @@ namespace BRIVIRIO.Tests
             using (new StandInUnits("127.0.0.55=FDX-S16"))
             {
                 var gets = new[] { "@GSW,1", "@GSW,2", "@GOB,1" };
-                Raw("127.0.0.55", "@SSW,1,3");
-                Raw("127.0.0.55", "@SOB,1,110");
+                Ask("127.0.0.55", "@SSW,1,3");
+                Ask("127.0.0.55", "@SOB,1,110");
                 var before = State("127.0.0.55", gets);
                 var obj = Connect("127.0.0.55");
                 Assert.Equal(Message(Resources.CompleteWriteFile), Dialogs.Run(() => FDX2SeriesBackupForm.ShowDialog(obj),
@@ -245,8 +200,8 @@ namespace BRIVIRIO.Tests
                 var unitFile = Path.Combine(folder, "FDX-S16", "127.0.0.55.txt");
                 Assert.Equal(obj.UnitIDs.First().ToString(), File.ReadLines(unitFile).First());
 
-                Raw("127.0.0.55", "@SSW,1,2");
-                Raw("127.0.0.55", "@SOB,1,50");
+                Ask("127.0.0.55", "@SSW,1,2");
+                Ask("127.0.0.55", "@SOB,1,50");
                 Assert.Equal(Message(Resources.CompleatedBackup), Dialogs.Run(() => FDX2SeriesRestoreForm.ShowDialog(obj),
                     Press(nameof(FDX2SeriesRestoreForm), "btnRestore", ("txtFile", folder + "\\FWall.txt")), Dialogs.Answer(DialogResult.Yes), Dialogs.Answer(DialogResult.OK)).Last());
 

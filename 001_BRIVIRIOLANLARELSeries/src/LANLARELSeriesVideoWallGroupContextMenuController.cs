@@ -9,7 +9,7 @@ namespace BRIVIRIO.LANLARELSeries
 {
     /// <summary>
     /// Context-menu actions for a LANLAREL-series wall group; each change is stored first and then sent
-    /// to the units in local mode.
+    /// to the units in the synchronize mode.
     /// </summary>
     public class LANLARELSeriesVideoWallGroupContextMenuController : IVideoWallGroupContextMenuController
     {
@@ -42,8 +42,8 @@ namespace BRIVIRIO.LANLARELSeries
         }
 
         /// <summary>
-        /// Stores the input aspect for each selected unit and, in local mode only, sends one set
-        /// command to all of them.
+        /// Stores the input aspect for each selected unit and, in the synchronize mode only, sends
+        /// one set command to all of them.
         /// </summary>
         public void SetInputAspect(int inputAspect)
         {

@@ -8,19 +8,10 @@ namespace BRIVIRIO.MultiViewLegacy.Controls
     /// </summary>
     public class CombinationVideoBackgroundPanel : Panel
     {
-        private Color _BackgroundColor { get; set; }
-
         public Color BackgroundColor
         {
-            get { return _BackgroundColor; }
-            set { _BackgroundColor = value; this.Invalidate(); }
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            using (SolidBrush brush = new SolidBrush(this.BackgroundColor))
-                e.Graphics.FillRectangle(brush, this.ClientRectangle);
+            get { return this.BackColor; }
+            set { this.BackColor = value; }
         }
     }
 }
