@@ -192,7 +192,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (!ValidateBezel())
             {
-                MessageBox.Show(Properties.Resources.IllegalValue, Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format(Properties.Resources.IllegalValue, this.groupBox1.Text), Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 

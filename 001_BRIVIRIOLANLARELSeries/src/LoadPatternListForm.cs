@@ -55,7 +55,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (!FileHelper.IsValidFileName(this.txtPatternListFile.Text))
             {
                 MessageBox.Show(
-                    Properties.Resources.IllegalValue,
+                    string.Format(Properties.Resources.IllegalValue, this.label3.Text),
                     Properties.Resources.ApplicationName,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
@@ -66,7 +66,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (!FileHelper.IsSpecificExtension(this.txtPatternListFile.Text, ExtensionType.Txt))
             {
                 MessageBox.Show(
-                    Properties.Resources.IllegalValue,
+                    string.Format(Properties.Resources.IllegalValue, this.label3.Text),
                     Properties.Resources.ApplicationName,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
@@ -151,7 +151,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (!FileHelper.IsValidFileName(this.txtPatternListFile.Text))
             {
                 MessageBox.Show(
-                    Properties.Resources.IllegalValue,
+                    string.Format(Properties.Resources.IllegalValue, this.label3.Text),
                     Properties.Resources.ApplicationName,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);

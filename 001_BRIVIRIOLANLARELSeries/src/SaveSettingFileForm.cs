@@ -161,7 +161,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (!FileHelper.IsValidFolderName(unitFilesName))
             {
                 MessageBox.Show(
-                    Properties.Resources.IllegalValue,
+                    string.Format(Properties.Resources.IllegalValue, this.lblFolderName.Text),
                     Properties.Resources.ApplicationName,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
@@ -193,7 +193,7 @@ namespace BRIVIRIO.LANLARELSeries
                 if (!FileHelper.IsValidFolderName(patternFolderPath))
                 {
                     MessageBox.Show(
-                        Properties.Resources.IllegalValue,
+                        string.Format(Properties.Resources.IllegalValue, this.lblFolderName.Text),
                         Properties.Resources.ApplicationName,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
@@ -206,7 +206,7 @@ namespace BRIVIRIO.LANLARELSeries
                 if (FileHelper.ContainsDirectorySeparatorChar(this.txtFolderName.Text))
                 {
                     MessageBox.Show(
-                        Properties.Resources.IllegalValue,
+                        string.Format(Properties.Resources.IllegalValue, this.lblFolderName.Text),
                         Properties.Resources.ApplicationName,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
@@ -238,7 +238,7 @@ namespace BRIVIRIO.LANLARELSeries
                 if (!FileHelper.IsValidFileName(patternFilePath))
                 {
                     MessageBox.Show(
-                        Properties.Resources.IllegalValue,
+                        string.Format(Properties.Resources.IllegalValue, this.lblFolderName.Text),
                         Properties.Resources.ApplicationName,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
@@ -279,7 +279,7 @@ namespace BRIVIRIO.LANLARELSeries
                 if (ex is System.IO.IOException)
                 {
                     MessageBox.Show(
-                        Properties.Resources.IllegalValue,
+                        string.Format(Properties.Resources.IllegalValue, this.lblGroup.Text),
                         Properties.Resources.ApplicationName,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
@@ -290,7 +290,7 @@ namespace BRIVIRIO.LANLARELSeries
                 if (ex is SecurityException)
                 {
                     MessageBox.Show(
-                        Properties.Resources.IllegalValue,
+                        string.Format(Properties.Resources.IllegalValue, this.lblGroup.Text),
                         Properties.Resources.ApplicationName,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
@@ -301,7 +301,7 @@ namespace BRIVIRIO.LANLARELSeries
                 if (ex is UnauthorizedAccessException)
                 {
                     MessageBox.Show(
-                        Properties.Resources.IllegalValue,
+                        string.Format(Properties.Resources.IllegalValue, this.lblGroup.Text),
                         Properties.Resources.ApplicationName,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
@@ -322,7 +322,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (!FileHelper.IsValidFolderName(unitFilesFolderPath))
             {
                 MessageBox.Show(
-                    Properties.Resources.IllegalValue,
+                    string.Format(Properties.Resources.IllegalValue, this.lblFolderName.Text),
                     Properties.Resources.ApplicationName,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);

@@ -94,7 +94,8 @@ namespace Units
     public class Unit
     {
         /// <summary>
-        /// LANLAREL replies carry no index: @Gxx answers @Gxx,values (device.md 3.1).
+        /// LANLAREL replies carry no index: @Gxx answers @Gxx,values, the form the program's
+        /// LANLAREL reply parsers read.
         /// </summary>
         private static readonly string[] LANLARELTable =
         {
@@ -106,8 +107,8 @@ namespace Units
         };
 
         /// <summary>
-        /// FDX2 entries answer @Gxx,n with @Gxx,n,values and @Gxx with every entry in index order
-        /// (device.md 3.2).
+        /// FDX2 entries answer @Gxx,n with @Gxx,n,values and @Gxx with every entry in index order,
+        /// the forms the program's FDX2 reply parsers read.
         /// </summary>
         private static readonly string[] FDXTable =
         {
