@@ -191,6 +191,7 @@ namespace BRIVIRIO.Tests
                 {
                     Raw("@SMK,1,5");
                     Raw("@SDC,1,2");
+                    Raw("@SAG,2,3,4");
                     var obj = Connect(NewFDX2Object(), A);
                     var ids = obj.UnitIDs.ToList();
 
@@ -202,6 +203,17 @@ namespace BRIVIRIO.Tests
                         page.UpdateDisplay();
                         Find<ComboBox>(page, "cmbInputAspect").SelectedIndex = 2;
                         Assert.Equal("@GAP,1,2", Raw("@GAP,1"));
+                    }
+                    // The input page hosts the SDI panel: it shows the unit's groups and sends a change.
+                    using (var page = new FDX2SeriesInputSettingPanel())
+                    {
+                        page.Subscribe(ids, obj);
+                        page.Number = 2;
+                        Assert.True(page.GetStatus());
+                        page.UpdateDisplay();
+                        Assert.Equal(3, Find<ComboBox>(page, "cmbSecoundaryAudio").SelectedIndex);
+                        Find<ComboBox>(page, "cmbPrimaryAudio").SelectedIndex = 0;
+                        Assert.Equal("@GAG,2,1,4", Raw("@GAG,2"));
                     }
                     using (var page = new FDX2SeriesRS232CSettingsPanel())
                     {

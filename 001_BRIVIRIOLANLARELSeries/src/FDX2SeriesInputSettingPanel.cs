@@ -6,9 +6,9 @@ using System.Windows.Forms;
 namespace BRIVIRIO.LANLARELSeries
 {
     /// <summary>
-    /// Edits the settings of the input selected by Number: no-input monitoring, HDCP, SDI audio
-    /// group and 3G-SDI dual stream. Each control is enabled only when the input's board has the
-    /// setting.
+    /// Edits the settings of the input selected by Number: no-input monitoring, HDCP, and the SDI
+    /// audio group and 3G-SDI dual stream on the SDI panel. Each control is enabled only when the
+    /// input's board has the setting.
     /// </summary>
     public partial class FDX2SeriesInputSettingPanel : UserControl, IChannelSettingPanel, IGettableStatus, IUpdatableDisplay, IVideoWallConfiguratorObserverable
     {
@@ -42,12 +42,6 @@ namespace BRIVIRIO.LANLARELSeries
             // Item i of each combo shows the unit's value listed at i.
             cmbInputDetect.Items.AddRange(InputDetectValues.Select(s => (object)InputDetectFactory.ConvertToString(ProductModel.FDX_S16, s)).ToArray());
             cmbHDCP.Items.AddRange(Enumerable.Range(0, 3).Select(s => (object)HDCPEnableFactory.ConvertToString(ProductModel.FDX_S16, s)).ToArray());
-            foreach (var group in Enumerable.Range(1, 4))
-            {
-                cmbPrimaryAudio.Items.Add(group);
-                cmbSecondaryAudio.Items.Add(group);
-            }
-            cmb3GSDIDualStream.Items.AddRange(Enumerable.Range(1, 2).Select(s => (object)_3GSDIDualStream.ConvertToString(ProductModel.FDX_S16, s)).ToArray());
         }
 
         public void Subscribe(IEnumerable<MultiDisplayUnitID> unitIDs, VideoWallConfiguratorObject videoWallConfiguratorObject)
@@ -86,18 +80,16 @@ namespace BRIVIRIO.LANLARELSeries
             RemoveEventHandler();
             cmbInputDetect.SelectedIndexChanged += cmbInputDetect_SelectedIndexChanged;
             cmbHDCP.SelectedIndexChanged += cmbHDCP_SelectedIndexChanged;
-            cmbPrimaryAudio.SelectedIndexChanged += cmbSDIAudioGroup_SelectedIndexChanged;
-            cmbSecondaryAudio.SelectedIndexChanged += cmbSDIAudioGroup_SelectedIndexChanged;
-            cmb3GSDIDualStream.SelectedIndexChanged += cmb3GSDIDualStream_SelectedIndexChanged;
+            sdiInputSettingPanel.SDIAudioGroupChanged += sdiInputSettingPanel_SDIAudioGroupChanged;
+            sdiInputSettingPanel._3GSDIDualStreamChanged += sdiInputSettingPanel_3GSDIDualStreamChanged;
         }
 
         private void RemoveEventHandler()
         {
             cmbInputDetect.SelectedIndexChanged -= cmbInputDetect_SelectedIndexChanged;
             cmbHDCP.SelectedIndexChanged -= cmbHDCP_SelectedIndexChanged;
-            cmbPrimaryAudio.SelectedIndexChanged -= cmbSDIAudioGroup_SelectedIndexChanged;
-            cmbSecondaryAudio.SelectedIndexChanged -= cmbSDIAudioGroup_SelectedIndexChanged;
-            cmb3GSDIDualStream.SelectedIndexChanged -= cmb3GSDIDualStream_SelectedIndexChanged;
+            sdiInputSettingPanel.SDIAudioGroupChanged -= sdiInputSettingPanel_SDIAudioGroupChanged;
+            sdiInputSettingPanel._3GSDIDualStreamChanged -= sdiInputSettingPanel_3GSDIDualStreamChanged;
         }
 
         private void cmbInputDetect_SelectedIndexChanged(object sender, EventArgs e)
@@ -113,15 +105,16 @@ namespace BRIVIRIO.LANLARELSeries
         /// <summary>
         /// Primary and secondary groups are sent together; both must be chosen.
         /// </summary>
-        private void cmbSDIAudioGroup_SelectedIndexChanged(object sender, EventArgs e)
+        private void sdiInputSettingPanel_SDIAudioGroupChanged(object sender, EventArgs e)
         {
-            if (cmbPrimaryAudio.SelectedIndex < 0 || cmbSecondaryAudio.SelectedIndex < 0) return;
-            Controller.SetSDIAudioGroupFromUnit(Number, new SDIAudioGroup(cmbPrimaryAudio.SelectedIndex + 1, cmbSecondaryAudio.SelectedIndex + 1));
+            var group = sdiInputSettingPanel.SDIAudioGroup;
+            if (group.PrimaryAudio < 1 || group.SecoundaryAudio < 1) return;
+            Controller.SetSDIAudioGroupFromUnit(Number, group);
         }
 
-        private void cmb3GSDIDualStream_SelectedIndexChanged(object sender, EventArgs e)
+        private void sdiInputSettingPanel_3GSDIDualStreamChanged(object sender, EventArgs e)
         {
-            Controller.Set3G_SDIDualStreamFromUnit(Number, cmb3GSDIDualStream.SelectedIndex + 1);
+            Controller.Set3G_SDIDualStreamFromUnit(Number, sdiInputSettingPanel._3GSDIDualStream);
         }
 
         /// <summary>
@@ -147,24 +140,20 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void LoadSDIAudioGroup()
         {
-            var value = GetMatchValue("INPUT_SETTINGS,SDI_AUDIO_GROUP") as SDIAudioGroup;
-            cmbPrimaryAudio.SelectedIndex = value != null && 1 <= value.PrimaryAudio && value.PrimaryAudio <= 4 ? value.PrimaryAudio - 1 : -1;
-            cmbSecondaryAudio.SelectedIndex = value != null && 1 <= value.SecoundaryAudio && value.SecoundaryAudio <= 4 ? value.SecoundaryAudio - 1 : -1;
+            // Without a value common to the units, the SDI panel keeps what it shows.
+            if (GetMatchValue("INPUT_SETTINGS,SDI_AUDIO_GROUP") is SDIAudioGroup value) sdiInputSettingPanel.SDIAudioGroup = value;
         }
 
         private void Load3GSDIDualStream()
         {
-            var value = GetMatchValue("INPUT_SETTINGS,_3G-SDI_DUAL_STREAM");
-            cmb3GSDIDualStream.SelectedIndex = value is int stream && 1 <= stream && stream <= 2 ? stream - 1 : -1;
+            if (GetMatchValue("INPUT_SETTINGS,_3G-SDI_DUAL_STREAM") is int stream) sdiInputSettingPanel._3GSDIDualStream = stream;
         }
 
         private void ChangeEnableToControls()
         {
             cmbInputDetect.Enabled = BoardValidater.HasInputSlotBoard(Number);
             cmbHDCP.Enabled = BoardValidater.HasHDMIOrHDBaseTnputBoard(Number);
-            cmbPrimaryAudio.Enabled = BoardValidater.HasSDISlotBoard(Number);
-            cmbSecondaryAudio.Enabled = BoardValidater.HasSDISlotBoard(Number);
-            cmb3GSDIDualStream.Enabled = BoardValidater.HasSDISlotBoard(Number);
+            sdiInputSettingPanel.Enabled = BoardValidater.HasSDISlotBoard(Number);
         }
     }
 }
