@@ -185,6 +185,7 @@ namespace BRIVIRIO.LANLARELSeries
             catch (FileFormatException)
             {
                 MessageBox.Show(Properties.Resources.ErrorReadingFile, Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                InitPatternList();
             }
         }
 
