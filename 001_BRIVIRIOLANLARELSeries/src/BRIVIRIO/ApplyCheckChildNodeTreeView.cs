@@ -36,7 +36,7 @@ namespace BRIVIRIO
                     childNode.Checked = node.Checked;
                 }
 
-                if(1 < childNode.Nodes.Count)
+                if(0 < childNode.Nodes.Count)
                 {
                     ApplyCheckChildNode(childNode);
                 }
