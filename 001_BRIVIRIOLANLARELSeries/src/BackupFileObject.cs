@@ -72,11 +72,11 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public static BackupFileObject Parse(string text)
         {
-            // Needs at least four fields: the file path, then three ID fields. A comma inside the
+            // Needs at least five fields: the file path, then four ID fields. A comma inside the
             // path would move the fields. IsUsed is always set to true.
             string[] texts = text.Split(',');
             string fileName = texts[0];
-            MultiDisplayUnitID id = MultiDisplayUnitID.Parse(string.Join(",", new string[] { texts[1], texts[2], texts[3] }));
+            MultiDisplayUnitID id = MultiDisplayUnitID.Parse(string.Join(",", new string[] { texts[1], texts[2], texts[3], texts[4] }));
             return new BackupFileObject(id, fileName,true);
         }
     }
