@@ -69,6 +69,10 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 Console.WriteLine(ex.Message);
             }
+            catch (System.Xml.XmlException ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
 
             return false;
         }
