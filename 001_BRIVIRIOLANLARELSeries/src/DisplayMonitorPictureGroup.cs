@@ -167,17 +167,18 @@ namespace BRIVIRIO.LANLARELSeries
             }
             Rectangle positionRectangle = GetRectangleOfTargetPosition(horizontal, vertical);
 
-            Bitmap destBmp = new Bitmap(positionRectangle.Width, positionRectangle.Height, PictureBox.Image.PixelFormat);
+            Bitmap destBmp = new Bitmap(positionRectangle.Width, positionRectangle.Height);
 
             //切り取り、Bitmapオブジェクトとして取得
             using (Graphics g = Graphics.FromImage(destBmp))
             {
                 Rectangle displayRectangle = new Rectangle(Point.Empty, destBmp.Size);
 
-                // The fitted copy is rebuilt for every tile and never disposed, so its memory is
-                // held until the garbage collector runs.
-                Image fitImage = GetFitImage();
-                g.DrawImage(fitImage, displayRectangle, positionRectangle, GraphicsUnit.Pixel);
+                // The fitted copy is rebuilt for every tile and disposed once the tile is drawn.
+                using (Image fitImage = GetFitImage())
+                {
+                    g.DrawImage(fitImage, displayRectangle, positionRectangle, GraphicsUnit.Pixel);
+                }
 
             }
             return new DisplayMonitorPicture(destBmp, new VideoWallPosition(horizontal, vertical));
