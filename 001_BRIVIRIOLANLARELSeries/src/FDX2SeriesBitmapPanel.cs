@@ -342,7 +342,7 @@ public class FDX2SeriesBitmapPanel : UserControl, IChannelSettingPanel, IGettabl
 
     private void btnColor5_Click(object sender, EventArgs e)
     {
-        this.ApplyToColorPattern(Color.LightBlue);
+        this.ApplyToColorPattern(Color.Cyan);
     }
 
     private void btnColor6_Click(object sender, EventArgs e)
