@@ -166,6 +166,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             this.ProductInformationGroup.Clear();
             this.UnitIDs.Clear();
+            this.ProductModelUnits.Clear();
             this.MultiDisplayGroups.Clear();
             this.Clients.Clear();
             // Without its clients the unit is no longer reachable, so the object reads as not
