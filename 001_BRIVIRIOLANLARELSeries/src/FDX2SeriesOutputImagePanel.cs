@@ -122,7 +122,7 @@ namespace BRIVIRIO.LANLARELSeries
 		{
 			if (!(e is StoreEventArgs)) { throw new ArgumentException(); }
 			var eArgs = (StoreEventArgs)e;
-			if (eArgs.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.Aspect.ToID(), Number.ToString())) { return; }
+			if (eArgs.SenderID != BRIVIRIOAsidePath.CreatePath(ProductModelMenu.OutputTiming.ToID(), OutputTimingMenu.TestPattern.ToID(), Number.ToString())) { return; }
 			if (!(eArgs.Value is int)) { throw new ArgumentException(); }
 			var testPattern = (int)eArgs.Value;
 
