@@ -136,11 +136,15 @@ namespace BRIVIRIO.LANLARELSeries
                 cmbDataBit.SelectedIndex = rs232cParameters.DataBit;
                 cmbParity.SelectedIndex = rs232cParameters.ParityCheck;
                 cmbStopBit.SelectedIndex = rs232cParameters.StopBit;
+                cmbBps.Enabled = true;
+                cmbDataBit.Enabled = true;
+                cmbParity.Enabled = true;
+                cmbStopBit.Enabled = true;
             }
             else
             {
-                // Disabled so that values never read from the unit cannot be sent; Enabled is set
-                // nowhere else in this class.
+                // Disabled so that values never read from the unit cannot be sent; they are enabled
+                // again once a later read succeeds.
                 cmbBps.Enabled = false;
                 cmbDataBit.Enabled = false;
                 cmbParity.Enabled = false;
