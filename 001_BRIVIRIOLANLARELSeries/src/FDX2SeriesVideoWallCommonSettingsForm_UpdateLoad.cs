@@ -31,7 +31,7 @@ namespace BRIVIRIO.LANLARELSeries
             else
             {
                 var val = (FDXResolution)query.GetValue(FirstID, FirstChannel);
-                cmbResolution.SelectedValue = val.Value;
+                cmbResolution.SelectedValue = val.IsAuto ? 0 : val.Value;
                 lblVariousValueResolution.Visible = true;
             }
 
