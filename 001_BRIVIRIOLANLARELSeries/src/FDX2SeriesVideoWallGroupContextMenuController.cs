@@ -38,6 +38,7 @@ namespace BRIVIRIO.LANLARELSeries
             this.VideoWallPanel = videoWallPanel;
             this.FDX2SeriesObject = fdx2SeriesObject;
             this.ProductModelSettingQueryCreator = new ProductModelSettingQueryCreator(this.FDX2SeriesObject);
+            this.ProductModelSettingUpdaterCreator = new ProductModelSettingUpdaterCreator(this.FDX2SeriesObject);
         }
 
         /// <summary>
@@ -50,7 +51,7 @@ namespace BRIVIRIO.LANLARELSeries
             foreach (MultiDisplayUnitID multiDisplayUnitID in this.ContextMenuStrip.MultiDisplayUnitIDs)
             {
                 string id = FDX2SeriesPath.ExtractProductID(multiDisplayUnitID.ID);
-                productModelSettingUpdater.Update(id, outputAspect, new object[0]);
+                productModelSettingUpdater.Update(id, multiDisplayUnitID.IDTOutputChannelInFDX2Series(), outputAspect);
             }
         }
 
