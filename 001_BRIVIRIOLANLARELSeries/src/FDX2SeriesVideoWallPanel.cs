@@ -362,6 +362,8 @@ namespace BRIVIRIO.LANLARELSeries
         {
             ApplicationMode.ChangedMode -= ApplicationModeChanged;
             SizeChanged -= CenteringVideoWallPictureBox;
+            VideoWallConfiguratorObject.IsConnectedChanged -= ChangeEnabledToControls;
+            multiDisplayPictureBox1.IDLinked -= UpdateVideoWall;
             fdX2SeriesVideoWallGroupContextMenuStrip1.ItemsClicked -= VideoWallGroupContextMenuItemClicked;
             fdX2SeriesVideoWallGroupContextMenuStrip1.ClearedLinkedID -= LinkIDCleared;
 
@@ -590,6 +592,7 @@ namespace BRIVIRIO.LANLARELSeries
             RemoveEventHanlder();
 
             var productModel = VideoWallConfiguratorObject.Unit.ProductModel;
+            var selected = cmbInput.SelectedValue;
             var list = new List<KeyValuePair<int, string>>();
             var boardValidater = new BoardValidater(VideoWallConfiguratorObject.UnitIDs.ToList(), ProductModelSettingQueryCreator);
 
@@ -602,6 +605,10 @@ namespace BRIVIRIO.LANLARELSeries
             cmbInput.DataSource = list;
             cmbInput.ValueMember = "Key";
             cmbInput.DisplayMember = "Value";
+            if (selected != null && list.Any(p => p.Key.Equals(selected)))
+            {
+                cmbInput.SelectedValue = selected;
+            }
 
             SetEventHanlder();
         }
