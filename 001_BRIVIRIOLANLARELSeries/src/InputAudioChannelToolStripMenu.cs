@@ -85,6 +85,8 @@ namespace BRIVIRIO.LANLARELSeries
             // not stored, so the update and click paths depend on them having been set elsewhere.
             this.WindowPictureBoxes = windowPictureBoxes;
             this.Product = product;
+            this.DropDownItems.Clear();
+            this.Initialize();
 
             // イベントハンドルを設定する
             this.SetEventHandler();
@@ -136,8 +138,8 @@ namespace BRIVIRIO.LANLARELSeries
             // 入力種類、入力枚数分項目追加する
             this.DropDownItems.Add(Resources.Off);
 
-            // Product is read in Initialize, which the constructor calls before Subscribe has
-            // stored it.
+            // The constructor calls this before Subscribe has stored Product, so with the default
+            // model; Subscribe clears the items and calls it again with the unit's model.
             int input = this.Product.Input();
 
             for (Int32 i = 1; i <= input; i++)
