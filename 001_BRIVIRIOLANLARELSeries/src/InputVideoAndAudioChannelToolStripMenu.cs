@@ -110,10 +110,11 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         public void UpdateInputVideoAndAudio()
         {
-            // The device value is an input channel number, but it is compared with item positions.
-            // These match only while every channel has a board; for example, with boards only in
-            // slots 1 and 3, item 2 is IN3.
+            // The device value is an input channel number, so it is mapped to its display text
+            // and compared with the item texts; for example, with boards only in slots 1 and 3,
+            // item 2 is IN3.
             var selectedInput = (Int32)this.QueryCreator.GetQuery("CROSS_POINT,VIDEO").GetValue(this.FDX2SeriesObject.ProductID, this.WindowNumber, 0);
+            var selectedText = this.GetValidInputPairs().FirstOrDefault(p => p.Key == selectedInput).Value;
 
             // Every item is set, so at most one item stays marked; an out-of-range value leaves
             // all items unchecked.
@@ -121,7 +122,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 ToolStripMenuItem item = (ToolStripMenuItem)this.DropDownItems[i];
 
-                if (i == selectedInput)
+                if (selectedText != null && item.Text == selectedText)
                 {
                     // もし選択されていたならば
                     item.CheckState = System.Windows.Forms.CheckState.Indeterminate;
