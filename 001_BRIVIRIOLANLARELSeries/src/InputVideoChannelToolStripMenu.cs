@@ -146,8 +146,8 @@ namespace BRIVIRIO.LANLARELSeries
         /// </summary>
         private void SetEventHandler()
         {
-            // Clicking the parent sends whatever item is marked, and a sub-item click only moves
-            // the mark.
+            // Clicking the parent sends whatever item is marked, and a sub-item click moves
+            // the mark and sends it.
             this.Click += new EventHandler(this.ClickedContextMenu);
 
             // Only items that exist now get handlers.
@@ -205,6 +205,9 @@ namespace BRIVIRIO.LANLARELSeries
                     item.CheckState = System.Windows.Forms.CheckState.Unchecked;
                 }
             }
+
+            // 選択された入力チャンネルを送信する
+            this.ClickedContextMenu(sender, e);
         }
 
         /// <summary>
