@@ -523,7 +523,7 @@ namespace BRIVIRIO.LANLARELSeries
             if (!(args.Value is FDXResolution)) throw new ArgumentException();
             FDXResolution value = (FDXResolution)args.Value;
 
-            this.cmbResolution.SelectedIndex = value.Value;
+            this.cmbResolution.SelectedIndex = ValueToIndex(value.Type);
         }
 
         public void OnOutputAspectChanged(object sender, EventArgs e)
