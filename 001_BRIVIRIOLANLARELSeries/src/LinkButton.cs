@@ -140,8 +140,11 @@ namespace BRIVIRIO.LANLARELSeries
 			}
 			if (inside)
 			{
-				// A new Font is created on every mouse move, whether or not the style has changed.
-				this.Font = new Font(this.Font, FontStyle.Underline);
+				// A new Font is created only when the underline is not already applied.
+				if (!this.Font.Underline)
+				{
+					this.Font = new Font(this.Font, FontStyle.Underline);
+				}
 				this.ForeColor = SystemColors.HighlightText;
 				this.Cursor = Cursors.Hand;
 			}
@@ -168,7 +171,10 @@ namespace BRIVIRIO.LANLARELSeries
 		/// </summary>
 		private void SetDefaultTestStyle()
 		{
-			this.Font = new Font(this.Font, FontStyle.Regular);
+			if (this.Font.Style != FontStyle.Regular)
+			{
+				this.Font = new Font(this.Font, FontStyle.Regular);
+			}
 			this.ForeColor = Color.Blue;
 			this.Cursor = Cursors.Default;
 		}
