@@ -100,6 +100,7 @@ namespace BRIVIRIO.LANLARELSeries
             catch (Exception ex)
             {
                 // These four types show the same message and keep the dialog open for another try.
+                // A FileFormatException, already reported by LoadPatternListFile, also keeps it open.
                 // Any other exception is rethrown once the finally block has run.
                 if (ex is FileNotFoundException)
                 {
@@ -132,6 +133,9 @@ namespace BRIVIRIO.LANLARELSeries
                         Properties.Resources.ApplicationName,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
+                }
+                else if (ex is System.IO.FileFormatException)
+                {
                 }
                 else
                 {
@@ -188,6 +192,7 @@ namespace BRIVIRIO.LANLARELSeries
                     Properties.Resources.ApplicationName,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
+                throw;
             }
         }
 
