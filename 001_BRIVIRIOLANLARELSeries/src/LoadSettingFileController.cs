@@ -194,7 +194,7 @@ namespace BRIVIRIO.LANLARELSeries
 		/// <returns></returns>
 		private Dictionary<string, XlsxFileObject> GetFileObjects(GroupFile groupFile)
 		{
-			// Keyed by IP address; Add throws when two monitors share an address.
+			// Keyed by IP address; monitors that share an address share one entry.
 			Dictionary<string, XlsxFileObject> array = new Dictionary<string, XlsxFileObject>();
 
 			MultiDisplayGroup group = groupFile.MultiDisplayGroup;
@@ -206,7 +206,7 @@ namespace BRIVIRIO.LANLARELSeries
 				{
 					MultiDisplayUnitID id = group.Monitors[h, v].Tag;
 
-					if (id != null)
+					if (id != null && !array.ContainsKey(id.IPAddress))
 					{
 						string ipAddress = id.IPAddress;
 
