@@ -98,7 +98,7 @@ namespace BRIVIRIO.LANLARELSeries
         }
 
         /// <summary>
-        /// Groups added here get no tag handler until a later Add(name) rewires every group.
+        /// Groups added here get their tag handler wired immediately.
         /// </summary>
         public void AddIfNeedChangedName(MultiDisplayGroup group)
         {
@@ -115,6 +115,7 @@ namespace BRIVIRIO.LANLARELSeries
                 group.Name = group.Name + "(" + copyNumber + ")";
             }
             base.Add(group);
+            SetEventHandler(group);
         }
 
         /// <summary>
