@@ -86,7 +86,7 @@ namespace BRIVIRIO.LANLARELSeries
 
             // ノードの文字色(forecolor)を設定をデフォルトとする
             // ただしノードが選択状態にある場合、文字色(forecolor)は常にハイライト色(HighlightText)を使う
-            Color tf = e.Node.ForeColor == Color.Empty ? e.Node.ForeColor : ForeColor;
+            Color tf = e.Node.ForeColor != Color.Empty ? e.Node.ForeColor : ForeColor;
             // Comparing against SelectedNode rather than the draw state keeps the highlight even
             // when the tree is not focused.
             if (e.Node == SelectedNode)
@@ -95,7 +95,7 @@ namespace BRIVIRIO.LANLARELSeries
             }
             // ノードの背景色(backcolor)を設定をデフォルトとする
             // ただしノードが選択状態にある場合、背景色(backcolor)は常にハイライト色(Highlight)を使う
-            Color tb = e.Node.BackColor == Color.Empty ? e.Node.BackColor : BackColor;
+            Color tb = e.Node.BackColor != Color.Empty ? e.Node.BackColor : BackColor;
             if (e.Node == SelectedNode)
             {
                 tb = SystemColors.Highlight;
