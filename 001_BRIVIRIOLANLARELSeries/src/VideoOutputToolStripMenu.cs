@@ -120,9 +120,13 @@ namespace BRIVIRIO.LANLARELSeries
         /// <param name="e">イベント引数</param>
         private void ClickedContextMenu(object sender, EventArgs e)
         {
-            // No handler here changes the check states, so the index written is the one last set
+            // A clicked drop-down item gives the index written; otherwise it is the one last set
             // by UpdateVideoOutput.
-            int windowPriority = GetIndexVideoOutput();
+            int windowPriority = DropDownItems.IndexOf(sender as ToolStripItem);
+            if (windowPriority < 0)
+            {
+                windowPriority = GetIndexVideoOutput();
+            }
             UpdaterCreator.GetUpdater("OUTPUT_SETTINGS,NO_SIGNAL_IMAGE").Update(FDX2SeriesObject.ProductID, WindowNumber, windowPriority);
 
             // The value has already been written; only the redraw needs a selected window.
