@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
@@ -135,7 +136,14 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // The index itself is sent as the sync value, so the item order in InitializeComponent
             // fixes the meaning of each number.
-            this.Controller.UpdateExternalSync(this.cmbExternalSync.SelectedIndex);
+            try
+            {
+                this.Controller.UpdateExternalSync(this.cmbExternalSync.SelectedIndex);
+            }
+            catch (IOException)
+            {
+                MessageBox.Show(LANLAREL_Series_Multi.Properties.Resources.CommunicationError, LANLAREL_Series_Multi.Properties.Resources.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         protected override void Dispose(bool disposing)
