@@ -112,11 +112,11 @@ namespace BRIVIRIO.MultiView.Controls
         }
         private int GetHeight(WindowPictureBox windowPictureBox)
         {
-            return ((GetVideoWindowPixel(windowPictureBox).V) * (GetHeightBorderIndex(windowPictureBox) + 1) - GetTop(windowPictureBox));
+            return (GetVideoWindowToBorderHeights(windowPictureBox)[GetHeightBorderIndex(windowPictureBox) + 1] - GetTop(windowPictureBox));
         }
         private int GetWidth(WindowPictureBox windowPictureBox)
         {
-            return (GetVideoWindowPixel(windowPictureBox).H) * (GetWidthBorderIndex(windowPictureBox) + 1) - GetLeft(windowPictureBox);
+            return GetVideoWindowToBorderWidths(windowPictureBox)[GetWidthBorderIndex(windowPictureBox) + 1] - GetLeft(windowPictureBox);
         }
 
         private int GetLeft(WindowPictureBox windowPictureBox)
