@@ -87,11 +87,11 @@ namespace BRIVIRIO.MultiView.Controls
         /// </summary>
         public string SetZOrder()
         {
-            // The array holds one slot fewer than WindowCount, and only WindowPictureBox children
+            // The array holds one slot per window, and only WindowPictureBox children
             // named pic1 to pic4 fill it, in the panel's Controls order (front to back). Each
-            // match advances j; with more matching children than WindowCount - 1 the write runs
+            // match advances j; with more matching children than WindowCount the write runs
             // past the end and throws IndexOutOfRangeException.
-            int[] zorderArray = new int[this.WindowCount - 1];
+            int[] zorderArray = new int[this.WindowCount];
             // Conrol以外のいらんよけいな文字列がとれるので、除去するのに使う変数
             int j, cnt;
             string dgDummy = string.Empty;
