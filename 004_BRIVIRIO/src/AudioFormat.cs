@@ -53,7 +53,7 @@ namespace BRIVIRIO
                         // ConvertToStringInFDX2Series shows as 48kHz.
                         var childNode = new StoreNode(index.ToString(),
                             virtualValue: new AudioFormat(3, 0, 0, 0, 0, 0, 0),
-                            predicate: IsValidValueInLANLARELSeries,
+                            predicate: IsValidValueInFDX2Series,
                             defaultValue: new AudioFormat(3, 0, 0, 0, 0, 0, 0),
                             toValueFunction: null);
 
@@ -70,7 +70,7 @@ namespace BRIVIRIO
 
         /// <summary>
         /// Any AudioFormat passes unless the application runs in Emulate mode. Only then are the
-        /// ranges checked: LinearPCM must be 2 to 7 and every other format must be 0 or 1.
+        /// ranges checked: LinearPCM must be 2 to 6 or 8 and every other format must be 0 or 1.
         /// </summary>
         private static bool IsValidValueInLANLARELSeries(object value)
         {
@@ -83,9 +83,8 @@ namespace BRIVIRIO
             {
                 var audioFormat = (AudioFormat)value;
 
-                // The range 2 to 7 does not match the code tables. Code 8 (192kHz in the FX/FDX
-                // table) is rejected here, and code 7 is accepted.
-                if (audioFormat.LinearPCM < 2 || 7 < audioFormat.LinearPCM)
+                // The FX/FDX table uses codes 2 to 6 and 8 (192kHz); code 7 is not used.
+                if (audioFormat.LinearPCM < 2 || 8 < audioFormat.LinearPCM || audioFormat.LinearPCM == 7)
                 {
                     return false;
                 }
@@ -110,6 +109,38 @@ namespace BRIVIRIO
                     return false;
                 }
                 if (audioFormat.DolbyTrueHD != 0 && audioFormat.DolbyTrueHD != 1)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Any AudioFormat passes unless the application runs in Emulate mode. Only then are the
+        /// codes checked against the FDX2 table.
+        /// </summary>
+        private static bool IsValidValueInFDX2Series(object value)
+        {
+            if (!(value is AudioFormat))
+            {
+                return false;
+            }
+
+            if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
+            {
+                var audioFormat = (AudioFormat)value;
+
+                if (audioFormat.LinearPCM != -1 && (audioFormat.LinearPCM < 1 || 7 < audioFormat.LinearPCM))
+                {
+                    return false;
+                }
+                if (audioFormat.DolbyDigital < -1 || 3 < audioFormat.DolbyDigital
+                    || audioFormat.AAC < -1 || 5 < audioFormat.AAC
+                    || audioFormat.DolbyDigitalPlus < -1 || 3 < audioFormat.DolbyDigitalPlus
+                    || audioFormat.DTS < -1 || 5 < audioFormat.DTS
+                    || audioFormat.DTSHD < -1 || 7 < audioFormat.DTSHD
+                    || audioFormat.DolbyTrueHD < -1 || 7 < audioFormat.DolbyTrueHD)
                 {
                     return false;
                 }
