@@ -45,17 +45,23 @@ namespace BRIVIRIO
             if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
             {
                 var iValue = (int)value;
-                if (iValue < 1)
+                // -2 ("--") is what the reply stores for the other three entries of each block.
+                if (iValue == -2)
                 {
                     return true;
+                }
+
+                if (iValue < 1)
+                {
+                    return false;
                 }
 
                 if (4 < iValue)
                 {
-                    return true;
+                    return false;
                 }
 
-                return false;
+                return true;
             }
 
             return true;
