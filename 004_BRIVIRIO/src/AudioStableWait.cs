@@ -47,17 +47,23 @@ namespace BRIVIRIO
             if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
             {
                 var iValue = (int)value;
-                if (iValue < 0)
+                // -1 and -2 ("--") are stored from the reply as they are.
+                if (iValue == -1 || iValue == -2)
                 {
                     return true;
+                }
+
+                if (iValue < 0)
+                {
+                    return false;
                 }
 
                 if (3 < iValue)
                 {
-                    return true;
+                    return false;
                 }
 
-                return false;
+                return true;
             }
 
             return true;
