@@ -176,13 +176,14 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// Compares the list instances by reference, so two values with equal colours in separate
-        /// lists are not equal. GetHashCode is not overridden to match.
+        /// Compares the colours entry by entry, so two values with equal colours in separate
+        /// lists are equal. GetHashCode is not overridden to match.
         /// </summary>
         public override bool Equals(object obj)
         {
             return obj is BitmapBackgroundColor color &&
-                    EqualityComparer<List<RGBColor>>.Default.Equals(RGBColors, color.RGBColors);
+                    (ReferenceEquals(RGBColors, color.RGBColors) ||
+                     (RGBColors != null && color.RGBColors != null && RGBColors.SequenceEqual(color.RGBColors)));
         }
     }
 }
