@@ -56,7 +56,7 @@ namespace BRIVIRIO.Command
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
-                if (value < 1 && 4 < value)
+                if (value < 1 || 4 < value)
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
