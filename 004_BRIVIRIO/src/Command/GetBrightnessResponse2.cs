@@ -63,7 +63,7 @@ namespace BRIVIRIO.Command
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
 
-                if (brightness < 80 && 120 < brightness)
+                if (brightness < 80 || 120 < brightness)
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
