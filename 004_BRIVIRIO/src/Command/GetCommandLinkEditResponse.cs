@@ -23,15 +23,15 @@ namespace BRIVIRIO.Command
         {
             try
             {
-                // Only ArgumentException is turned into PARAMETER_ERROR. A FormatException from
-                // int.Parse or an InvalidCastException from the cast will propagate to the caller.
+                // ArgumentException and FormatException are turned into PARAMETER_ERROR. An
+                // InvalidCastException from the cast will propagate to the caller.
                 int no = int.Parse(BRIVIRIOCommandResponseHelper.GetParameters(brivirioCommand, 1, 11)[0]);
                 var unit = (BRIVIRIO.Product.CommandLink)IO.CommandLinkEditCommand.Parse(Model, brivirioCommand);
 
                 string path = BRIVIRIOAsidePath.CreatePath(ProductID, "PRESET_COMMAND", "COMMAND_LINK", no.ToString());
                 Dispatcher.Dispatch(path, unit);
             }
-            catch (ArgumentException)
+            catch (Exception e) when (e is ArgumentException || e is FormatException)
             {
                 return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
             }
