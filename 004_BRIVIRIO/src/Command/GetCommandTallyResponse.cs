@@ -25,9 +25,9 @@ namespace BRIVIRIO.Command
         {
             string[] parameters = new string[256];
             var parameterLength = StringFormat.ConvertCommandToParameters(brivirioCommand, ref parameters);
-            // The loop bound is parameterLength / 2, exclusive, so the last pair is skipped. For
-            // example, 6 parameters give pairs 0 and 1, but not pair 2.
-            for(int i = 1; i < parameterLength / 2; i++)
+            // The loop bound is parameterLength / 2, inclusive, so every pair is read. For
+            // example, 6 parameters give pairs 0, 1 and 2.
+            for(int i = 1; i <= parameterLength / 2; i++)
             {
                 var secondParameterIndex = i - 1;
                 // int.Parse throws on a non-numeric value. No PARAMETER_ERROR path exists here.
