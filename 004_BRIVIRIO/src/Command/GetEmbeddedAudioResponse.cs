@@ -175,6 +175,12 @@ namespace BRIVIRIO.Command
 						((winaudioid - 600) + 32).ToString()
 				});
 			}
+			else
+			{
+				return new ReceivedBRIVIRIOCommandResult(
+					brivirioCommand,
+					BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+			}
 
 			//--- フラックスのメソッドを呼び出す
 			var apidata = new APIData(path, embAudioOut);
