@@ -25,9 +25,9 @@ namespace BRIVIRIO.Command
             try
             {
                 var parameters = BRIVIRIOCommandResponseHelper.GetParameters(brivirioCommand);
-                // The loop runs only while i < Count, so the last parameter is never published.
-                // For example, with 4 parameters, indices 1 to 3 are dispatched.
-                for (int i = 1; i < parameters.Count(); i++)
+                // GetParameters returns 256 slots, so only the filled ones are counted and every
+                // parameter is published. For example, with 4 parameters, indices 1 to 4 are dispatched.
+                for (int i = 1; i <= parameters.Count(p => p != null); i++)
                 {
                     var parameterIndex = i - 1;
                     // Values outside 1 to 1000 fall to the ArgumentException catch below. Earlier
