@@ -168,7 +168,7 @@ namespace BRIVIRIO.Command
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
 
-                if (hue < 0 && 359 < hue)
+                if (hue < 0 || 359 < hue)
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
