@@ -60,7 +60,7 @@ namespace BRIVIRIO.Command
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
-                var apiDataPath = BRIVIRIOAsidePath.CreatePath(ProductID, "AUDIO", "AUDIO_INPUT_SELECT", $"{ i }");
+                var apiDataPath = BRIVIRIOAsidePath.CreatePath(ProductID, "AUDIO", "INPUT_OFFSET", $"{ i }");
                 Dispatcher.Dispatch(apiDataPath, value);
             }
             return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.Success);
