@@ -165,7 +165,7 @@ namespace BRIVIRIO.Command
                         return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                     }
 
-                    inputSignal = new InputSignal(null, hdmi, null, null);
+                    inputSignal = new InputSignal(null, parameters[1], null, null);
 
                     break;
 
@@ -177,7 +177,7 @@ namespace BRIVIRIO.Command
                         return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                     }
 
-                    inputSignal = new InputSignal(null, null, dviD, null);
+                    inputSignal = new InputSignal(null, null, parameters[1], null);
 
                     break;
 
@@ -189,7 +189,7 @@ namespace BRIVIRIO.Command
                         return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                     }
 
-                    inputSignal = new InputSignal(null, null, null, displayPort);
+                    inputSignal = new InputSignal(null, null, null, parameters[1]);
 
                     break;
                 // The range check above already rejects other codes, so this case is not reached;
@@ -262,9 +262,8 @@ namespace BRIVIRIO.Command
                 case 0:
 
                     // Code 0 requires 7 parameters (window, code and five inputs); codes 1 to 5
-                    // require 2, so the single input would be in slot 2. Code 1 reads its value
-                    // from that slot; codes 2 to 5 read slots 3 to 6, which are null at that
-                    // count.
+                    // require 3, so the single input is in slot 2. Each of codes 1 to 5 reads
+                    // its value from that slot.
                     if (readParameterCount != 7)
                     {
                         return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
@@ -276,7 +275,7 @@ namespace BRIVIRIO.Command
                 // SDI
                 case 1:
 
-                    if (readParameterCount != 2)
+                    if (readParameterCount != 3)
                     {
                         return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                     }
@@ -287,48 +286,48 @@ namespace BRIVIRIO.Command
                 // SDI-12G
                 case 2:
 
-                    if (readParameterCount != 2)
+                    if (readParameterCount != 3)
                     {
                         return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                     }
 
-                    inputSignal = new InputSignal(null, sdi_12g, null, null, null);
+                    inputSignal = new InputSignal(null, parameters[2], null, null, null);
 
                     break;
 
                 // HDMI
                 case 3:
 
-                    if (readParameterCount != 2)
+                    if (readParameterCount != 3)
                     {
                         return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                     }
 
-                    inputSignal = new InputSignal(null, null, hdmi, null, null);
+                    inputSignal = new InputSignal(null, null, parameters[2], null, null);
 
                     break;
 
                 // DVI-D
                 case 4:
 
-                    if (readParameterCount != 2)
+                    if (readParameterCount != 3)
                     {
                         return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                     }
 
-                    inputSignal = new InputSignal(null, null, null, dviD, null);
+                    inputSignal = new InputSignal(null, null, null, parameters[2], null);
 
                     break;
 
                 // DP
                 case 5:
 
-                    if (readParameterCount != 2)
+                    if (readParameterCount != 3)
                     {
                         return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                     }
 
-                    inputSignal = new InputSignal(null, null, null, null, displayPort);
+                    inputSignal = new InputSignal(null, null, null, null, parameters[2]);
 
                     break;
                 default:
