@@ -136,7 +136,7 @@ namespace BRIVIRIO.Command
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
-                if (level < 100 && 105 < level)
+                if (level < 100 || 105 < level)
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
