@@ -80,7 +80,7 @@ namespace BRIVIRIO.Command
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
 
-                if ( value < 1 && 30 < value)
+                if ( value < 1 || 30 < value)
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
