@@ -102,7 +102,7 @@ namespace BRIVIRIO.Command
             // hold whatever the parser left there, but each case uses only the slots its count
             // allows.
             string hdmiParam = splitted_commands[1];
-            string sdiParam = splitted_commands[2];
+            string sdiParam = headParam == 2 ? splitted_commands[1] : splitted_commands[2];
 
             // This default branch cannot be reached, because the head value was already limited to
             // 0, 1 or 2 above.
@@ -186,7 +186,7 @@ namespace BRIVIRIO.Command
 
             MonitorStatus monitorStatus = null;
             string hdmiParam = splitted_commands[2];
-            string sdiParam = splitted_commands[3];
+            string sdiParam = headParam == 2 ? splitted_commands[2] : splitted_commands[3];
 
             switch (headParam)
             {
