@@ -56,7 +56,7 @@ namespace BRIVIRIO.Command
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
-                if (value < 0 && 6 < value)
+                if (value < 0 || 6 < value)
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
