@@ -1,8 +1,7 @@
 namespace BRIVIRIO.Command
 {
     /// <summary>
-    /// Reads number/mode pairs, but publishes every mode to the same START_UP index "1". Only the
-    /// last mode dispatched remains as the latest value.
+    /// Reads number/mode pairs and publishes each mode to the START_UP index given by its number.
     /// </summary>
     public class GetStartupResponse : IResponse
     {
@@ -25,15 +24,15 @@ namespace BRIVIRIO.Command
         {
             string[] parameters = new string[256];
             var parameterCount = StringFormat.ConvertCommandToParameters(brivirioCommand, ref parameters);
-            // As in the tally reply, the exclusive bound on parameterCount / 2 skips the final
+            // The inclusive bound on parameterCount / 2 covers every pair, including the final
             // pair.
-            for (var index = 1; index < parameterCount / 2; index++)
+            for (var index = 1; index <= parameterCount / 2; index++)
             {
                 var secondParameterIndex = index - 1;
                 var no = int.Parse(parameters[secondParameterIndex * 2]);
                 var mode = int.Parse(parameters[secondParameterIndex * 2 + 1]);
 
-                string path = BRIVIRIOAsidePath.CreatePath(ProductID, "PRESET_COMMAND", "START_UP", 1.ToString());
+                string path = BRIVIRIOAsidePath.CreatePath(ProductID, "PRESET_COMMAND", "START_UP", no.ToString());
                 Dispatcher.Dispatch(path, mode);
             }
 
