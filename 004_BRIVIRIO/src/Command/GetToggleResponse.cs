@@ -25,14 +25,17 @@ namespace BRIVIRIO.Command
         {
             string[] parameters = new string[256];
             StringFormat.ConvertCommandToParameters(brivirioCommand, ref parameters);
-            // Only the first parameter is checked. The second is parsed with int.Parse, so a
-            // missing or non-numeric value throws instead of returning PARAMETER_ERROR.
+            // Both parameters are checked; a missing or non-numeric value returns
+            // PARAMETER_ERROR.
             if (!int.TryParse(parameters[0], out var opt))
             {
                 return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
             }
 
-            var toggle = int.Parse(parameters[1]);
+            if (!int.TryParse(parameters[1], out var toggle))
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
 
             string path = BRIVIRIOAsidePath.CreatePath(ProductID, "PRESET COMMAND", "TOGGLE", opt.ToString());
             Dispatcher.Dispatch(path, toggle);
