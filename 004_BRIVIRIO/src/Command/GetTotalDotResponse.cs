@@ -81,9 +81,9 @@ namespace BRIVIRIO.Command
                 return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
             }
 
-            // This path is built from menu IDs alone, without the ProductID used by the other
-            // handlers.
-            APIData apiData = new APIData(BRIVIRIOAsidePath.CreatePath(ProductModelMenu.InputTiming.ToID(), InputTimingMenu.InputSaturation.ToID(), "1"), input);
+            // This path is built from the ProductID and the menu IDs, as in the other
+            // LANLAREL handlers.
+            APIData apiData = new APIData(InputTimingMenu.TotalDot.ToPath(this.ProductID, 1), input);
 
             this.Dispatcher.Dispatch(apiData);
 
