@@ -75,7 +75,7 @@ namespace BRIVIRIO.Command
                 //引数不正 範囲外
                 if (num < 0 && num > 2900) return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 //製品へのパスの作成
-                var path = BRIVIRIOAsidePath.CreatePath(new string[] { ProductID, "INPUT_TIMING", "H_DISPLAY", $"{i}" });
+                var path = BRIVIRIOAsidePath.CreatePath(new string[] { ProductID, "INPUT_TIMING", "V_DISPLAY", $"{i}" });
                 //ディスパッチャにパスと値を渡す
                 Dispatcher.Dispatch(path, num);
             }
