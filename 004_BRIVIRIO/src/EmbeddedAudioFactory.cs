@@ -42,7 +42,7 @@ namespace BRIVIRIO
                 return false;
             }
 
-            // In Emulate mode, only -2 and 0–32 pass. In any other mode, any int is accepted.
+            // In Emulate mode, only -2, 0, 301–304 and 501–532 pass. In any other mode, any int is accepted.
             if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
             {
                 var iValue = (int)value;
@@ -51,17 +51,12 @@ namespace BRIVIRIO
                     return true;
                 }
 
-                if (iValue < 0)
+                if (iValue == 0 || (301 <= iValue && iValue <= 304) || (501 <= iValue && iValue <= 532))
                 {
-                    return false;
+                    return true;
                 }
 
-                if (32 < iValue)
-                {
-                    return false;
-                }
-
-                return true;
+                return false;
             }
 
             return true;
