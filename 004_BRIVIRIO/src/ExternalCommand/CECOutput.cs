@@ -9,7 +9,7 @@ namespace BRIVIRIO.ExternalCommand
         public ControlCommandType Type { get; set; }
 
         /// <summary>
-        /// Type is not a constructor argument, and Clone does not copy it.
+        /// Type is not a constructor argument; Clone copies it separately.
         /// </summary>
         public CECOutput(int output, int controlCommand)
         {
@@ -19,7 +19,7 @@ namespace BRIVIRIO.ExternalCommand
 
         public object Clone()
         {
-            return new CECOutput(this.Output, this.ControlCommand);
+            return new CECOutput(this.Output, this.ControlCommand) { Type = this.Type };
         }
     }
 }
