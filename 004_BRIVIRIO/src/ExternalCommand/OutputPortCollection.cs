@@ -10,11 +10,12 @@ namespace BRIVIRIO.ExternalCommand
 
         public OutputPortCollection(List<OutputPort> outputPorts)
         {
-            // Only null is rejected. The list passed in is not kept, because Initialize starts an
-            // empty one.
+            // Only null is rejected. Initialize starts an empty list, and the ports passed in are
+            // then added to it.
             if (outputPorts == null) { throw new ArgumentNullException(); }
 
             this.Initialize();
+            this.OutputPorts.AddRange(outputPorts);
         }
 
         public int PortNumber
@@ -87,8 +88,8 @@ namespace BRIVIRIO.ExternalCommand
             foreach (OutputPort port in this.OutputPorts)
             {
                 // Dictionary.Add throws if two ports share a position, so positions must be
-                // unique, including -1.
-                if (port.Position >= -1)
+                // unique. Unused ports at -1 are skipped.
+                if (port.Position >= 0)
                 {
                     positionOutputPortDictionary.Add(port.Position, port);
                 }
