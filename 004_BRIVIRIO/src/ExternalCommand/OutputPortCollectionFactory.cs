@@ -95,9 +95,9 @@ namespace BRIVIRIO.ExternalCommand
                     return Enumerable.Range(0, 22)
                              .Where(s =>
                                  s != 1
-                                 || s != 11
-                                 || s != 12
-                                 || s != 15
+                                 && s != 11
+                                 && s != 12
+                                 && s != 15
                              ).ToList();
                 default: throw new InvalidOperationException();
             }
