@@ -61,12 +61,9 @@ namespace BRIVIRIO
             // HD2048_24, end in the exception.
             for (var i = 0; i <= 49; i++)
             {
-                // Codes 18 and 19 are skipped, so WQHD_60 and WQXGA_60 are never returned here
-                // even though the LANLAREL-01UHD table has them.
-                if (i == 18 || i == 19) { continue; }
-                // Codes 28 to 39 are skipped because the LANLAREL-01UHD table throws for all of them
-                // except 30. As a result, HD2048_60 (code 30) is never found by this loop either.
-                if (27 < i && i < 40) { continue; }
+                // Codes 28 to 39 other than 30 are skipped because the LANLAREL-01UHD table throws
+                // for them.
+                if (27 < i && i < 40 && i != 30) { continue; }
                 Console.WriteLine(i);
                 // The first code whose type matches is returned. For example, "HD1080p_59" gives
                 // the entry with code 27.
