@@ -86,7 +86,7 @@ namespace BRIVIRIO
             return retval;
         }
         /// <summary>
-        /// Outside emulation mode any int passes. In emulation mode only 0 or 3..15 passes.
+        /// Outside emulation mode any int passes. In emulation mode only 0, 1 or 2 passes.
         /// </summary>
         private static bool IsValidValue(object value)
         {
@@ -97,8 +97,8 @@ namespace BRIVIRIO
                 int v = (int)value;
 
                 if (v == 0) { return true; }
-                // Both bounds are inclusive, so 3 and 15 are accepted and 2 and 16 are rejected.
-                if (3 <= v && v <= 15) { return true; }
+                // Both bounds are inclusive, so 1 and 2 are accepted and 3 is rejected.
+                if (1 <= v && v <= 2) { return true; }
 
                 return false;
             }
