@@ -57,7 +57,7 @@ namespace BRIVIRIO.IO {
             string[] receiveParameters = BRIVIRIOCommandResponseHelper.GetParameters(brivirioCommand);
             // Throws FormatException if the event parameter is not an integer.
             int executinConditionEvent = int.Parse(receiveParameters[0]);
-            LinkTargetCommandGroup linkTargets = new LinkTargetCommandGroup(receiveParameters.Skip(0).Select(s => new LinkTargetCommand(int.Parse(s))).ToList());
+            LinkTargetCommandGroup linkTargets = new LinkTargetCommandGroup(receiveParameters.Skip(1).Select(s => new LinkTargetCommand(int.Parse(s))).ToList());
             var commandLinkInfo = CommandLinkPairs.GetCommandLinkNameAndEventNoPairs(productModel).First(s => s.EventNo == executinConditionEvent);
 
             CommandLink commandLink = new CommandLink(commandLinkInfo.Name, commandLinkInfo.EventNo,
