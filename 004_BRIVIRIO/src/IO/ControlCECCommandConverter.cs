@@ -49,7 +49,7 @@ namespace BRIVIRIO.IO {
             string memo = commandParameters[3];
             int outputCount = int.Parse(commandParameters[4]);
 
-            CECOutputCollection cecOutputs = ParseCECOutputs(commandParameters.Skip(4));
+            CECOutputCollection cecOutputs = ParseCECOutputs(commandParameters.Skip(5));
 
             return new ControlCEC(processingNoReply, outputCount, cecOutputs);
         }
