@@ -97,7 +97,7 @@ namespace BRIVIRIO.IO {
                 break;
             case 1:
             case 2:
-                receiveCommand = commandParameters.Skip(10).Select(s => int.Parse(s)).ToList();
+                receiveCommand = commandParameters.Skip(11).Select(s => int.Parse(s)).ToList();
                 break;
             // A display flag other than 0, 1 or 2 throws ArgumentException.
             default:
