@@ -48,7 +48,7 @@ namespace BRIVIRIO.IO {
             int pinTotalNumber = int.Parse(commandParameters[2]);
             string memo = commandParameters[3];
 
-            TallyPinCollection TallyPinCollection = ParseTallyPinCollection(commandParameters.Skip(3));
+            TallyPinCollection TallyPinCollection = ParseTallyPinCollection(commandParameters.Skip(4));
 
             return new ControlTallyOutput(memo, portNumber, pinTotalNumber, TallyPinCollection);
         }
