@@ -168,7 +168,7 @@ namespace BRIVIRIO.IO
             {
                 case 0:
                 {
-                    if (parameterCount != 5)
+                    if (parameterCount != 6)
                     {
                         return false;
                     }
@@ -228,8 +228,8 @@ namespace BRIVIRIO.IO
         }
 
         /// <summary>
-        /// Parse always reads indexes 1 to 4, which is the LANLAREL layout with code 0, whatever model
-        /// was validated.
+        /// Parse reads indexes 1 to 4 for the LANLAREL layout and indexes 2 to 5 for the shifted
+        /// FDX2 layout.
         /// </summary>
         public static InputSignal Parse(ProductModel model, string receiveCommand)
         {
@@ -238,13 +238,15 @@ namespace BRIVIRIO.IO
             var parameters = new string[256]; // 足りない場合は増やす
             var parameterCount = StringFormat.ConvertCommandToParameters(receiveCommand, ref parameters);
 
-            int position;
-            int.TryParse(parameters[0], out position);
+            var offset = (model == ProductModel.LANLAREL_01UHD || model == ProductModel.LANLAREL_01HD) ? 0 : 1;
 
-            var digital = parameters[1];
-            var component = parameters[2];
-            var vga = parameters[3];
-            var tmds = parameters[4];
+            int position;
+            int.TryParse(parameters[0 + offset], out position);
+
+            var digital = parameters[1 + offset];
+            var component = parameters[2 + offset];
+            var vga = parameters[3 + offset];
+            var tmds = parameters[4 + offset];
 
             return new InputSignal(digital, component, vga, tmds);
         }
