@@ -27,7 +27,7 @@ namespace BRIVIRIO.IO
         public static string CreateSendCommand(int number, InputTableFixed inputTableFixed)
         {
             // The fields are sent in the order Type, Aspect, Analog, Audio after the number.
-            return string.Join(",", "@SFX ", number, inputTableFixed.Type, inputTableFixed.Aspect, inputTableFixed.Analog, inputTableFixed.Audio);
+            return string.Join(",", "@SFX", number, inputTableFixed.Type, inputTableFixed.Aspect, inputTableFixed.Analog, inputTableFixed.Audio);
         }
         /// <summary>
         /// InputTableFixed取得コマンドを作成します。
