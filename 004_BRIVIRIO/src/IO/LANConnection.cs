@@ -215,29 +215,19 @@ namespace BRIVIRIO.IO
                             // Substring(st, ed) therefore keeps "@..." up to just before the CRLF.
                             // Example: "xx@OK\r\n" gives st=2, ed=3, result "@OK".
                             var ed = receiveMessage.Substring(st).IndexOf("\r\n");
-                            if ((ed - st) > 0)
+                            if (ed > 0)
                             {
+                                // A set is answered with its exact echo and a get with its own
+                                // mnemonic, so the first complete line is the reply, whatever
+                                // pChkFlag says.
                                 receiveMessage = receiveMessage.Substring(st, ed);
-                                // With pChkFlag set, the loop only stops early when the reply does
-                                // not begin with the sent command text. An echo of the command
-                                // keeps it reading.
-                                if (pChkFlag)
-                                {
-                                    if (0 != receiveMessage.IndexOf(message))
-                                    {
-                                        break;
-                                    }
-                                }
-                                else
-                                {
-                                    break;
-                                }
+                                break;
                             }
                         }
                     }
                 }
             }
-            while ((receiveMessage.IndexOf("@") < 0) & (receiveMessage.IndexOf("\r\n") < 0));
+            while (true);
             WriteLine("ReceiveMessage!!! :" + receiveMessage);
 
             return MessageResult.CreateReceiveMessageResult(receiveMessage, true, new LANConnectionSettings(HostName, PortNumber));
