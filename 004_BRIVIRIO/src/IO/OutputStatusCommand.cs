@@ -100,7 +100,7 @@ namespace BRIVIRIO.IO
 
         /// <summary>
         /// The FDX2 layout is shifted by one, so the position code is at index 1 and the values
-        /// follow at indexes 2 and 3. The count rules are the same as in the LANLAREL layout.
+        /// follow at indexes 2 and 3. Each expected count is one higher than in the LANLAREL layout.
         /// </summary>
         public static bool IsReceiveCommandFDX2Series(string receiveCommand)
         {
@@ -124,7 +124,7 @@ namespace BRIVIRIO.IO
             {
                 case 0:
                 {
-                    if (parameterCount != 3)
+                    if (parameterCount != 4)
                     {
                         return false;
                     }
@@ -134,7 +134,7 @@ namespace BRIVIRIO.IO
 
                 case 1:
                 {
-                    if (parameterCount != 2)
+                    if (parameterCount != 3)
                     {
                         return false;
                     }
@@ -149,19 +149,34 @@ namespace BRIVIRIO.IO
         }
 
         /// <summary>
-        /// Parse does not validate the reply first and always reads the horizontal and vertical
-        /// values from indexes 1 and 2, which is the LANLAREL layout.
+        /// Parse does not validate the reply first. It reads the horizontal and vertical
+        /// values from indexes 1 and 2 (LANLAREL layout), or from 2 and 3 for FDX2-series models.
         /// </summary>
         public static MonitorStatus Parse(ProductModel model, string receiveCommand)
         {
             var parameters = new string[256]; // 足りない場合は増やす
             var parameterCount = StringFormat.ConvertCommandToParameters(receiveCommand, ref parameters);
 
-            int position;
-            int.TryParse(parameters[0], out position);
+            var offset = 0;
+            switch (model)
+            {
+                case ProductModel.FDX_S16U:
+                case ProductModel.FDX_S16:
+                case ProductModel.FDX_S32U:
+                case ProductModel.FDX_S32:
+                case ProductModel.FDX_S08U:
+                case ProductModel.FDX_S08:
+                case ProductModel.FDX_S64U:
+                case ProductModel.FDX_S64:
+                    offset = 1;
+                    break;
+            }
 
-            var horizontal = parameters[1];
-            var vertical = parameters[2];
+            int position;
+            int.TryParse(parameters[offset], out position);
+
+            var horizontal = parameters[offset + 1];
+            var vertical = parameters[offset + 2];
 
             return new MonitorStatus(horizontal, vertical);
         }
