@@ -175,7 +175,7 @@ namespace BRIVIRIO.IO
                         if (st >= 0)
                         {
                             var ed = lReceiveMessage.Substring(st).IndexOf("\r\n");
-                            if ((ed - st) > 0)
+                            if (ed > 0)
                             {
                                 // Same trimming as the LAN path: ed is relative to "@", so the
                                 // kept text runs from "@" up to but not including the first CRLF
