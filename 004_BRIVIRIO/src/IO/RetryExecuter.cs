@@ -41,10 +41,15 @@ namespace BRIVIRIO.IO
                         throw new RetryOverException(returnedData);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     // Any exception counts as a failed try, including RetryOverException and
                     // anything thrown by the function itself.
+                    if (errorAction != null)
+                    {
+                        var retryOver = ex as RetryOverException;
+                        errorAction(retryOver != null && retryOver.Result is T ? (T)retryOver.Result : default(T));
+                    }
                     if (this.Policy.RetryCount > i)
                     {
                         Thread.Sleep(this.Policy.WaitTime);
