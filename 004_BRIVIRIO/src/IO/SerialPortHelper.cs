@@ -17,12 +17,12 @@ namespace BRIVIRIO.IO
         }
 
         /// <summary>
-        /// Needs an exact match with a device's full display name, so a bare "COM3" only matches a
-        /// device whose name is exactly that.
+        /// Matches a device's full display name, or the port name within it, so a bare "COM3" matches
+        /// a device named "USB Serial Port (COM3)".
         /// </summary>
         public static bool ValidateUsed(string comPortName)
         {
-            return GetUsedComPorts().Contains(comPortName);
+            return GetUsedComPorts().Any(n => n == comPortName || Regex.IsMatch(n, @"\b" + Regex.Escape(comPortName) + @"\b"));
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace BRIVIRIO.IO
         /// </summary>
         public static List<String> GetUsedComPorts()
         {
-            ManagementClass mc = new ManagementClass("Win32_PnP");
+            ManagementClass mc = new ManagementClass("Win32_PnPEntity");
             ManagementObjectCollection coll = mc.GetInstances();
 
             // The pattern needs at least one character before and after "COM" plus a digit.
