@@ -69,6 +69,11 @@ namespace BRIVIRIO.IO
 
             bool lockresGet = false;
             var mutex = new System.Threading.Mutex(true, mutexName, out lockresGet);
+            if (!lockresGet)
+            {
+                mutex.Dispose();
+                return;
+            }
 
             SerialPorts.Add(serialPort);
         }
