@@ -5,11 +5,11 @@ namespace BRIVIRIO.IO
     {
         public static string Create(ProductModelUnit unit)
         {
-            // Always reads mode entry 1. This path writes the enum with ToString, while the enum
-            // overload below sends its int value.
+            // Always reads mode entry 1. This path sends the enum's int value, like the enum
+            // overload below.
             var path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, VideoFunctionMenu.VideoFunctionMode, 1);
             VideoFunctionMode mode = (VideoFunctionMode)unit.GetValue(path);
-            return "@SOR," + mode.ToString();
+            return "@SOR," + (int)mode;
         }
 
         public static string CreateSendCommand(int value)
