@@ -65,12 +65,6 @@ namespace BRIVIRIO.IO {
                 return false;
             }
 
-            // An effect value of 1 is rejected for this reply layout, although every other integer
-            // is accepted.
-            if(value == 1) {
-                return false;
-            }
-
             return true;
         }
 
@@ -86,11 +80,6 @@ namespace BRIVIRIO.IO {
 
             int value;
             if(!int.TryParse(receiveParameters[1], out value)) {
-                return false;
-            }
-
-            // A value of 1 in the second parameter is also rejected here.
-            if(value == 1) {
                 return false;
             }
 
