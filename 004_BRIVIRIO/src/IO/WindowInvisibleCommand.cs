@@ -10,9 +10,8 @@ namespace BRIVIRIO.IO
         {
             var path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, VideoFunctionMenu.WindowInvisible, 1);
             WindowInvisible windowInvisible = (WindowInvisible)unit.GetValue(path);
-            // Unlike the overloads below, this writes the enum with ToString instead of casting it
-            // to int.
-            return "@SWV," + windowInvisible.ToString();
+            // Like the overloads below, this casts the enum to int.
+            return "@SWV," + (int)windowInvisible;
         }
 
         /// <summary>
