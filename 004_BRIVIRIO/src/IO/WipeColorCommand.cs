@@ -8,7 +8,10 @@ namespace BRIVIRIO.IO {
         public static string Create(string path, int number, ProductModelUnit unit) {
             RGBColor value = (RGBColor)unit.GetValue(path);
             return string.Join(",",
-                "@SWC", number, value);
+                "@SWC", number,
+                value.Red,
+                value.Green,
+                value.Blue);
         }
     
         public static string CreateSetCommand(int number, RGBColor wipeColor) {
