@@ -68,8 +68,7 @@ namespace BRIVIRIO
             }
             else if (value == -1)
             {
-                // -1 is shown as "--"; Parse cannot turn "--" back into a number and throws
-                // FormatException.
+                // -1 is shown as "--"; Parse turns "--" back into -1.
                 return "--";
             }
             return value + Resources.Sec;
@@ -78,6 +77,7 @@ namespace BRIVIRIO
         public static ValueType Parse(string text)
         {
             if (text == Resources.Off) { return 0; }
+            if (text == "--") { return -1; }
             // Removes the seconds suffix before parsing, so "10" plus Resources.Sec gives 10.
             return int.Parse(text.Replace(Resources.Sec, string.Empty));
         }
