@@ -48,7 +48,8 @@ namespace BRIVIRIO
                 analogNode = new StoreNode("INPUT TABLE FIXED", null, null, null, null, null);
                 for (var i = 1; i <= model.Output(); ++i)
                 {
-                    var node = new StoreNode(i.ToString(), GetDefaultValue(), IsValidValue, GetDefaultValue(), null, null);
+                    var defaultValue = new ValueType((InputTableFixedType)GetDefaultValue(), (InputTableFixedAspectType)GetDefaultValue(), (InputTableFixedAnalogType)GetDefaultValue(), (InputTableFixedAudioType)GetDefaultValue());
+                    var node = new StoreNode(i.ToString(), defaultValue, IsValidValue, defaultValue, null, null);
                     analogNode.Nodes.Add(node);
                 }
             }
