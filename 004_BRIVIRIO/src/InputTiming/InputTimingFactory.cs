@@ -45,9 +45,8 @@ namespace BRIVIRIO.InputTiming
 
         private static StoreNode CreateDefaultInMSD62Series(ProductModel model)
         {
-            // These models get an empty node keyed with the OutputTiming ID, the same key their
-            // output section uses.
-            StoreNode node = new StoreNode(ProductModelMenuExtension.ToID(ProductModelMenu.OutputTiming));
+            // These models get an empty node keyed with the InputTiming ID.
+            StoreNode node = new StoreNode(ProductModelMenuExtension.ToID(ProductModelMenu.InputTiming));
             return node;
         }
 
