@@ -209,6 +209,8 @@ namespace BRIVIRIO
                 LANMenu.SubnetMask.ToID(),
                 LANMenu.GatewayAddress.ToID(),
                 LANMenu.ControlPort.ToID(),
+                LANMenu.PortNumber.ToID(),
+                LANMenu.Function.ToID(),
             };
             return list.Contains(menu);
         }
