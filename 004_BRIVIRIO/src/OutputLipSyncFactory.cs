@@ -101,7 +101,7 @@ namespace BRIVIRIO
                     return false;
                 }
 
-                return false;
+                return true;
             }
 
             return true;
