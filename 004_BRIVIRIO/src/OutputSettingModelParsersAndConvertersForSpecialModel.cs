@@ -433,12 +433,11 @@ namespace BRIVIRIO
             if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
             {
                 int p = (int)value;
-                // The value 1 stands for Off. In emulation it is rejected, and only 2..15 pass, so
-                // the stored default of 1 itself fails this check in emulation mode. Outside
-                // emulation any int is accepted.
+                // The value 1 stands for Off. In emulation it is accepted along with 2..15.
+                // Outside emulation any int is accepted.
                 if (p == 1)
                 {
-                    return false;
+                    return true;
                 }
                 else if (2 <= p && p <= 15)
                 {
@@ -765,8 +764,7 @@ namespace BRIVIRIO
                 return false;
             }
 
-            // In emulation values 0..1 and -2 pass, but ConvertToString has no case for -2 and
-            // throws.
+            // In emulation values 0..1 and -2 pass; ConvertToString shows -2 as "--".
             if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
             {
                 int p = (int)value;
@@ -803,6 +801,9 @@ namespace BRIVIRIO
 
                 case 1:
                     return Properties.Resources.HDBaseT;
+
+                case -2:
+                    return "--";
 
                 default:
                     throw new ArgumentException();
@@ -1154,14 +1155,14 @@ namespace BRIVIRIO
         /// <summary>
         /// The format is the one ConvertToString produces. Each space-separated token keeps only
         /// what follows its first ':', and a token without ':' is parsed whole because IndexOf
-        /// returns -1. The trailing space written by ConvertToString yields an empty last token,
-        /// which int.Parse rejects with FormatException.
+        /// returns -1. Empty tokens, such as the one left by the trailing space written by
+        /// ConvertToString, are skipped.
         /// </summary>
         public static ChannelPriorityGroup Parse(string text)
         {
             return new ChannelPriorityGroup(
                 text
-                .Split(' ')
+                .Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(s => s.Substring(s.IndexOf(':') + 1))
                 .Select(s => int.Parse(s))
                 .ToList());
@@ -1255,14 +1256,14 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// Each token keeps only the part after its first ':'. An empty token, including the one
-        /// left by a trailing space, makes int.Parse throw FormatException.
+        /// Each token keeps only the part after its first ':'. Empty tokens, including the one
+        /// left by a trailing space, are skipped.
         /// </summary>
         public static ChannelPriorityGroup Parse(string text)
         {
             return new ChannelPriorityGroup(
                 text
-                .Split(' ')
+                .Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(s => s.Substring(s.IndexOf(':') + 1))
                 .Select(s => int.Parse(s))
                 .ToList());
@@ -1552,9 +1553,8 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// The texts accepted here are the black, blue and back-color labels.
-        /// ConvertToStringFDX2Series instead emits the back color for 0 and bitmap labels for 1..4,
-        /// so its back-color text parses to 2 rather than 0, and bitmap texts throw.
+        /// The texts accepted here are the black and blue labels, plus the texts
+        /// ConvertToStringFDX2Series emits: the back color for 0 and bitmap labels for 1..4.
         /// </summary>
         public static int Parse(string text)
         {
@@ -1570,7 +1570,15 @@ namespace BRIVIRIO
 
             if (text == Properties.Resources.NoSignalImageBackColor)
             {
-                return 2;
+                return 0;
+            }
+
+            for (int i = 1; i <= 4; i++)
+            {
+                if (text == Properties.Resources.Bitmap + i.ToString())
+                {
+                    return i;
+                }
             }
 
             throw new ArgumentException();
