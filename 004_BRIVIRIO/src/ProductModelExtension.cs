@@ -765,11 +765,11 @@ namespace BRIVIRIO
                     {
                         if (ProductModel.FDX_S16U <= model && model <= ProductModel.FDX_S64)
                         {
-                            // For FDX-S this calls GetResolutionValues without passing a version,
-                            // so the default "1.00" always applies and the older index set is
+                            // For FDX-S this calls GetResolutionValues with the same version,
+                            // so the index set chosen by that version is
                             // used. This call adds nothing extra for FDX-S, because those lists
                             // already start at 1.
-                            var resolutions = model.GetResolutionValues();
+                            var resolutions = model.GetResolutionValues(version);
                             list.AddRange(resolutions);
                             break;
                         }
