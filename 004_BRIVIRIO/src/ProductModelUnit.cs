@@ -146,9 +146,11 @@ namespace BRIVIRIO
             {
                 Console.WriteLine("DontCopyPathTarget:" + taregetPath);
                 var dontCopyPath = $"{ProductID},{taregetPath}";
-                // A path is excluded when it is a substring of "productID,target". This covers the
-                // target itself and any parent path such as "productID,AUDIO".
-                if (0 <= dontCopyPath.IndexOf(path))
+                // A path is excluded when it is "productID,target", a child of it, or any parent
+                // path such as "productID,AUDIO", compared segment by segment.
+                if (path == dontCopyPath
+                    || path.StartsWith(dontCopyPath + ",", StringComparison.Ordinal)
+                    || dontCopyPath.StartsWith(path + ",", StringComparison.Ordinal))
                 {
                     Console.WriteLine("DontCopyPath!!!!!!!!!!:" + path);
                     return true;
