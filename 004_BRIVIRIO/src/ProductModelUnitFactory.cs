@@ -65,7 +65,6 @@ namespace BRIVIRIO
             nodes.Add(InputTimingFactory.CreateDefault(model));
             nodes.Add(OutputSettingFactory.CreateDefault(model));
             nodes.Add(AudioFactory.CreateDefault(model));
-            nodes.Add(AudioFactory.CreateDefault(model));
             nodes.Add(RS232CFactory.CreateDefault(model));
             nodes.Add(LANFactory.CreateDefault(model));
             nodes.Add(BitmapFactory.CreateDefault(model));
