@@ -89,8 +89,9 @@ namespace BRIVIRIO
         ///<summary>全ProductModelUnitを削除する。</summary>
         public void Clear()
         {
-            // Raises no CollectionChanged event, so observers are not told about the reset.
+            // Raises a Reset CollectionChanged event, so observers are told about the reset.
             Units.Clear();
+            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
         ///<summary>Dispacherを購読状態にする。</summary>
