@@ -552,8 +552,8 @@ namespace BRIVIRIO.Repository
             Func<object, string> outputLipSyncFormatter = CreateFormatter<int>(OutputLipSyncFactory.ConvertToString, unit.ProductModel);
             Func<object, string> embeddedAudioFormatter = CreateFormatter<int>(EmbeddedAudioFactory.ConvertToString, unit.ProductModel);
             Func<object, string> audioOutSelectFormatter = CreateFormatter<int>(AudioOutputSelect.ConvertToString, unit.ProductModel);
-            Func<object, string> sdiAudioGroupPrimaryFormatter = CreateFormatter<SDIAudioGroup>(SDIOutputAudioGroup.ConvertToString, unit.ProductModel);
-            Func<object, string> sdiAudioGroupSecoundaryFormatter = CreateFormatter<SDIAudioGroup>(SDIOutputAudioGroup.ConvertToString, unit.ProductModel);
+            Func<object, string> sdiAudioGroupPrimaryFormatter = CreateFormatter<SDIAudioGroup>(SDIAudioGroup.PrimaryAudioString, unit.ProductModel);
+            Func<object, string> sdiAudioGroupSecoundaryFormatter = CreateFormatter<SDIAudioGroup>(SDIAudioGroup.SecoundaryAudioString, unit.ProductModel);
 
             var outputMuteSet = new XlsxTableSetColumnConditionSet(outputMutePath, outputMuteFormatter, null, 0);
             var outputLipSyncSet = new XlsxTableSetColumnConditionSet(outputLipSyncPath, outputLipSyncFormatter, "LIP SYNC", 0);
@@ -832,8 +832,8 @@ namespace BRIVIRIO.Repository
 
             var ipSet = new XlsxTableSetColumnConditionSet(ipPath, ipFormatter, "IP ADDRESS", 0);
             var subnetSet = new XlsxTableSetColumnConditionSet(subnetPath, subnetFormatter, "SUBNET MASK", 0);
-            var portNumberSet = new XlsxTableSetColumnConditionSet(portPath, connectionUsedFormatter, "CONTROL PORT(NO)", 0);
-            var connectionSet = new XlsxTableSetColumnConditionSet(portPath, portNumberFormatter, "CONTROL PORT(CONNECTION)", 0);
+            var portNumberSet = new XlsxTableSetColumnConditionSet(portPath, portNumberFormatter, "CONTROL PORT(NO)", 0);
+            var connectionSet = new XlsxTableSetColumnConditionSet(portPath, connectionUsedFormatter, "CONTROL PORT(CONNECTION)", 0);
 
             var table = factory.CreateNonHeaderRow(ipSet, subnetSet, portNumberSet, connectionSet).ToXlsxSheet();
 
@@ -1045,8 +1045,8 @@ namespace BRIVIRIO.Repository
 
             var priorityTable = factory.Create("OUT", outputCount, prioritySet.ToArray()).ToXlsxSheet();
 
-            // The priority table is placed at column 20, to the right of the window table. That
-            // table has slot and board columns plus nineteen value columns, so it ends before 20.
+            // The priority table goes after 20 blank columns right of the window table: AddRight
+            // counts its offset from the column after the last filled one, so nothing overlaps.
             sheet.AddRight(priorityTable, 0, 20);
 
             XlsxSheetOptions options = GetSheetOptions(sheet, 1, 2);
