@@ -192,7 +192,7 @@ namespace BRIVIRIO.Repository
             var count = productModel.Input();
             // Only the condition sets listed here become columns. A condition set that is created
             // but not passed does not appear on the sheet.
-            var table = factory.Create("IN", count, column01, column02, column03, column04, column06, column07).ToXlsxSheet();
+            var table = factory.Create("IN", count, column01, column02, column03, column04, column05, column06, column07).ToXlsxSheet();
             result.AddRight(table, 0, 1);
             return result;
         }
@@ -313,26 +313,24 @@ namespace BRIVIRIO.Repository
             var deepColorOutputFormatter = CreateFormatter<int>(DeepColorFactory.ConvertToString, unit.ProductModel);
             var hDCPErrorRetryFormatter = CreateFormatter<int>(HDCPRetry.ConvertToString, unit.ProductModel);
             var deepColorFormatter = CreateFormatter<int>(DeepColorFactory.ConvertToString, unit.ProductModel);
-            var autoSwitchingModeFormatter = CreateFormatter<int>(DeepColorFactory.ConvertToString, unit.ProductModel);
-            var autoSwitchingMaskFormatter = CreateFormatter<int>(DeepColorFactory.ConvertToString, unit.ProductModel);
-            var autoSwitchingOnFormatter = CreateFormatter<int>(DeepColorFactory.ConvertToString, unit.ProductModel);
+            var autoSwitchingModeFormatter = CreateFormatter<int>(AutoSwitchingMode.ConvertToString, unit.ProductModel);
             var deepColorColumnFormatter = CreateFormatter<int>(DeepColorFactory.ConvertToString, unit.ProductModel);
 
             // Columns are identified by the path and formatter pair passed here, not by the
-            // variable name. Several columns reuse the same path.
+            // variable name; no output setting path is used twice.
             var column01 = new XlsxTableSetColumnConditionSet(outputMode, outputModeFormatter);
-            var column02 = new XlsxTableSetColumnConditionSet(outputMode, syncOutputFormatter);
-            var column03 = new XlsxTableSetColumnConditionSet(outputHDCPMode, videoSwitchingFormatter);
-            var column04 = new XlsxTableSetColumnConditionSet(outputHDCPMode, videoSwitchingFormatter);
-            var column05 = new XlsxTableSetColumnConditionSet(cecConnection, equalizerFormatter);
-            var column06 = new XlsxTableSetColumnConditionSet(cecConnection, equalizerFormatter);
-            var column07 = new XlsxTableSetColumnConditionSet(cecConnection, equalizerFormatter);
-            var column08 = new XlsxTableSetColumnConditionSet(cecConnection, equalizerFormatter);
-            var column09 = new XlsxTableSetColumnConditionSet(cecConnection, equalizerFormatter);
+            var column02 = new XlsxTableSetColumnConditionSet(syncOutput, syncOutputFormatter);
+            var column03 = new XlsxTableSetColumnConditionSet(videoOutput, noSignalImageFormatter);
+            var column04 = new XlsxTableSetColumnConditionSet(videoSwitching, videoSwitchingFormatter);
+            var column05 = new XlsxTableSetColumnConditionSet(equalizer, equalizerFormatter);
+            var column06 = new XlsxTableSetColumnConditionSet(switchingSpeed);
+            var column07 = new XlsxTableSetColumnConditionSet(wipeColor);
+            var column08 = new XlsxTableSetColumnConditionSet(outputConnecter);
+            var column09 = new XlsxTableSetColumnConditionSet(hDCPErrorRetry, hDCPErrorRetryFormatter);
             var column10 = new XlsxTableSetColumnConditionSet(deepColorOutput, deepColorFormatter);
-            var column11 = new XlsxTableSetColumnConditionSet(outputMode, outputModeFormatter);
-            var column12 = new XlsxTableSetColumnConditionSet(cecConnection, equalizerFormatter);
-            var column13 = new XlsxTableSetColumnConditionSet(deepColorOutput, deepColorColumnFormatter);
+            var column11 = new XlsxTableSetColumnConditionSet(autoSwitchingMode, autoSwitchingModeFormatter);
+            var column12 = new XlsxTableSetColumnConditionSet(autoSwitchingMask);
+            var column13 = new XlsxTableSetColumnConditionSet(autoSwitchingOn);
 
             var productModel = unit.ProductModel;
             // The table has one row per output.
