@@ -60,6 +60,7 @@ namespace BRIVIRIO
                     if (Resolution.CreateInMSD62Series(i).Type == type)
                     {
                         resolution = Resolution.CreateInMSD62Series(i);
+                        break;
                     }
                 }
             }
@@ -117,15 +118,15 @@ namespace BRIVIRIO
         /// <param name="visulalSize">ディスプレイサイズ</param>
         public DPI GetDPI(int visulalSize)
         {
-            // Inches per pixel on each axis, taken from the diagonal size and the aspect ratio.
+            // Pixels per inch on each axis, taken from the diagonal size and the aspect ratio.
             DisplayRatio aspect = this.Type.GetAspect();
 
             double hInch = aspect.GetHorizontalInch(visulalSize);
             double vInch = aspect.GetVerticalInch(visulalSize);
             
             return new DPI(
-                hInch/this.Type.GetHorizontal(),
-                vInch/this.Type.GetVertical()
+                this.Type.GetHorizontal()/hInch,
+                this.Type.GetVertical()/vInch
                 );
                 
         }
