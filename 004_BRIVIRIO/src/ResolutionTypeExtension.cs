@@ -182,11 +182,11 @@ namespace BRIVIRIO
 				case ResolutionType.HD1080p_59: vertical = 1080; break;
 				case ResolutionType.HD1080p_59_94: vertical = 1080; break;
 				case ResolutionType.HD1080p_60: vertical = 1080; break;
-				case ResolutionType.HD2048_24: vertical = 1152; break;
-				case ResolutionType.HD2048_25: vertical = 1152; break;
-				case ResolutionType.HD2048_30: vertical = 1152; break;
-				case ResolutionType.HD2048_50: vertical = 1152; break;
-				case ResolutionType.HD2048_60: vertical = 1152; break;
+				case ResolutionType.HD2048_24: vertical = 1080; break;
+				case ResolutionType.HD2048_25: vertical = 1080; break;
+				case ResolutionType.HD2048_30: vertical = 1080; break;
+				case ResolutionType.HD2048_50: vertical = 1080; break;
+				case ResolutionType.HD2048_60: vertical = 1080; break;
 				case ResolutionType.HD2160p_23: vertical = 2160; break;
 				case ResolutionType.HD2160p_24: vertical = 2160; break;
 				case ResolutionType.HD2160p_25: vertical = 2160; break;
