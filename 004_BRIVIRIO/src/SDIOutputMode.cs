@@ -42,14 +42,14 @@ namespace BRIVIRIO
         {
             if (!(value is int)) return false;
 
-            // In emulate mode only -2 or 0 to 3 pass; 4 fails here even though it has display
+            // In emulate mode only -2 or 1 to 4 pass, the values that have display
             // text.
             if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
             {
                 int val = (int)value;
                 if (val == -2) return true;
-                if (val < 0) return false;
-                if (val > 3) return false;
+                if (val < 1) return false;
+                if (val > 4) return false;
             }
 
             return true;
