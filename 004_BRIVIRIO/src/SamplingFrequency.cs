@@ -44,15 +44,15 @@ namespace BRIVIRIO
                 var iValue = (int)value;
                 if (iValue < 0)
                 {
-                    return true;
+                    return false;
                 }
 
                 if (6 < iValue)
                 {
-                    return true;
+                    return false;
                 }
 
-                return false;
+                return true;
             }
 
             return true;
