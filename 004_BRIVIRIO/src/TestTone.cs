@@ -71,7 +71,7 @@ namespace BRIVIRIO
                 toneText = text;
                 foreach (var item in Enum.GetValues(typeof(Tone)))
                 {
-                    if (ToneExtension.ToID(tone) != toneText)
+                    if (ToneExtension.ToID((Tone)item) == toneText)
                     {
                         tone = (Tone)item;
                     }
