@@ -356,7 +356,7 @@ namespace BRIVIRIO.VideoWall
 
             if (ApplicationMode.CurrentMode == ApplicationModeType.Emulate)
             {
-                VideoPosition size = (VideoPosition)value;
+                VideoSize size = (VideoSize)value;
 
                 // Each axis must lie from 200 to 4000 inclusive, so the default 1000 passes.
                 if (size.Horizontal < 200)
