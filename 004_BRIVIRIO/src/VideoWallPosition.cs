@@ -37,12 +37,12 @@ namespace BRIVIRIO
 
         public override bool Equals(object obj)
         {
-            // Throws on null or on a different runtime type instead of returning false. A base
-            // position compared with an InvalidVideoWallPosition therefore throws.
+            // Returns false on null or on a different runtime type. A base
+            // position compared with an InvalidVideoWallPosition is therefore not equal.
             if (obj == null)
-                throw new ArgumentNullException();
+                return false;
             if (obj.GetType() != GetType())
-                throw new ArgumentException();
+                return false;
 
             var target = (VideoWallPosition)obj;
 
