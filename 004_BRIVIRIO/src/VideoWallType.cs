@@ -79,12 +79,12 @@ namespace BRIVIRIO
 
         public override bool Equals(object obj)
         {
-            // Throws on null or on a different runtime type instead of returning false.
+            // Returns false on null or on a different runtime type.
             if (obj == null)
-                throw new ArgumentNullException();
+                return false;
 
             if (obj.GetType() != GetType())
-                throw new ArgumentException();
+                return false;
 
             var target = (VideoWallType)obj;
 
