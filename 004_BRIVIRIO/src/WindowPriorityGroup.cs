@@ -180,10 +180,10 @@ namespace BRIVIRIO
 
             // Pushes every window above it back by one. For example, moving priority 3 to the
             // front turns 1 and 2 into 2 and 3.
-            for (int i = 1; i <= buffer.Priority - 1; i++)
+            for (int i = buffer.Priority - 1; i >= 1; i--)
             {
-                // Lookups by priority happen while values are shifting. Going up from 1 works
-                // because each changed entry moves to a number not yet looked up.
+                // Lookups by priority happen while values are shifting. Going down to 1 works
+                // because each changed entry moves to a number already looked up.
                 this.SearchWindowPriorityFromPriority(i).Priority += 1;
             }
 
