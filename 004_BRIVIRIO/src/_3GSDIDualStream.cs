@@ -61,8 +61,8 @@ namespace BRIVIRIO
             return retval;
         }
         /// <summary>
-        /// Outside emulation mode any int passes. In emulation mode only 0 or 1 passes, so 2 is
-        /// rejected even though ConvertToString and Parse use it.
+        /// Outside emulation mode any int passes. In emulation mode only 1 or 2 passes, the values
+        /// ConvertToString and Parse use.
         /// </summary>
         private static bool IsValidValue(object value)
         {
@@ -72,7 +72,7 @@ namespace BRIVIRIO
             {
                 int v = (int)value;
 
-                if (v < 0 || 1 < v) { return false; }
+                if (v < 1 || 2 < v) { return false; }
             }
 
             return true;
@@ -87,7 +87,7 @@ namespace BRIVIRIO
         }
         /// <summary>
         /// 1 and 2 map to the two stream labels and -1 to "--". Every other value throws, including
-        /// 0, which emulation validation accepts.
+        /// 0.
         /// </summary>
         public static string ConvertToString(ProductModel model, int value)
         {
