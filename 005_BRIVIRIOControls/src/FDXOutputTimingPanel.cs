@@ -512,7 +512,10 @@ namespace BRIVIRIO.Controls
         {
             // Both colour buttons share colorDialog1, so the dialog opens with whatever colour was
             // last picked from either button.
-            this.colorDialog1.ShowDialog();
+            if (this.colorDialog1.ShowDialog() == DialogResult.OK)
+            {
+                this.picBlankColor.BackColor = this.colorDialog1.Color;
+            }
         }
 
         /// <summary>
@@ -522,7 +525,10 @@ namespace BRIVIRIO.Controls
         /// <param name="e"></param>
         private void btnBackColor_Click(object sender, EventArgs e)
         {
-            this.colorDialog1.ShowDialog();
+            if (this.colorDialog1.ShowDialog() == DialogResult.OK)
+            {
+                this.picBackgroundColor.BackColor = this.colorDialog1.Color;
+            }
 
         }
 
