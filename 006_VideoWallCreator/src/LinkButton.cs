@@ -106,9 +106,10 @@ namespace VideoWallCreator
 
             if (focusLabel == true)
             {
-                // Builds a new Font on every mouse move inside the text, so underline replaces
+                // Builds a new Font only when the style differs, so underline replaces
                 // bold rather than adding to it.
-                this.Font = new Font(this.Font, FontStyle.Underline);
+                if (this.Font.Style != FontStyle.Underline)
+                    this.Font = new Font(this.Font, FontStyle.Underline);
                 this.ForeColor = SystemColors.HighlightText;
                 this.Cursor = Cursors.Hand;
             }
@@ -137,7 +138,8 @@ namespace VideoWallCreator
 
         private void SetDefaultTestStyle()
         {
-            this.Font = new Font(this.Font, FontStyle.Bold);
+            if (this.Font.Style != FontStyle.Bold)
+                this.Font = new Font(this.Font, FontStyle.Bold);
             this.ForeColor = Color.Tomato;
             this.Cursor = Cursors.Default;
         }
