@@ -21,10 +21,9 @@ namespace BRIVIRIO.Xlsx
             // ToString is called without a null check, so a null cell throws
             // NullReferenceException.
             var cellStr = cell.ToString();
-            var alfabetExpress = new Regex(@"/s*[a-z]");
+            var alfabetExpress = new Regex(@"[A-Za-z]");
 
-            // Letters add their 0-based alphabet position to columnIndex one by one, so "AB" adds
-            // 0 then 1 to give 1, not a base-26 value.
+            // Letters build columnIndex as a 1-based base-26 value, so "A" gives 1 and "AB" gives 28.
             for (int i = 0; i <= cellStr.Length - 1; i++)
             {
                 var leftStr = cellStr.Substring(i, 1);
@@ -32,7 +31,7 @@ namespace BRIVIRIO.Xlsx
                 {
                     // アルファベットなら列数
                     var colmnIndexAdd = Alfabet.IndexOf(leftStr.ToUpper());
-                    columnIndex = columnIndex + colmnIndexAdd;
+                    columnIndex = columnIndex * 26 + colmnIndexAdd + 1;
                 }
                 else
                 {
