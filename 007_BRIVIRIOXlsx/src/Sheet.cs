@@ -60,9 +60,9 @@ namespace BRIVIRIO.Xlsx
                     Resize(value.GetLength(0), value.GetLength(1));
                 }
 
-                for (int i = 0; i <= this.RowCount - 1; i++)
+                for (int i = 0; i <= value.GetLength(0) - 1; i++)
                 {
-                    for (int j = 0; j <= this.ColumnCount - 1; j++)
+                    for (int j = 0; j <= value.GetLength(1) - 1; j++)
                     {
                         // Reads value at i + 1, j + 1, so the array must be 1-based like an Excel
                         // Value2 array; a 0-based array of the same size throws
@@ -176,6 +176,10 @@ namespace BRIVIRIO.Xlsx
         }
         public void OnAddingRow(XlsxSheetRow xlsxSheetRow)
         {
+            while (xlsxSheetRow.Cells.Count < this.Columns.Count)
+            {
+                xlsxSheetRow.Cells.Add(xlsxSheetRow.CellTemplate);
+            }
             for (int i = 0; i <= this.Columns.Count - 1; i++)
             {
                 var column = this.Columns[i];
