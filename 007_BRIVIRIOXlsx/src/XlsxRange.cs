@@ -132,17 +132,17 @@ namespace BRIVIRIO.Xlsx
                 throw new ArgumentException();
             }
 
-            // Both references go through ConvertFromA1StyleReference, whose column is a 0-based
-            // letter sum and whose row is the parsed number as written.
-            int newRowSize = row2 - row1;
-            int newColumnSize = column2 - column1;
+            // Both references go through ConvertFromA1StyleReference, which gives 1-based row and
+            // column numbers ("A1" is 1, 1), so one is taken off each to index Cells.
+            int newRowSize = row2 - row1 + 1;
+            int newColumnSize = column2 - column1 + 1;
 
             XlsxSheetCell[,] newCells = new XlsxSheetCell[newRowSize, newColumnSize];
             for (int i = row1; i <= row2; i++)
             {
                 for (int j = column1; j <= column2; j++)
                 {
-                    newCells[i, j] = this.Cells[i, j];
+                    newCells[i - row1, j - column1] = this.Cells[i - 1, j - 1];
                 }
             }
 
