@@ -64,7 +64,7 @@ namespace BRIVIRIO.Command
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }
 
-                if(contrast < 0 && 200 <contrast)
+                if(contrast < 0 || 200 <contrast)
                 {
                     return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 }

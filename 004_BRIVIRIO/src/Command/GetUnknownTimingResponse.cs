@@ -74,7 +74,7 @@ namespace BRIVIRIO.Command
                 //数字化に失敗
                 if(!int.TryParse(param[i - 1], out num))  return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 //引数不正 範囲外
-                if (num < 0 && num > 1) return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                if (num < 0 || num > 1) return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
                 //製品へのパスの作成
                 var path = BRIVIRIOAsidePath.CreatePath(new string[] { ProductID, "INPUT_TIMING", "UNKNOWN_TIMING", $"{1}" });
                 //ディスパッチャにパスと値を渡す
