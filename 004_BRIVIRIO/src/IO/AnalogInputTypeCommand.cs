@@ -27,7 +27,7 @@ namespace BRIVIRIO.IO
         public static string CreateSendCommand(int number, int value)
         {
             // The tag is joined with the number and the value.
-            return string.Join(",", "@SAI ", number, value);
+            return string.Join(",", "@SAI", number, value);
         }
         /// <summary>
         /// AnalogInputType取得コマンドを作成します。

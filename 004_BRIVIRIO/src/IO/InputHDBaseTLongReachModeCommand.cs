@@ -27,7 +27,7 @@ namespace BRIVIRIO.IO
         /// <returns></returns>
         public static string CreateSendCommand(int number, int value)
         {
-            return string.Join(",", "@SIA ", number, value);
+            return string.Join(",", "@SIA", number, value);
         }
         /// <summary>
         /// InputHDBaseTLongReachMode取得コマンドを作成します。
