@@ -104,7 +104,7 @@ namespace BRIVIRIO.LANLARELSeries
 
 			if (!(eArgs.Value is FDXResolution)) { throw new ArgumentException(); }
 			var resolution = (FDXResolution)eArgs.Value;
-			cmbResolution.SelectedIndex = resolution.Value;// protocolの値をそのまま取ってきて上げる
+			cmbResolution.SelectedIndex = ValueToIndex(resolution.Type);
 		}
 
 		public void OnOutputAspectChanged(object sender, EventArgs e)
