@@ -55,15 +55,15 @@ namespace BRIVIRIO
                 var iValue = (int)value;
                 if (iValue < 0)
                 {
-                    return true;
+                    return false;
                 }
 
-                if (8 < iValue)
+                if (9 < iValue)
                 {
-                    return true;
+                    return false;
                 }
 
-                return false;                
+                return true;                
             }
 
             return true;
