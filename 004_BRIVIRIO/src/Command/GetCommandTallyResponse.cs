@@ -30,9 +30,11 @@ namespace BRIVIRIO.Command
             for(int i = 1; i <= parameterLength / 2; i++)
             {
                 var secondParameterIndex = i - 1;
-                // int.Parse throws on a non-numeric value. No PARAMETER_ERROR path exists here.
-                var no = int.Parse(parameters[secondParameterIndex * 2]);
-                var tally = int.Parse(parameters[secondParameterIndex * 2 + 1]);
+                // A missing or non-numeric value returns PARAMETER_ERROR.
+                if (!int.TryParse(parameters[secondParameterIndex * 2], out var no) || !int.TryParse(parameters[secondParameterIndex * 2 + 1], out var tally))
+                {
+                    return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                }
 
                 string path = BRIVIRIOAsidePath.CreatePath(ProductID, "PRESET_COMMAND", "COMMAND TALLY", no.ToString());
                 Dispatcher.Dispatch(path, tally);

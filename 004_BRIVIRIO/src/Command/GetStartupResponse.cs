@@ -29,8 +29,10 @@ namespace BRIVIRIO.Command
             for (var index = 1; index <= parameterCount / 2; index++)
             {
                 var secondParameterIndex = index - 1;
-                var no = int.Parse(parameters[secondParameterIndex * 2]);
-                var mode = int.Parse(parameters[secondParameterIndex * 2 + 1]);
+                if (!int.TryParse(parameters[secondParameterIndex * 2], out var no) || !int.TryParse(parameters[secondParameterIndex * 2 + 1], out var mode))
+                {
+                    return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+                }
 
                 string path = BRIVIRIOAsidePath.CreatePath(ProductID, "PRESET_COMMAND", "START_UP", no.ToString());
                 Dispatcher.Dispatch(path, mode);
