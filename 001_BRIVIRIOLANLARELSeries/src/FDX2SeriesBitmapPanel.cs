@@ -327,7 +327,7 @@ public class FDX2SeriesBitmapPanel : UserControl, IChannelSettingPanel, IGettabl
 
     private void btnColor2_Click(object sender, EventArgs e)
     {
-        this.ApplyToColorPattern(Color.Orange);
+        this.ApplyToColorPattern(Color.FromArgb(255, 128, 0));
     }
 
     private void btnColor3_Click(object sender, EventArgs e)
