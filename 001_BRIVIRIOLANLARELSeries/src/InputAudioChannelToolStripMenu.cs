@@ -156,7 +156,7 @@ namespace BRIVIRIO.LANLARELSeries
         private void SetEventHandler()
         {
             // A click on this parent item sends the currently marked channel to the device, and
-            // the drop-down item handlers only move the mark.
+            // the drop-down item handlers move the mark and send it.
             this.Click += new EventHandler(this.ClickedContextMenu);
 
             // Handlers attach only to items that exist now, so items added later will not respond
@@ -217,6 +217,9 @@ namespace BRIVIRIO.LANLARELSeries
                     item.CheckState = System.Windows.Forms.CheckState.Unchecked;
                 }
             }
+
+            // 選択された入力オーディオチャンネルを送信する
+            this.ClickedContextMenu(sender, e);
         }
 
         /// <summary>
