@@ -27,8 +27,8 @@ namespace BRIVIRIO.IO
         /// <returns></returns>
         public static string CreateSetCommand(int number, int vDisplay)
         {
-            // Number 1 with 1080 gives "@SHD,1,1080".
-            return string.Join(",", "@SHD", number, vDisplay);
+            // Number 1 with 1080 gives "@SVD,1,1080".
+            return string.Join(",", "@SVD", number, vDisplay);
         }
 
 
@@ -39,7 +39,7 @@ namespace BRIVIRIO.IO
         public static string CreateGetCommand(ProductModel model)
         {
             // The model argument is not read.
-            return "@GHD";
+            return "@GVD";
         }
         /// <summary>
         /// VDisplay取得コマンドを作成します。
@@ -48,7 +48,7 @@ namespace BRIVIRIO.IO
         public static string CreateGetCommand(int number)
         {
             // This reads for one number.
-            return string.Join(",", "@GHD", number);
+            return string.Join(",", "@GVD", number);
         }
 
         #endregion // VDisplayで利用できるコマンド作成関数
