@@ -1128,12 +1128,11 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// The nodes are seeded with this int, which is not a ChannelPriorityGroup, so the initial
-        /// value does not satisfy IsValidValue.
+        /// The nodes are seeded with an empty group, which passes the type check in IsValidValue.
         /// </summary>
-        private static int GetDefaultValue()
+        private static ChannelPriorityGroup GetDefaultValue()
         {
-            return 0;
+            return new ChannelPriorityGroup(new System.Collections.Generic.List<int>());
         }
 
         public static string ConvertToString(ProductModel model, ChannelPriorityGroup value)
@@ -1232,11 +1231,11 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// The int default does not pass the ChannelPriorityGroup type check in IsValidValue.
+        /// The nodes are seeded with an empty group, which passes the type check in IsValidValue.
         /// </summary>
-        private static int GetDefaultValue()
+        private static ChannelPriorityGroup GetDefaultValue()
         {
-            return 0;
+            return new ChannelPriorityGroup(new System.Collections.Generic.List<int>());
         }
 
         public static string ConvertToString(ProductModel model, ChannelPriorityGroup value)
