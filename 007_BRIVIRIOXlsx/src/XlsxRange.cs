@@ -154,7 +154,7 @@ namespace BRIVIRIO.Xlsx
             int column = 0;
             ExcelFormat.ConvertFromA1StyleReference(cell1, ref row, ref column);
 
-            XlsxSheetCell[,] result = { { this.Cells[row, column] } };
+            XlsxSheetCell[,] result = { { this.Cells[row - 1, column - 1] } };
 
             return new XlsxRange(result);
 
