@@ -1,4 +1,9 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using BRIVIRIO;
 using BRIVIRIO.Command;
 using BRIVIRIO.IO;
@@ -34,6 +39,30 @@ namespace BRIVIRIO.Tests
             // The five-field form carries the model in the fourth field.
             Assert.Equal(ProductModel.FDX_S64U, VersionInfomationCommand.Parse("@GIV,a,b,c,FDX-S64U,1.00.00").Model);
             Assert.Throws<ArgumentException>(() => VersionInfomationCommand.Parse("@GIV,XYZ-100,1.00"));
+        }
+
+        [Fact]
+        public void ALANReplySplitAcrossPacketsIsReadWhole()
+        {
+            var listener = new TcpListener(IPAddress.Parse("127.0.0.61"), 1100);
+            listener.Start();
+            var unit = Task.Run(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var stream = client.GetStream();
+                    stream.Read(new byte[64], 0, 64);
+                    foreach (var part in new[] { "@GIV,LANLAR", "EL-01UHD,1.00\r\n" })
+                    {
+                        stream.Write(Encoding.ASCII.GetBytes(part), 0, part.Length);
+                        Thread.Sleep(300);
+                    }
+                }
+            });
+            var result = new LANConnection("127.0.0.61").SendMessage("@GIV", true, 3, true);
+            unit.Wait();
+            listener.Stop();
+            Assert.Equal((true, "@GIV,LANLAREL-01UHD,1.00"), (result.IsSuccess, result.Message));
         }
 
         [Fact]

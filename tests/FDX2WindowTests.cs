@@ -250,6 +250,9 @@ namespace BRIVIRIO.Tests
                         // Window 4 to the front: the window in front before takes its place.
                         new WindowPriorityUpdater(obj, panel).ChangeWindowPriority(1, 4, 1);
                         Assert.Equal("@GWP,1,4,2,3,1", Ask(host, "@GWP,1"));
+                        // Window 1 to the front: the windows before it each go back by one.
+                        new WindowPriorityUpdater(obj, panel).BringToFrontWindow(1, 1);
+                        Assert.Equal("@GWP,1,1,3,4,2", Ask(host, "@GWP,1"));
 
                         // Input 3 to window 2, border, overlay text and window background, as the
                         // window menu sends them.

@@ -227,6 +227,9 @@ namespace BRIVIRIO.Tests
                 {
                     form.Subscribe(obj.UnitIDs, obj);
                     Assert.False(form.CanGetStatusFromUnit());
+                    // A change that the unit does not take is reported, and the program goes on.
+                    var shown = Dialogs.Run(() => Find<ComboBox>(form, "videoWallSettingPanel", "cmbExternalSync").SelectedIndex = 2, Dialogs.Answer(DialogResult.OK));
+                    Assert.Equal(new[] { "MessageBox: " + LANLAREL_Series_Multi.Properties.Resources.CommunicationError }, shown);
                 }
                 Assert.Throws<IOException>(() => new VideoWallPatternController(obj).SavePresetMemory(1, "P"));
                 Assert.Null(obj.VideoWallPatterns[0].Name);

@@ -93,6 +93,8 @@ namespace BRIVIRIO.Tests
                 {
                     Ask("127.0.0.50", set);
                 }
+                // A resolution whose table code is not its place in the list (WQHD 60).
+                Ask("127.0.0.51", "@SOT,0,18");
                 var saved = Open("127.0.0.50", "127.0.0.51");
                 Assert.Equal(Message(Resources.CompleteWriteFile), Save(saved, Dialogs.Answer(DialogResult.OK)).Last());
 
@@ -138,6 +140,19 @@ namespace BRIVIRIO.Tests
             // The edit mode reads the files without asking the units.
             Assert.True(new LoadSettingFileController(obj).ReadVideoWallPatternFile(patternFile));
             Assert.Single(obj.MultiDisplayGroups);
+
+            // A unit placed in two cells is read once and linked to both.
+            var twice = Open("127.0.0.52");
+            var first = twice.UnitIDs.Single();
+            twice.AddUnitID(twice.ProductInformationGroup.Single(), "second");
+            twice.MultiDisplayGroups.First().Monitors.Resize(2, 1);
+            twice.MultiDisplayGroups.First().Monitors.LinkTags(new[] { first, twice.UnitIDs.Search("second") });
+            twice.PatternName = "Twice";
+            Assert.Equal(Message(Resources.CompleteWriteFile), Save(twice, Dialogs.Answer(DialogResult.OK)).Last());
+            var both = new LANLARELSeriesMultiObject(SocketPool.GetSocketPool("files"), SerialPortPool.GetSocketPool("files"));
+            Assert.True(new LoadSettingFileController(both).ReadVideoWallPatternFile(folder + "\\Twice\\Twice.txt"));
+            var cells = both.MultiDisplayGroups.Single().Monitors;
+            Assert.Equal(("127.0.0.52", "127.0.0.52"), (cells[1, 1].Tag.IPAddress, cells[2, 1].Tag.IPAddress));
 
             ApplicationMode.SetCurrentMode(ApplicationModeType.Synchronize);
             Assert.Throws<IOException>(() => new LoadSettingFileController(obj).ReadVideoWallPatternFile(patternFile));
@@ -224,6 +239,7 @@ namespace BRIVIRIO.Tests
                 Assert.Equal(("FDX-S16", "1.05.00"), (Cell("MODEL & VERSION & BOARD", 1, 0), Cell("MODEL & VERSION & BOARD", 1, 1)));
                 Assert.Equal(("2", "5"), (Cell("CROSS POINT", 2, 2), Cell("CROSS POINT", 2, 3)));
                 Assert.Equal(("2", "110%"), (Cell("PICTURE ADJUSTMENT", 2, 2), Cell("PICTURE ADJUSTMENT", 2, 3).Trim()));
+                Assert.Equal("1100", Cell("LAN", 1, 2));
             }
         }
     }

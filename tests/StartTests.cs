@@ -155,6 +155,11 @@ namespace BRIVIRIO.Tests
             File.WriteAllText(configPath, "<other/>");
             shown = Start(NewObject(), new[] { Dialogs.Click(nameof(NotFoundSolutionForm), "btnNew"), NewList("List3") }.Concat(NewPattern).ToArray());
             Assert.Equal(nameof(NotFoundSolutionForm), shown[1]);
+
+            // So does a config that is not XML at all.
+            File.WriteAllText(configPath, "not xml");
+            shown = Start(NewObject(), new[] { Dialogs.Click(nameof(NotFoundSolutionForm), "btnNew"), NewList("List4") }.Concat(NewPattern).ToArray());
+            Assert.Equal(nameof(NotFoundSolutionForm), shown[1]);
         }
     }
 }
