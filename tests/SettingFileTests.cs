@@ -17,8 +17,8 @@ namespace BRIVIRIO.Tests
 {
     /// <summary>
     /// Setting files, backup and restore through their dialogs: saving and loading the pattern,
-    /// group and unit workbooks (L10, L11), backup and restore (L13, L14, F11, F12) and the FDX2
-    /// workbook export (F13), against the stand-in units on 127.0.0.50 - 127.0.0.56.
+    /// group and unit workbooks, backup and restore in both modes and the FDX2 workbook export,
+    /// against the stand-in units on 127.0.0.50 - 127.0.0.56.
     /// </summary>
     public class SettingFileTests : IDisposable
     {

@@ -67,7 +67,7 @@ namespace BRIVIRIO.Tests
     }
 
     /// <summary>
-    /// Start-up (J1) through ApplicationInitializer and its dialogs: the product family, the pattern
+    /// Start-up through ApplicationInitializer and its dialogs: the product family, the pattern
     /// list (config file and list file) and the video wall pattern, in the LANLAREL Series mode.
     /// </summary>
     public class StartTests : IDisposable
