@@ -375,8 +375,8 @@ namespace BRIVIRIO.Tests
                     // Opening reads the level from the units.
                     Assert.Equal(-12, Find<AudioOutputLevelPanel>(front, "audioOutputLevelPanel").Value);
 
-                    ((WindowsFormsApplication1.SliderBar)Find<Control>(front, "sldHPosition")).Value = 300;
-                    ((WindowsFormsApplication1.SliderBar)Find<Control>(front, "sldVSize")).Value = 1500;
+                    ((SliderBar)Find<Control>(front, "sldHPosition")).Value = 300;
+                    ((SliderBar)Find<Control>(front, "sldVSize")).Value = 1500;
                     Assert.Equal("@GMR,2000,1500,300,0", Ask("127.0.0.15", "@GMR"));
                     Assert.Equal("@GMR,2000,1500,-700,0", Ask("127.0.0.16", "@GMR"));
 

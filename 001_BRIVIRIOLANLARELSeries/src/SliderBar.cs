@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace WindowsFormsApplication1
+namespace BRIVIRIO.LANLARELSeries
 {
     /// <summary>
     /// A track bar with a number box beside it. The number box shows the value in the unit set by
