@@ -42,7 +42,7 @@ namespace BRIVIRIO.Tests
         }
 
         [Fact]
-        public void ALANReplySplitAcrossPacketsIsReadWhole()
+        public async Task ALANReplySplitAcrossPacketsIsReadWhole()
         {
             var listener = new TcpListener(IPAddress.Parse("127.0.0.61"), 1100);
             listener.Start();
@@ -60,7 +60,7 @@ namespace BRIVIRIO.Tests
                 }
             });
             var result = new LANConnection("127.0.0.61").SendMessage("@GIV", true, 3, true);
-            unit.Wait();
+            await unit;
             listener.Stop();
             Assert.Equal((true, "@GIV,LANLAREL-01UHD,1.00"), (result.IsSuccess, result.Message));
         }
