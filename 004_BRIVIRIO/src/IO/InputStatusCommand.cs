@@ -241,7 +241,7 @@ namespace BRIVIRIO.IO
             var offset = (model == ProductModel.LANLAREL_01UHD || model == ProductModel.LANLAREL_01HD) ? 0 : 1;
 
             int position;
-            int.TryParse(parameters[0 + offset], out position);
+            int.TryParse(parameters[offset], out position);
 
             var digital = parameters[1 + offset];
             var component = parameters[2 + offset];

@@ -150,27 +150,14 @@ namespace BRIVIRIO.IO
 
         /// <summary>
         /// Parse does not validate the reply first. It reads the horizontal and vertical
-        /// values from indexes 1 and 2 (LANLAREL layout), or from 2 and 3 for FDX2-series models.
+        /// values from indexes 1 and 2 (LANLAREL layout), or from 2 and 3 for the FDX2 layout.
         /// </summary>
         public static MonitorStatus Parse(ProductModel model, string receiveCommand)
         {
             var parameters = new string[256]; // 足りない場合は増やす
             var parameterCount = StringFormat.ConvertCommandToParameters(receiveCommand, ref parameters);
 
-            var offset = 0;
-            switch (model)
-            {
-                case ProductModel.FDX_S16U:
-                case ProductModel.FDX_S16:
-                case ProductModel.FDX_S32U:
-                case ProductModel.FDX_S32:
-                case ProductModel.FDX_S08U:
-                case ProductModel.FDX_S08:
-                case ProductModel.FDX_S64U:
-                case ProductModel.FDX_S64:
-                    offset = 1;
-                    break;
-            }
+            var offset = (model == ProductModel.LANLAREL_01UHD || model == ProductModel.LANLAREL_01HD) ? 0 : 1;
 
             int position;
             int.TryParse(parameters[offset], out position);
