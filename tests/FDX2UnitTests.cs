@@ -224,6 +224,14 @@ namespace BRIVIRIO.Tests
                         Assert.Equal("@GCT,0,0,2,0", Raw("@GCT"));
                     }
 
+                    // The preset page asks for every slot's name, the last one too.
+                    Raw("@SPM,32,Last");
+                    using (var page = new FDX2SeriesPresetMemoryPanel())
+                    {
+                        page.Subscribe(ids, obj);
+                        Assert.Equal("Last", Find<DataGridView>(page, "dataGridView1").Rows[31].Cells[1].Value);
+                    }
+
                     // The output settings list: paste entry 1 to 2, then delete (reset) entry 2.
                     var updaters = new ProductModelSettingUpdaterCreator(obj);
                     Assert.True(new FDX2SeriesOutputSettingsCopy(updaters, new ProductModelSettingQueryCreator(obj)).Copy(ids[0], 1, 2));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BRIVIRIO.Command;
 using BRIVIRIO.IO;
@@ -169,6 +170,33 @@ namespace BRIVIRIO.Tests
                 if (kept == null) File.Delete(config); else File.WriteAllText(config, kept);
                 File.Delete(list);
             }
+        }
+
+        [Fact]
+        public void ThePresetPageLoadsTheSlotOfTheRowClicked()
+        {
+            InMode(ApplicationModeType.Synchronize, () =>
+            {
+                using (new StandInUnits(A + "=LANLAREL-01UHD", B + "=LANLAREL-01UHD"))
+                using (var page = new PresetMemoryPanel())
+                {
+                    foreach (var unit in new[] { (A, "X"), (B, "Y") })
+                    {
+                        Ask(unit.Item1, "@SOB,100");
+                        Ask(unit.Item1, "@SPM,1," + unit.Item2);
+                        Ask(unit.Item1, "@SOB,110");
+                        Ask(unit.Item1, "@SPM,2,P2");
+                        Ask(unit.Item1, "@SOB,90");
+                    }
+                    var obj = Open(A, B);
+                    page.Subscribe(obj.UnitIDs, obj);
+                    var grid = Shared.Find<DataGridView>(page, "dataGridView1");
+                    // Slot 1 is named differently on the two units, so the first row is slot 2.
+                    Assert.Equal(2, grid.Rows[0].Cells[0].Value);
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 0) });
+                    Assert.Equal(new[] { "@GOB,110", "@GOB,110" }, new[] { A, B }.Select(a => Ask(a, "@GOB")));
+                }
+            });
         }
 
         [Fact]

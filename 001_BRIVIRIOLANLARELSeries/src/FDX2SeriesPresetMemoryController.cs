@@ -54,10 +54,10 @@ namespace BRIVIRIO.LANLARELSeries
         {
             if (ApplicationMode.CurrentMode == ApplicationModeType.Synchronize)
             {
-                // The name query is built once for the FDX2 receive card model and sent to all
-                // units, whatever model each one reports.
+                // The name query is built once for the FDX2 receive card model and sent to the
+                // unit itself, whose store the page reads the names from.
                 string orderText = PresetMemoryNameCommand.CreateGetCommand(ProductModel.FDX_S16, number);
-                Clients.SendToUnits(UnitIDs.Select(s => s.ID), orderText);
+                Clients.SendToUnit(GetProductID(), orderText);
             }
         }
     }

@@ -44,7 +44,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // Requests each slot's name from the units, and returns true whatever those requests
             // do.
-            for(int i = 1; i <= ProductModel.FDX_S16.PresetMemory() - 1; i++)
+            for(int i = 1; i <= ProductModel.FDX_S16.PresetMemory(); i++)
             {
                 Controller.GetPresetMemoryName(i);
             }
@@ -96,16 +96,16 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void ClickButton(object sender, DataGridViewCellEventArgs e)
         {
-            // The row position gives the slot number: row 0 is slot 1, and row 4 is slot 5.
-            int memory = e.RowIndex + 1;
+            // The row's No. cell gives the slot number, since a slot without a matching name has no
+            // row.
             switch (e.ColumnIndex)
             {
                 case 2:
-                    Controller.LoadPresetMemory(memory);
+                    Controller.LoadPresetMemory((int)dataGridView1.Rows[e.RowIndex].Cells[0].Value);
                     break;
                 case 3:
                     string name = GetName(e.RowIndex);
-                    Controller.SavePresetMemory(memory, name);
+                    Controller.SavePresetMemory((int)dataGridView1.Rows[e.RowIndex].Cells[0].Value, name);
                     break;
                 default:
                     break;

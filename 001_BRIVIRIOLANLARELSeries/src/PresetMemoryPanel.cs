@@ -63,8 +63,8 @@ namespace BRIVIRIO.LANLARELSeries
 
         private void LoadControls()
         {
-            // Names are requested from the controller for slots 1 through PresetMemory() - 1
-            // before the rows are built from stored values.
+            // Names are requested from the controller for slots 1 through PresetMemory() before
+            // the rows are built from stored values.
             this.GetStatus();
 
             this.LoadPresetMemory();
@@ -73,7 +73,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public void GetStatus()
         {
-            for (int index = 1; index <= ProductModel.LANLAREL_01UHD.PresetMemory() - 1; index++)
+            for (int index = 1; index <= ProductModel.LANLAREL_01UHD.PresetMemory(); index++)
             {
                 this.Controller.GetPresetMemoryName(index);
             }
@@ -134,20 +134,18 @@ namespace BRIVIRIO.LANLARELSeries
 
         void ClickButton(object sender, DataGridViewCellEventArgs e)
         {
-            // The slot number is the row index plus one. For example, row 0 is slot 1.
-            int number = e.RowIndex + 1;
-
-            // Clicks in the No. and Name columns (0 and 1) match no case and are ignored.
+            // Clicks in the No. and Name columns (0 and 1) match no case and are ignored. The slot
+            // number is the row's No. cell, since a slot without a matching name has no row.
             switch (e.ColumnIndex)
             {
                 case 2:
-                    this.Controller.LoadPresetMemory(number);
+                    this.Controller.LoadPresetMemory((int)this.dataGridView1.Rows[e.RowIndex].Cells[0].Value);
                     break;
                 case 3:
                     // The name is read from the editable Name cell, so any user edit is what gets
                     // saved.
                     string name = GetName(e.RowIndex);
-                    this.Controller.SavePresetMemory(number, name);
+                    this.Controller.SavePresetMemory((int)this.dataGridView1.Rows[e.RowIndex].Cells[0].Value, name);
                     break;
             }
         }
