@@ -171,7 +171,7 @@ namespace BRIVIRIO.LANLARELSeries
             {
                 // デバイスに設定する。
                 VideoSize outputSize = new VideoSize(horizontalSizeValue, verticalSizeValue);
-                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.OutputPosition, this.Number), outputSize);
+                APIData data = new APIData(BRIVIRIOAsidePath.CreatePath(unitID.ID, OutputTimingMenu.OutputSize, this.Number), outputSize);
 
                 this.Dispatcher.Dispatch(data);
             }
