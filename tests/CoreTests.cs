@@ -84,6 +84,30 @@ namespace BRIVIRIO.Tests
         }
 
         [Fact]
+        public void LanSetCommandsAreBuiltFromTheirOwnSettings()
+        {
+            var unit = CreateUnit("L3", ProductModel.LANLAREL_01UHD, out _);
+            var dispatcher = new Dispatcher();
+            unit.Subscribe(dispatcher);
+            dispatcher.Dispatch(BRIVIRIOAsidePath.CreatePath("L3", LANMenu.SubnetMask), new SubnetMaskValueObject(255, 255, 0, 0));
+            dispatcher.Dispatch(BRIVIRIOAsidePath.CreatePath("L3", LANMenu.ControlPort), new ControlPort(1200, true));
+            Assert.Equal("@SSB,255,255,0,0", SubnetMaskCommand.Create(unit));
+            Assert.Equal("@SLP,1200,1", ControlPortCommand.Create(unit));
+        }
+
+        [Fact]
+        public void MSD62RepliesAreParsedByTheirModelAndAShortMACReplyIsAParameterError()
+        {
+            var port = new StoreNode("COM_PORT") { Nodes = { RS232CFowardTxChannel.CreateEntity(ProductModel.N_FDX) } };
+            var unit = new ProductModelUnit("M1", ProductModel.MSD62EX, new StoreNodeCollection(null, new[] { port }));
+            var dispatcher = new Dispatcher();
+            unit.Subscribe(dispatcher);
+            Assert.Equal(BRIVIRIOCommandErrorCode.Success, new GetRS232CFowardingTxChannelResponse(unit, dispatcher).Response("@GCQ,1,2").ErrorCode);
+            Assert.Equal(new[] { 1, 2 }, (RS232CFowardTxChannel)unit.GetValue("M1,COM_PORT,FWD_TX_CH,1"));
+            Assert.Equal(BRIVIRIOCommandErrorCode.PARAMETER_ERROR, new GetMACAddressResponse(unit, dispatcher).Response("@GMC,00,11,22").ErrorCode);
+        }
+
+        [Fact]
         public void EmulateModeRefusesValuesOutsideTheUnitRangeThatOtherModesAccept()
         {
             var unit = CreateUnit("L2", ProductModel.LANLAREL_01UHD, out _);

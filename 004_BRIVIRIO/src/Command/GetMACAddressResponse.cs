@@ -89,6 +89,10 @@ namespace BRIVIRIO.Command
             int len = StringFormat.ConvertCommandToParameters(brivirioCommand, ref data);
 
             // 引数チェック(パラメータ数の判定)
+            if (len < 6)
+            {
+                return new ReceivedBRIVIRIOCommandResult(brivirioCommand, BRIVIRIOCommandErrorCode.PARAMETER_ERROR);
+            }
             List<string> list = new List<string>();
             // All reply parameters are copied in order, as raw strings without any numeric
             // parsing.

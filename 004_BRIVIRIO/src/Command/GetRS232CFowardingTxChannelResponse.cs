@@ -56,10 +56,10 @@ namespace BRIVIRIO.Command
             // here.
             switch (Model)
             {
-                case ProductModel.FDX3:
-                case ProductModel.FDS03U:
-                case ProductModel.FMP03:
-                case ProductModel.FMD161:
+                case ProductModel.MSD62EX:
+                case ProductModel.MSD62EX_RE1:
+                case ProductModel.MSD62EX_RE2:
+                case ProductModel.MSD62EX_RE3:
                     result = ResponseInMSD62Series(brivirioCommand);
                     break;
                 default:

@@ -6,9 +6,9 @@ namespace BRIVIRIO.IO
     {
         public static string Create(ProductModelUnit unit)
         {
-            // The value is read from the LANMenu.IPAddress path and cast to
+            // The value is read from the LANMenu.GatewayAddress path and cast to
             // GatewayAddressValueObject. A different stored type throws InvalidCastException.
-            string path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, LANMenu.IPAddress);
+            string path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, LANMenu.GatewayAddress);
 
             GatewayAddressValueObject value = (GatewayAddressValueObject)unit.GetValue(path);
 
@@ -101,8 +101,8 @@ namespace BRIVIRIO.IO
     {
         public static string Create(ProductModelUnit unit)
         {
-            // The value is read from the LANMenu.IPAddress path and cast to ControlPort.
-            string path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, LANMenu.IPAddress);
+            // The value is read from the LANMenu.ControlPort path and cast to ControlPort.
+            string path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, LANMenu.ControlPort);
 
             ControlPort value = (ControlPort)unit.GetValue(path);
 
@@ -136,7 +136,7 @@ namespace BRIVIRIO.IO
     {
         public static string Create(ProductModelUnit unit)
         {
-            string path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, LANMenu.IPAddress);
+            string path = BRIVIRIOAsidePath.CreatePath(unit.ProductID, LANMenu.SubnetMask);
 
             SubnetMaskValueObject value = (SubnetMaskValueObject)unit.GetValue(path);
 
