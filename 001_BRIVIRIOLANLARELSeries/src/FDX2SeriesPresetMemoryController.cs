@@ -6,8 +6,8 @@ using System.Linq;
 namespace BRIVIRIO.LANLARELSeries
 {
     /// <summary>
-    /// Sends preset load, save and name requests to every selected unit, and does so only while the
-    /// application is in multi-display control mode.
+    /// Sends preset load and save requests to every selected unit and name requests to the unit
+    /// itself, and does so only while the application is in multi-display control mode.
     /// </summary>
     public class FDX2SeriesPresetMemoryController : FDX2SeriesMenuSettingsController
     {

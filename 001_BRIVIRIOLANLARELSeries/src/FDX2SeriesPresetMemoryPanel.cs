@@ -42,7 +42,7 @@ namespace BRIVIRIO.LANLARELSeries
 
         public bool GetStatus()
         {
-            // Requests each slot's name from the units, and returns true whatever those requests
+            // Requests each slot's name from the unit, and returns true whatever those requests
             // do.
             for(int i = 1; i <= ProductModel.FDX_S16.PresetMemory(); i++)
             {
