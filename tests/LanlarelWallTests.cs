@@ -82,10 +82,25 @@ namespace BRIVIRIO.Tests
                 Find<TextBox>(add, "txtLastIPAddress").Text = last ?? "";
                 Find<ComboBox>(add, "cmbModel").SelectedItem = model.ToID();
                 var button = Find<Button>(add, "btnAdd");
+                // Mono's WinForms context sends every await back through one control, made by the
+                // first thread that made a control, and xunit may run this test on another thread:
+                // the dialog's awaits come back through the dialog, as they do in the program.
+                var context = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new ControlContext(add));
                 button.PerformClick();
                 // A range is added from a worker thread; the button is enabled again when it ends.
                 for (var i = 0; i < 400 && !button.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             }
+        }
+
+        sealed class ControlContext : System.Threading.SynchronizationContext
+        {
+            private readonly Control control;
+
+            public ControlContext(Control control) { this.control = control; }
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state) => control.BeginInvoke(d, state);
         }
 
         /// <summary>
