@@ -31,6 +31,7 @@ namespace BRIVIRIO.LANLARELSeries
         {
             FDX2SeriesObject = fdx2SeriesObject;
             VideoWallRectangleManager = manager;
+            ProductModelSettingUpdaterCreator = new ProductModelSettingUpdaterCreator(fdx2SeriesObject);
         }
 
         public bool OpenUnitSettingForm(IEnumerable<MultiDisplayUnitID> unitIDs)

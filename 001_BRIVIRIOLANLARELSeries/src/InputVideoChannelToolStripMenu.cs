@@ -78,9 +78,10 @@ namespace BRIVIRIO.LANLARELSeries
         {
             // パラメータを保存する
             this.FDX2SeriesObject = fdx2SeriesObject;
-            // QueryCreator, UpdaterCreator and Product are never set here, yet they are used in
-            // UpdateInputVideo, ClickedContextMenu and Initialize.
+            // Product is never set here, yet Initialize uses it.
             this.WindowPictureBoxes = windowPictureBoxes;
+            this.QueryCreator = new ProductModelSettingQueryCreator(fdx2SeriesObject);
+            this.UpdaterCreator = new ProductModelSettingUpdaterCreator(fdx2SeriesObject);
 
             // イベントハンドルを設定する
             this.SetEventHandler();

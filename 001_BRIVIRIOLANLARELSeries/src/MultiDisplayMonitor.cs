@@ -178,14 +178,14 @@ namespace BRIVIRIO.LANLARELSeries
         #region Size
         /// <summary>
         /// Unlike the position methods, these loop over every seam in the whole row and column, not
-        /// just those before this screen, so the result covers the full wall. With a 90-degree
-        /// mount the input width and height are swapped first; 270 is not swapped here. scale is
-        /// the size of one whole screen, as in the position methods.
+        /// just those before this screen, so the result covers the full wall. With a 90 or 270
+        /// degree mount the input width and height are swapped first. scale is the size of one
+        /// whole screen, as in the position methods.
         /// </summary>
         public VideoSize GetBaseSizeAddedBezel(VideoSize size, int scale = 1000)
         {
-            int width = (MountingAngle == Rotate.Deg90) ? size.Vertical : size.Horizontal;
-            int height = (MountingAngle == Rotate.Deg90) ? size.Horizontal : size.Vertical;
+            int width = VideoWallCreatorRectangleSizeConverter.IsVerticalMounting(MountingAngle) ? size.Vertical : size.Horizontal;
+            int height = VideoWallCreatorRectangleSizeConverter.IsVerticalMounting(MountingAngle) ? size.Horizontal : size.Vertical;
             if (Parent.HorizontalCount != 1)
             {
                 int i = 2;
@@ -212,8 +212,8 @@ namespace BRIVIRIO.LANLARELSeries
         }
         public VideoSize GetBaseSizeRemovedBezel(VideoSize size, int scale = 1000)
         {
-            int width = (MountingAngle == Rotate.Deg90) ? size.Vertical : size.Horizontal;
-            int height = (MountingAngle == Rotate.Deg90) ? size.Horizontal : size.Vertical;
+            int width = VideoWallCreatorRectangleSizeConverter.IsVerticalMounting(MountingAngle) ? size.Vertical : size.Horizontal;
+            int height = VideoWallCreatorRectangleSizeConverter.IsVerticalMounting(MountingAngle) ? size.Horizontal : size.Vertical;
             if (Parent.HorizontalCount != 1)
             {
                 int i = 2;

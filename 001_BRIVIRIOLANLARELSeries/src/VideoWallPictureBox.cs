@@ -46,11 +46,11 @@ namespace BRIVIRIO.LANLARELSeries
             get => _Group;
             set
             {
-                // Assigning null keeps the previous wiring and size untouched; only a non-null
-                // group re-sizes and rebinds the helpers.
+                // The previous group's handlers are removed first; assigning null leaves the size
+                // untouched, and only a non-null group re-sizes and rebinds the helpers.
+                RemoveEventHandlerToGroup();
                 this._Group = value;
                 if (this.Group == null) return;
-                RemoveEventHandlerToGroup();
                 ChangeSize();
                 this.SplitLineGenerator.DivisionNumber = new DivisionNumber(this.Group.Horizontal, this.Group.Vertical);
                 this.Controller.Group = this.Group;

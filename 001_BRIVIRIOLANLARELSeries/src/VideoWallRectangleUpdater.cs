@@ -232,9 +232,7 @@ namespace BRIVIRIO.LANLARELSeries
             // Throws KeyNotFoundException for a unit that was not in the group when this updater
             // was built.
             SeemingVideoWallSetting seeming = this.SeemingVideoWalSettings.Search(id);
-            // The result of SetPositionAndSize is dropped, so this always returns true.
-            this.SetPositionAndSize(unitID, seeming.Position, seeming.Size);
-            return true;
+            return this.SetPositionAndSize(unitID, seeming.Position, seeming.Size);
         }
 
         protected virtual VideoPosition GetSeemingPosition(MultiDisplayUnitID unitID)

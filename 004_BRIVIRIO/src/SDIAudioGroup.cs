@@ -160,16 +160,15 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// Returns the zero-based index of the label, for example the first group label gives 0.
-        /// ConvertToString, by contrast, maps field value 1 to that label. Unmatched text throws
-        /// ArgumentException.
+        /// Returns the group number of the label, 1 to 4, as ConvertToString maps it. Unmatched
+        /// text throws ArgumentException.
         /// </summary>
         public static int Parse(string text)
         {
-            if (text == Resources.SDIAudioGroup1) {return 0;}
-            if (text == Resources.SDIAudioGroup2) {return 1;}
-            if (text == Resources.SDIAudioGroup3) {return 2;}
-            if (text == Resources.SDIAudioGroup4) {return 3;}
+            if (text == Resources.SDIAudioGroup1) {return 1;}
+            if (text == Resources.SDIAudioGroup2) {return 2;}
+            if (text == Resources.SDIAudioGroup3) {return 3;}
+            if (text == Resources.SDIAudioGroup4) {return 4;}
             throw new ArgumentException();
         }
     }

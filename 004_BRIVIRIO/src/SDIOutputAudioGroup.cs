@@ -115,29 +115,29 @@ namespace BRIVIRIO
         }
 
         /// <summary>
-        /// Maps a group name to a zero-based code, so SDIAudioGroup1 gives 0 and SDIAudioGroup4
-        /// gives 3. Unknown text throws.
+        /// Maps a group name to its code, 1 to 4, as ConvertToString uses them, so SDIAudioGroup1
+        /// gives 1 and SDIAudioGroup4 gives 4. Unknown text throws.
         /// </summary>
         public static int Parse(string text)
         {
             if (text == Properties.Resources.SDIAudioGroup1)
             {
-                return 0;
+                return 1;
             };
 
             if (text == Properties.Resources.SDIAudioGroup2)
             {
-                return 1;
+                return 2;
             };
 
             if (text == Properties.Resources.SDIAudioGroup3)
             {
-                return 2;
+                return 3;
             }
 
             if (text == Properties.Resources.SDIAudioGroup4)
             {
-                return 3;
+                return 4;
             };
 
             throw new ArgumentException();

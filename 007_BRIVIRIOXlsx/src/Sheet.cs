@@ -64,10 +64,9 @@ namespace BRIVIRIO.Xlsx
                 {
                     for (int j = 0; j <= value.GetLength(1) - 1; j++)
                     {
-                        // Reads value at i + 1, j + 1, so the array must be 1-based like an Excel
-                        // Value2 array; a 0-based array of the same size throws
-                        // IndexOutOfRangeException.
-                        var cellValue = value[i + 1, j + 1];
+                        // Counts from the array's own lower bounds, so a 1-based Excel range
+                        // array and a 0-based array such as the getter's both fit.
+                        var cellValue = value[i + value.GetLowerBound(0), j + value.GetLowerBound(1)];
                         this.Rows[i].Cells[j].Value = cellValue;
                     }
                 }

@@ -35,7 +35,7 @@ namespace BRIVIRIO.Repository
         private static XlsxSheet GetChannelSelect(ProductModelUnit unit)
         {
             // シートの作成
-            var result = new XlsxSheet(ProductModelMenu.OutputTiming.ToID());
+            var result = new XlsxSheet("ChannelSelect");
             // The factory gets both the current-value and default-value lookups of the unit. Every
             // table on this sheet reads through this same pair.
             var factory = new XlsxTableSetFactory(unit.GetValue, unit.GetDefaultValue);
@@ -243,8 +243,7 @@ namespace BRIVIRIO.Repository
 
         private static XlsxSheet GetImageEffectSheet(ProductModelUnit unit)
         {
-            // The sheet ID is taken from ProductModelMenu.InputTiming.
-            var result = new XlsxSheet(ProductModelMenu.InputTiming.ToID());
+            var result = new XlsxSheet(ProductModelMenu.ImageEffect.ToID());
             var factory = new XlsxTableSetFactory(unit.GetValue, unit.GetDefaultValue);
 
             var inputSharpness = ImageEffectMenu.InputSharpness.ToPath(unit.ProductID);
