@@ -232,6 +232,7 @@ namespace BRIVIRIO.Tests
                 var obj = Connect("127.0.0.56");
                 obj.Dispatcher.Dispatch(new APIData(obj.ProductID + ",PICTURE_ADJUSTMENT,OUTPUT_BRIGHTNESS,2", 110));
                 obj.Dispatcher.Dispatch(new APIData(obj.ProductID + ",CROSS_POINT,VIDEO,2", 5));
+                obj.Dispatcher.Dispatch(new APIData(obj.ProductID + ",EDID,AUDIO_FORMAT,1", new AudioFormat(1, 2, 3, 1, 4, 5, 6)));
                 Assert.Equal(Message(Resources.CompleteWriteFile), Save(obj, Dialogs.Answer(DialogResult.OK)).Last());
 
                 var workbook = new XlsxReader().Read(Directory.GetFiles(Path.Combine(folder, "FWall"), "FDX_S16_*.xlsx").Single());
@@ -240,6 +241,9 @@ namespace BRIVIRIO.Tests
                 Assert.Equal(("2", "5"), (Cell("CROSS POINT", 2, 2), Cell("CROSS POINT", 2, 3)));
                 Assert.Equal(("2", "110%"), (Cell("PICTURE ADJUSTMENT", 2, 2), Cell("PICTURE ADJUSTMENT", 2, 3).Trim()));
                 Assert.Equal("1100", Cell("LAN", 1, 2));
+                // Each audio format column of the EDID sheet shows the field its header names.
+                Assert.Equal(new[] { "Linear PCM=32kHz", "Dolby Digital=44.1kHz", "Dolby Digital Plus=32kHz", "DTS=88.2kHz", "DTS-HD=96kHz", "Dolby TrueHD=176.4kHz" },
+                             Enumerable.Range(7, 6).Select(c => Cell("EDID", 0, c) + "=" + Cell("EDID", 1, c)));
             }
         }
     }

@@ -294,7 +294,7 @@ namespace BRIVIRIO.Xlsx
                 // uncoloured.
                 if (targetTopRightRange.Value != null)
                 {
-                    targetTopRightRange.Interior.Color = System.Drawing.Color.LightGreen;
+                    targetTopRightRange.Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.LightGreen);
                 }
             }
             finally

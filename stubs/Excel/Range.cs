@@ -128,11 +128,11 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Takes a System.Drawing.Color, which the interop passes on as an OLE colour.
+        /// Takes an OLE colour number (0x00BBGGRR), as the interop's Color property does.
         /// </summary>
         public object Color
         {
-            set { this.XLRange.Style.Fill.BackgroundColor = XLColor.FromColor((System.Drawing.Color)value); }
+            set { this.XLRange.Style.Fill.BackgroundColor = XLColor.FromColor(System.Drawing.ColorTranslator.FromOle(Convert.ToInt32(value))); }
         }
     }
 

@@ -9,6 +9,7 @@ namespace BRIVIRIO.ExternalCommand
 
         public ControlCEC(int portNumber, int processingNoReply, CECOutputCollection CECoutputs)
         {
+            this.Type = ExternalCommandType.CEC;
             this.PortNumber = portNumber;
             this.ProcessingNoReply = processingNoReply;
             this.CECOutputs = CECoutputs;

@@ -6,6 +6,7 @@ namespace BRIVIRIO.ExternalCommand
 
         public ControlTallyOutput(string memo, int delay, int portNumber, TallyPinCollection tallyPins)
         {
+            this.Type = ExternalCommandType.Tally;
             this.Memo = memo;
             this.Delay = delay;
             this.PortNumber = portNumber;

@@ -722,10 +722,10 @@ namespace BRIVIRIO.Repository
             var deepColorSet = new XlsxTableSetColumnConditionSet(deepColorPath, deepColorFormatter, null, 0);
             var frameRateSet = new XlsxTableSetColumnConditionSet(frameratePath, frameRateFormatter, null, 0);
             var audioFormatLSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatLFormatter, "Linear PCM", 0);
-            var audioFormatdddSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatdddFormatter, "AAC", 0);
-            var audioFormataacSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatdddpFormatter, "Dolby Digital", 0);
-            var audioFormatdddpSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatdtsFormatter, "Dolby Digital Plus", 0);
-            var audioFormatdtsSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatdtshdFormatter, "DTS", 0);
+            var audioFormatdddSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatdddFormatter, "Dolby Digital", 0);
+            var audioFormataacSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatdddpFormatter, "Dolby Digital Plus", 0);
+            var audioFormatdddpSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatdtsFormatter, "DTS", 0);
+            var audioFormatdtsSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatdtshdFormatter, "DTS-HD", 0);
             var audioFormatdtshdSet = new XlsxTableSetColumnConditionSet(audioFormatPath, audioFormatdtstFormatter, "Dolby TrueHD", 0);
             var speakerSet = new XlsxTableSetColumnConditionSet(speakerPath, speakerFormatter, null, 0);
 
